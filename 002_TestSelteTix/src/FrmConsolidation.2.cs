@@ -1,0 +1,500 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Syncfusion.Windows.Forms.Chart;
+using Syncfusion.Windows.Forms.Tools;
+using TestSelteTix.Worker;
+
+namespace TestSelteTix
+{
+  public partial class FrmConsolidation : Form
+  {
+    private void LoadHeatMap(int begindaynumber, int enddaynumber)
+    {
+      // Only MySqlException is caught here. Any other exception reaches the caller.
+      try
+      {
+        this.ccHeatMap.Visible = true;
+        this.ccHeatMap.Series.Clear();
+        if (this.drs == null) this.drs = DataReader_SQL.Instance; 
+        // The server and process lists are rebuilt from the trees on every call, so the query
+        // follows the current selection.
+        this.checkedservers = this.GetCheckedServerList();
+        this.checkedprocessnames = this.GetCheckedProcessNames();
+        MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+        sqlConnection.Open();
+        MySqlCommand command = sqlConnection.CreateCommand();
+        // One row per process with the kWh summed over the day range and the checked servers.
+        // Sorting by name fixes the order of the heatmap cells.
+        command.CommandText = string.Format("select ifnull(sum(kwhcurrent),0) as kwh, processname from tblprocessusagespue " +
+            " where daynumber >= {0} and daynumber <= {1} and processname in ({2}) and serverid in ({3}) " +
+            "group by processname  order by processname ", (object) begindaynumber, (object) enddaynumber, this.checkedprocessnames, (object) this.checkedservers);
+        MySqlDataReader mySqlDataReader = command.ExecuteReader();
+        int num = 0;
+        if (mySqlDataReader.HasRows)
+        {
+          // The heatmap series is only created when the query returns rows. Otherwise the chart is
+          // left cleared and visible.
+          ChartSeries chartSeries = new ChartSeries("Heatmap in kWh/day", ChartSeriesType.HeatMap);
+          chartSeries.ConfigItems.PieItem.LabelStyle = ChartAccumulationLabelStyle.OutsideInColumn;
+          chartSeries.ConfigItems.PieItem.FillMode = ChartPieFillMode.AllPie;
+          chartSeries.Style.DisplayText = true;
+          chartSeries.Style.Font.Size = 8f;
+          chartSeries.ConfigItems.PieItem.AngleOffset = 60.0f;
+          while (mySqlDataReader.Read())
+          {
+            double num1 = Convert.ToDouble(mySqlDataReader["kwh"]);
+            string s = mySqlDataReader["processname"].ToString();
+            if (s.ToLower().Contains("wmiprvse.exe"))
+            {
+              // Rows whose process name contains wmiprvse.exe, in any letter case, are scaled by
+              // this fixed factor before plotting. All other processes show their summed kWh
+              // unchanged.
+              num1 *= 0.00833334;
+            }
+            // The x value and the style index both use the running row counter. This keeps each
+            // label in Styles[num] attached to the point added in the same pass.
+            chartSeries.Points.Add((double) num, new double[2]
+            {
+              (double) num,
+              num1
+            });
+            chartSeries.Styles[num].Text = s;
+            ++num;
+          }
+          chartSeries.Style.DisplayText = true;
+          this.ccHeatMap.Series.Add(chartSeries);
+          this.ccHeatMap.ShowLegend = false;
+          chartSeries.ConfigItems.HeatMapItem.DisplayTitle = true;
+          this.ccHeatMap.ElementsSpacing = 0;
+          this.ccHeatMap.Text = "Power usage distribution of processes";
+          this.ccHeatMap.Series[0].Type = ChartSeriesType.HeatMap;
+          this.ccHeatMap.Series[0].ShowTicks = true;
+          chartSeries.ConfigItems.HeatMapItem.HeatMapStyle = ChartHeatMapLayoutStyle.Rectangular;
+        }
+        mySqlDataReader.Close();
+        sqlConnection.Close();
+      }
+      catch (MySqlException ex)
+      {
+        int num = (int) MessageBox.Show("something went wrong showing the heatmap", "Error generating reports", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      }
+    }
+
+    public void LoadKWHUsagesServer(int begindaynumber, int enddaynumber)
+    {
+      MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+      sqlConnection.Open();
+      try
+      {
+        this.chartControlUsages.Visible = true;
+        this.chartControlUsages.Series.Clear();
+        // The day number is added to 1 January of the year. For example, BeginDayNumber 10 gives
+        // 11 January.
+        DateTime dateTime1 = new DateTime(this.pue.BeginYear, 1, 1).AddDays((double) this.pue.BeginDayNumber);
+        DateTime dateTime2 = new DateTime(this.pue.EndYear, 1, 1).AddDays((double) this.pue.EndDayNumber);
+        this.chartControlUsages.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
+        // Ranges shorter than 12 days get 6-hour ticks on the x axis. Longer ranges get 4-day
+        // ticks.
+        if (this.pue.EndDayNumber - this.pue.BeginDayNumber < 12)
+          this.chartControlUsages.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dateTime1, dateTime2, 6.0, ChartDateTimeIntervalType.Hours);
+        else
+          this.chartControlUsages.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dateTime1, dateTime2, 4.0, ChartDateTimeIntervalType.Days);
+        this.chartControlUsages.PrimaryYAxis.Range = new MinMaxInfo(0.0, 100.0, 10.0);
+        string checkedServerList = this.GetCheckedServerList();
+        // maxY is shared by every checked process, so the final y axis covers the largest value
+        // drawn by any of them.
+        double maxY = 0.0;
+        foreach (TreeNodeAdv treeNodeAdv in (ArrayList) this.treeviewProcesses.CheckedNodes) 
+        {
+          if (this.drs == null) this.drs = DataReader_SQL.Instance; 
+          MySqlCommand command = sqlConnection.CreateCommand();
+          // The server list is formatted into the text. Process name and dates go in as
+          // parameters.
+          command.CommandText = string.Format(" select processname,datum, daynumber, minutenumber ,ifnull(cpuwatt,0) as cpuwatt, "+
+            "ifnull(memoryusage,0) as memoryusage, ifnull(nicusage,0) as nicusage, ifnull(diskiowatt, 0) as diskiousage, "+
+            "ifnull(fanusage,0) as fanusage from tblprocessusagespue  where serverid in ({0}) "+
+            "and processname = @processname and datum >= @begindate and datum <= @enddate order by processname, datum, daynumber, minutenumber ", (object) checkedServerList);
+          command.Parameters.AddWithValue("@processname", treeNodeAdv.Text);
+          command.Parameters.AddWithValue("@begindate", this.pue.SelectedBeginDate);
+          command.Parameters.AddWithValue("@enddate", this.pue.SelectedEndDate);
+          MySqlDataReader mySqlDataReader = command.ExecuteReader();
+          if (mySqlDataReader.HasRows)
+          {
+            ChartSeries chartSeries1 = new ChartSeries();
+            ChartSeries chartSeries2 = new ChartSeries();
+            ChartSeries chartSeries3 = new ChartSeries();
+            ChartSeries chartSeries4 = new ChartSeries();
+            ChartSeries chartSeries5 = new ChartSeries();
+            this.Cursor = Cursors.WaitCursor;
+            // Child nodes are read by position. Every checked process node needs at least five
+            // children, and each child switches one series on.
+            if (treeNodeAdv.Nodes[0].Checked)
+            {
+              chartSeries1.Type = ChartSeriesType.Line;
+              chartSeries1.LegendItemUseSeriesStyle = true;
+              // The series name is "process: child text" with every "Show" removed, and it doubles
+              // as the legend text.
+              chartSeries1.Name = string.Format("{0}: {1}", (object) treeNodeAdv.Text, (object) treeNodeAdv.Nodes[0].Text).Replace("Show", "");
+              chartSeries1.Text = chartSeries1.Name;
+            }
+            if (treeNodeAdv.Nodes[1].Checked)
+            {
+              chartSeries2.Type = ChartSeriesType.Line;
+              chartSeries2.LegendItemUseSeriesStyle = true;
+              chartSeries2.Name = string.Format("{0}: {1}", (object) treeNodeAdv.Text, (object) treeNodeAdv.Nodes[1].Text).Replace("Show", "");
+              chartSeries2.Text = chartSeries2.Name;
+            }
+            if (treeNodeAdv.Nodes[2].Checked)
+            {
+              chartSeries3.Type = ChartSeriesType.Line;
+              chartSeries3.LegendItemUseSeriesStyle = true;
+              chartSeries3.Name = string.Format("{0}: {1}", (object) treeNodeAdv.Text, (object) treeNodeAdv.Nodes[2].Text).Replace("Show", "");
+              chartSeries3.Text = chartSeries3.Name;
+            }
+            if (treeNodeAdv.Nodes[3].Checked)
+            {
+              chartSeries4.Type = ChartSeriesType.Line;
+              chartSeries4.LegendItemUseSeriesStyle = true;
+              chartSeries4.Name = string.Format("{0}: {1}", (object) treeNodeAdv.Text, (object) treeNodeAdv.Nodes[3].Text).Replace("Show", "");
+              chartSeries4.Text = chartSeries4.Name;
+            }
+            if (treeNodeAdv.Nodes[4].Checked)
+            {
+              chartSeries5.Type = ChartSeriesType.Line;
+              chartSeries5.LegendItemUseSeriesStyle = true;
+              chartSeries5.Name = string.Format("{0}: {1}", (object) treeNodeAdv.Text, (object) treeNodeAdv.Nodes[4].Text).Replace("Show", "");
+              chartSeries5.Text = chartSeries5.Name;
+            }
+            
+            while (mySqlDataReader.Read())
+            {
+              if (treeNodeAdv.Nodes[0].Checked)
+              {
+                chartSeries1.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["cpuwatt"]));
+                if (Convert.ToDouble(mySqlDataReader["cpuwatt"]) > maxY)
+                {
+                  maxY = Convert.ToDouble(mySqlDataReader["cpuwatt"]);
+                }
+              }
+
+              if (treeNodeAdv.Nodes[1].Checked)
+              {
+                chartSeries2.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["memoryusage"]));
+                if (Convert.ToDouble(mySqlDataReader["memoryusage"]) > maxY)
+                {
+                  maxY = Convert.ToDouble(mySqlDataReader["memoryusage"]);
+                }
+              }
+
+              if (treeNodeAdv.Nodes[2].Checked)
+              {
+                chartSeries3.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["diskiousage"]));
+                if (Convert.ToDouble(mySqlDataReader["diskiousage"]) > maxY)
+                {
+                  maxY = Convert.ToDouble(mySqlDataReader["diskiousage"]);
+                }
+              }
+
+              if (treeNodeAdv.Nodes[3].Checked)
+              {
+
+                chartSeries4.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["nicusage"]));
+                if (Convert.ToDouble(mySqlDataReader["nicusage"]) > maxY)
+                {
+                  maxY = Convert.ToDouble(mySqlDataReader["nicusage"]);
+                }
+              }
+
+              if (treeNodeAdv.Nodes[4].Checked)
+              {
+                chartSeries5.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["memoryusage"]));
+                if (Convert.ToDouble(mySqlDataReader["memoryusage"]) > maxY)
+                {
+                  maxY = Convert.ToDouble(mySqlDataReader["memoryusage"]);
+                }
+
+              }
+              // This keeps the form responsive during long reads. Other UI events can run inside
+              // this loop.
+              Application.DoEvents();
+            }
+
+            // Series are added in the order 1, 5, 4, 3, 2. Count - 1 is always the index of the
+            // series just added, which is the one SetSymbol styles.
+            if (chartSeries1.Points.Count > 0)
+            {
+              this.chartControlUsages.Visible = true;
+              this.chartControlUsages.Series.Add(chartSeries1);
+              this.SetSymbol(this.chartControlUsages.Series.Count - 1, chartSeries1.BackColor);
+            }
+            if (chartSeries5.Points.Count > 0)
+            {
+              this.chartControlUsages.Series.Add(chartSeries5);
+              this.SetSymbol(this.chartControlUsages.Series.Count - 1, chartSeries5.BackColor);
+            }
+            if (chartSeries4.Points.Count > 0)
+            {
+              this.chartControlUsages.Series.Add(chartSeries4);
+              this.SetSymbol(this.chartControlUsages.Series.Count - 1, chartSeries4.BackColor);
+            }
+            if (chartSeries3.Points.Count > 0)
+            {
+              this.chartControlUsages.Series.Add(chartSeries3);
+              this.SetSymbol(this.chartControlUsages.Series.Count - 1, chartSeries3.BackColor);
+            }
+            if (chartSeries2.Points.Count > 0)
+            {
+              this.chartControlUsages.Series.Add(chartSeries2);
+              this.SetSymbol(this.chartControlUsages.Series.Count - 1, chartSeries2.BackColor);
+            }
+            
+            // Above 50 the axis gets 5 units of headroom with a step of 10. Otherwise it runs to
+            // 110% of the peak with a step of 5% of the peak, so a peak of 20 gives 0–22 in steps
+            // of 1.
+            if (maxY > 50.0)
+            {
+              this.chartControlUsages.PrimaryYAxis.Range = new MinMaxInfo(0.0, maxY + 5.0, 10.0);
+            }
+            else
+            {
+              this.chartControlUsages.PrimaryYAxis.Range = new MinMaxInfo(0.0, maxY + maxY * 0.1, maxY * 0.05);
+              this.chartControlUsages.PrimaryYAxis.SmallTicksPerInterval = 5;
+            }
+
+          }
+          mySqlDataReader.Close();
+        }
+        // The wait cursor is only set when a process returns rows. It is reset here once, after
+        // all processes are done.
+        this.Cursor = Cursors.Default;
+      }
+      catch (MySqlException ex)
+      {
+        int num = (int) MessageBox.Show("Error creating the serie", "Chart error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      }
+      finally
+      {
+        // The single connection is shared by every process query and closed here on both success
+        // and failure.
+        sqlConnection.Close();
+      }
+    }
+
+    private void LoadCPUUsages(int begindaynumber, int enddaynumber)
+    {
+      try
+      {
+        this.chartControlCPUUsages.Visible = true;
+        this.chartControlCPUUsages.Series.Clear();
+        this.chartControlTrend.Visible = true;
+        this.chartControlTrend.Series.Clear();
+        if (this.drs == null) this.drs = DataReader_SQL.Instance; 
+        this.checkedservers = this.GetCheckedServerList();
+        string[] strArray = this.checkedservers.Split(',');
+        double maxY = 0.0;
+        // Each entry of the list, including the leading 1000, gets its own connection and query.
+        for (int index = 0; index < ((IEnumerable<string>) strArray).Count<string>(); ++index)
+        {
+          MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+          sqlConnection.Open();
+          MySqlCommand command = sqlConnection.CreateCommand();
+          // Grouping by datum gives one point per timestamp, summing totalprocessortime over all
+          // processes of that server.
+          command.CommandText = string.Format("select svr.id, svr.servername, pue.datum, sum(ifnull(pue.totalprocessortime,0)) as AVGCPU "+
+              " from tblprocessusagespue pue, tblservers svr where svr.id = pue.serverid "+
+              "and pue.daynumber >= {0} and pue.daynumber <= {1} and pue.serverid = {2} group by " +
+              " pue.datum", (object) begindaynumber, (object) enddaynumber, (object) strArray[index]);
+          MySqlDataReader mySqlDataReader = command.ExecuteReader();
+          if (mySqlDataReader.HasRows)
+          {
+            ChartSeries chartSeries1 = new ChartSeries();
+            chartSeries1.Type = ChartSeriesType.Line;
+            chartSeries1.Style.DisplayText = true;
+            chartSeries1.Style.Font.Size = 8f;
+            chartSeries1.Style.DisplayText = false;
+            ChartSeries chartSeries2 = new ChartSeries();
+            chartSeries2.Type = ChartSeriesType.Spline;
+            chartSeries2.Style.DisplayText = true;
+            chartSeries2.Style.Font.Size = 8f;
+            chartSeries2.Style.DisplayText = false;
+            while (mySqlDataReader.Read())
+            {
+              double num = Convert.ToDouble(mySqlDataReader["AVGCPU"]);
+              DateTime dateTime = Convert.ToDateTime(mySqlDataReader["datum"]);
+              // The name is reassigned on every row. Because the query filters on a single server,
+              // the value stays the same.
+              chartSeries1.Name = string.Format("{0} - {1}", (object) mySqlDataReader["id"].ToString(), (object) mySqlDataReader["servername"].ToString());
+              chartSeries1.Text = string.Format("{0} - {1}", (object) mySqlDataReader["id"].ToString(), (object) mySqlDataReader["servername"].ToString());
+              chartSeries2.Name = string.Format("{0} - {1}", (object) mySqlDataReader["id"].ToString(), (object) mySqlDataReader["servername"].ToString());
+              chartSeries2.Text = string.Format("{0} - {1}", (object) mySqlDataReader["id"].ToString(), (object) mySqlDataReader["servername"].ToString());
+              // The same points go to a line series for the CPU chart and a spline series for the
+              // trend chart.
+              chartSeries1.Points.Add(dateTime, num);
+              chartSeries2.Points.Add(dateTime, num);
+              if (num > maxY)
+              {
+                maxY = num;
+              }
+            }
+            this.chartControlCPUUsages.Series.Add(chartSeries1);
+            this.chartControlCPUUsages.PrimaryYAxis.RangeType = ChartAxisRangeType.Auto;
+            // The y range is reset after every server with rows. Because maxY carries over, the
+            // last reset covers the highest value seen across all servers.
+            this.chartControlCPUUsages.PrimaryYAxis.Range = new MinMaxInfo(0.0, maxY, maxY / 10.0);
+            this.chartControlCPUUsages.PrimaryXAxis.RangeType = ChartAxisRangeType.Auto;
+            this.chartControlTrend.Series.Add(chartSeries2);
+            this.chartControlTrend.PrimaryYAxis.RangeType = ChartAxisRangeType.Auto;
+            this.chartControlTrend.PrimaryYAxis.Range = new MinMaxInfo(0.0, maxY, maxY / 10.0);
+            this.chartControlTrend.PrimaryXAxis.RangeType = ChartAxisRangeType.Auto;
+          }
+          mySqlDataReader.Close();
+          sqlConnection.Close();
+        }
+      }
+      catch (MySqlException ex)
+      {
+        int num = (int) MessageBox.Show("something went wrong showing the heatmap", "Error generating reports", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      }
+      // Styles are applied even when a database error was caught above.
+      ChartAppearanceUsage.ApplyChartStyles(this.chartControlCPUUsages);
+      ChartAppearanceUsage.ApplyChartStyles(this.chartControlTrend);
+    }
+
+    private void LoadConsumptionFigures(int begindaynumber, int enddaynumber)
+    {
+      this.Cursor = Cursors.WaitCursor;
+      string cmdText = string.Empty;
+      try
+      {
+        // The table is cleared before loading, so repeated reports do not pile up rows.
+        this.dataTableConsumption.Clear();
+        this.checkedservers = this.GetCheckedServerList();
+        cmdText = string.Format("select svr.processname as ProcessName, sum(svr.memoryUsage) as MemoryUsage, sum(svr.memorywatt) as MemoryWatt, " +
+            "sum(svr.kwhcurrent) as CPU_KWH, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro from tblprocessusagespue svr " +
+            "where svr.daynumber >= {0} and svr.daynumber <= {1}  and svr.serverid in ({2}) group by svr.processname order by svr.processname", (object) begindaynumber, (object) enddaynumber, (object) this.checkedservers);
+        if (this.drs == null) this.drs = DataReader_SQL.Instance; 
+        MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+        sqlConnection.Open();
+        MySqlCommand command = sqlConnection.CreateCommand();
+        command.CommandText = cmdText;
+        command.Connection = sqlConnection;
+        MySqlDataReader reader = command.ExecuteReader();
+        this.dataTableConsumption.Load((IDataReader) reader);
+        // When nothing comes back, the grid keeps whatever it was bound to before.
+        if (this.dataTableConsumption.Rows.Count > 0)
+        {
+          this.dataGridConsumption.DataSource = (object) this.dataTableConsumption;
+        }
+        this.dataGridConsumption.PreferredColumnWidth = 100;
+        DataGridTableStyle dataGridTableStyle = new DataGridTableStyle();
+        // The DataGrid only uses this style when MappingName matches the name of the bound table.
+        dataGridTableStyle.MappingName = "tblprocessusagespue";
+        DataGridTextBoxColumn tableModel1 = new DataGridTextBoxColumn();
+        tableModel1.MappingName = "ProcessName";
+        tableModel1.HeaderText = "Process name";
+        tableModel1.Width = 250;
+        dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel1);
+        DataGridTextBoxColumn tableModel2 = new DataGridTextBoxColumn();
+        // Up to four decimals, with trailing zeros dropped. For example, 1.23456 shows as 1.2346
+        // and 2.5 as 2.5.
+        tableModel2.Format = "0.####";
+        tableModel2.MappingName = "MemoryUsage";
+        tableModel2.HeaderText = "Memory (kWh)";
+        tableModel2.Width = 120;
+        dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel2);
+        DataGridTextBoxColumn tableModel3 = new DataGridTextBoxColumn();
+        tableModel3.Format = "0.####";
+        tableModel3.MappingName = "CPU_KWH";
+        tableModel3.HeaderText = "CPU (kWh)";
+        tableModel3.Width = 120;
+        dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel3);
+        // Old styles are removed before the new one is added. MemoryWatt has no column style, so
+        // it is hidden whenever this style applies.
+        this.dataGridConsumption.TableStyles.Clear();
+        DataGridTextBoxColumn tableModel4 = new DataGridTextBoxColumn();
+        tableModel4.Format = "0.####";
+        tableModel4.MappingName = "Carbon";
+        tableModel4.HeaderText = "Carbon (kg)";
+        tableModel4.Width = 120;
+        dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel4);
+        this.dataGridConsumption.TableStyles.Add(dataGridTableStyle);
+        DataGridTextBoxColumn tableModel5 = new DataGridTextBoxColumn();
+        tableModel5.Format = "0.####";
+        tableModel5.MappingName = "Euro";
+        tableModel5.HeaderText = "Euro (€)";
+        tableModel5.Width = 120;
+        dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel5);
+        this.dataGridConsumption.TableStyles.Add(dataGridTableStyle);
+        sqlConnection.Close();
+      }
+      catch (MySqlException ex)
+      {
+        int num = (int) MessageBox.Show(ex.Message);
+      }
+      finally
+      {
+        this.Cursor = Cursors.Default;
+      }
+    }
+
+    /// <summary>
+    /// Returns the numeric text before the first comma of each checked server name, joined with
+    /// commas. For example, a checked "12,web01" gives "1000,12". Entries that are not numeric are
+    /// skipped.
+    /// </summary>
+    private string GetCheckedServerList()
+    {
+      // The list always starts with 1000, so the IN clause built from it always has at least one
+      // value, even when no server is checked. LoadCPUUsages also queries this entry as a server.
+      string str = "1000,";
+      List<string> strList = this.CheckedNames(this.TreeViewServers.Nodes);
+      for (int index = 0; index < strList.Count; ++index)
+      {
+        string checkedserver = strList[index];
+        string[] strArray = checkedserver.Split(',');
+        if (ESS_Functions.IsNumeric(strArray[0]))
+        {
+          str += strArray[0] + ",";
+        }
+      }
+      return str.TrimEnd(',');
+    }
+
+    /// <summary>
+    /// Each checked client is escaped and wrapped in single quotes for an IN list. The result is
+    /// empty when none is checked.
+    /// </summary>
+    private string GetCheckedClients()
+    {
+      string str = string.Empty;
+      for (int index = 0; index < this.clbClient.Items.Count; ++index)
+      {
+        if (this.clbClient.GetItemCheckState(index) == CheckState.Checked)
+        {
+          str = str + "'" + MySqlHelper.EscapeString(this.clbClient.Items[index].ToString()) + "',";
+        }
+      }
+      return str.TrimEnd(',');
+    }
+
+    /// <summary>
+    /// Checked process names are escaped, quoted and comma-joined, e.g. 'a.exe','b.exe'. The result
+    /// is empty when no node is checked.
+    /// </summary>
+    private string GetCheckedProcessNames()
+    {
+      string str = string.Empty;
+      foreach (TreeNodeAdv treeNodeAdv in (ArrayList) this.treeviewProcesses.CheckedNodes)
+      {
+        str = str + "'" + MySqlHelper.EscapeString(treeNodeAdv.Text) + "',";
+      }
+      return str.TrimEnd(',');
+    }
+  }
+}

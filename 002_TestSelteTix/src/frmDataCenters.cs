@@ -1,0 +1,570 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using System.Drawing;
+using System.IO;
+using PUEReporting;
+using System.Data;
+using MySql.Data.MySqlClient;
+using TestSelteTix.Worker;
+
+namespace TestSelteTix
+{
+    public partial class FrmDataCenters : Form
+    {
+        /// <summary>
+        /// Form for listing and editing tblDatacenters rows. The grid and the detail controls are
+        /// bound to the same DataTable, so selecting a grid row moves every bound field with it.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private DataReader_SQL drs;
+        private System.Data.DataTable dataTable;
+        private BindingSource customerBindingSource;
+
+        public FrmDataCenters()
+        {
+
+            InitializeComponent();
+
+            drs = DataReader_SQL.Instance;
+
+            // All columns except Companylogo get no type and so default to string. Values copied
+            // from the reader are held as text and converted back by the bindings.
+            this.dataTable = new System.Data.DataTable("tblDataCenters");
+            this.dataTable.Columns.Add("id");
+            this.dataTable.Columns.Add("Datacenter");
+            this.dataTable.Columns.Add("RegistrationCount");
+            this.dataTable.Columns.Add("RegistrationUsed");
+            this.dataTable.Columns.Add("Registration_date");
+            this.dataTable.Columns.Add("MinimumSaveSetting");
+            this.dataTable.Columns.Add("MaximumSaveSetting");
+            this.dataTable.Columns.Add("CarbonPerKwh");
+            this.dataTable.Columns.Add("EuroPerKWH");
+            // Companylogo is typed as Array so the raw byte[] from the reader can be stored and
+            // later cast back in dataGrid_CurrentCellChanged.
+            DataColumn blobCol = new DataColumn("Companylogo");
+            blobCol.DataType = System.Type.GetType("System.Array");
+            this.dataTable.Columns.Add(blobCol);
+
+
+            customerBindingSource = new BindingSource();
+            dataGrid.DataSource = dataTable;
+
+            // Bindings use formatting, and the column names must match dataTable's columns.
+            // DataTable column lookup ignores case when there is a single match, so "EuroPerKwh"
+            // finds "EuroPerKWH".
+            this.lblID.DataBindings.Add("Text", dataTable, "id", true);
+            this.txtDatacenter.DataBindings.Add("Text", dataTable, "Datacenter", true, txtDatacenter.DataBindings.DefaultDataSourceUpdateMode);
+            this.nudNumReg.DataBindings.Add("Value", dataTable, "RegistrationCount", true, nudNumReg.DataBindings.DefaultDataSourceUpdateMode);
+            this.nudUsedRegistrations.DataBindings.Add("Value", dataTable, "RegistrationUsed", true, nudUsedRegistrations.DataBindings.DefaultDataSourceUpdateMode);
+            this.dtpRegDate.DataBindings.Add("Value", dataTable, "Registration_date", true, dtpRegDate.DataBindings.DefaultDataSourceUpdateMode);
+            this.nudMinSave.DataBindings.Add("Value", dataTable, "MinimumSaveSetting", true, nudMinSave.DataBindings.DefaultDataSourceUpdateMode);
+            // Unlike the other up-downs, this one is bound through Text. SaveChanges also reads
+            // Text for this field.
+            this.nudMaxSave.DataBindings.Add("Text", dataTable, "MaximumSaveSetting", true, nudMaxSave.DataBindings.DefaultDataSourceUpdateMode);
+            this.nudCarbon.DataBindings.Add("Value", dataTable, "CarbonPerKwh", true, nudCarbon.DataBindings.DefaultDataSourceUpdateMode);
+            this.nudEuroPerKWH.DataBindings.Add("Value", dataTable, "EuroPerKwh", true, nudEuroPerKWH.DataBindings.DefaultDataSourceUpdateMode);
+
+
+        }
+
+
+        
+
+
+ 
+        /// <summary>
+        /// Replaces the table contents with every row from tblDatacenters, ordered by name. Only
+        /// MySqlException is caught; other exceptions reach the caller. EnableControls runs only
+        /// after a complete read.
+        /// </summary>
+        private void LoadDataCenters()
+        {
+            try
+            {
+                if (drs == null) drs = DataReader_SQL.Instance;
+                MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+                conn.Open();
+                MySqlCommand comm = conn.CreateCommand();
+                comm.CommandText = "SELECT * from tblDatacenters order by Datacenter ";
+                MySqlDataReader reader = comm.ExecuteReader();
+
+                // Clearing first makes repeated calls from Refresh, Save and Delete replace rows
+                // instead of appending them.
+                dataTable.Clear();
+                while (reader.Read())
+                {
+                    DataRow tRow = this.dataTable.NewRow();
+
+                    tRow["id"] = reader["id"];
+                    tRow["Datacenter"] = reader["Datacenter"];
+                    tRow["RegistrationCount"] = reader["RegistrationCount"];
+                    tRow["RegistrationUsed"] = reader["RegistrationUsed"];
+                    tRow["Registration_date"] = reader["Registration_Date"];
+                    tRow["MinimumSaveSetting"] = reader["MinimumSaveSetting"];
+                    tRow["MaximumSaveSetting"] = reader["MaximumSaveSetting"];
+                    tRow["CarbonPerKWH"] = reader["CarbonPerKWH"];
+                    tRow["EuroPerKwh"] = reader["EuroPerKWH"];
+                    // The logo may be DBNull. It is stored as is, and the grid handler checks for
+                    // that before casting.
+                    tRow["Companylogo"] = reader["Companylogo"];
+
+                    this.dataTable.Rows.Add(tRow);
+                }
+                // Id and logo stay in the table for the bindings and the save code but are hidden
+                // from the grid.
+                dataTable.Columns["id"].ColumnMapping = System.Data.MappingType.Hidden;
+                dataTable.Columns["Companylogo"].ColumnMapping = System.Data.MappingType.Hidden;
+                conn.Close();
+                EnableControls();
+            } // try
+            catch (MySqlException ex)
+            {
+                MessageBox.Show(ex.Message);
+            } // try
+
+        }
+
+        private void FrmDataCenters_Load(object sender, EventArgs e)
+        {
+            customerBindingSource = new BindingSource();
+
+            LoadDataCenters();
+        }
+
+        private void buttonNext_Click(object sender, EventArgs e)
+        {
+            customerBindingSource.MoveNext();
+        }
+
+        private void buttonPrevious_Click(object sender, EventArgs e)
+        {
+            customerBindingSource.MovePrevious();
+        }
+
+        private void buttonFirst_Click(object sender, EventArgs e)
+        {
+            customerBindingSource.MoveFirst();
+        }
+
+        private void buttonLast_Click(object sender, EventArgs e)
+        {
+            customerBindingSource.MoveLast();
+        }
+
+
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+
+
+            try
+            {
+                // The finally block restores the cursor even when loading throws.
+                this.Cursor = Cursors.WaitCursor;
+                LoadDataCenters();
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }  // try
+
+        }
+
+        /// <summary>
+        /// Navigation, delete and clients need at least one row. Insert and save are always
+        /// enabled.
+        /// </summary>
+        private void EnableControls()
+        {
+            btnInsert.Enabled = true;
+            this.buttonDelete.Enabled = this.dataTable.Rows.Count > 0;
+            btnRefresh.Enabled = (lblID.Text != string.Empty | lblID.Text!="--");
+            buttonSave.Enabled = true; 
+            buttonFirst.Enabled = this.dataTable.Rows.Count > 0;
+            buttonLast.Enabled = this.dataTable.Rows.Count > 0;
+            buttonPrevious.Enabled = this.dataTable.Rows.Count > 0;
+            buttonNext.Enabled = this.dataTable.Rows.Count > 0;
+            buttonClients.Enabled = this.dataTable.Rows.Count > 0;
+        }
+
+        private void buttonSave_Click(object sender, EventArgs e)
+        {
+
+            try
+            {
+                // Disabling the whole form blocks a second click while the statement runs.
+                // Re-enabling happens in finally.
+                this.Enabled = false;
+
+                // The reload happens only on success, so after a failed save the entered values
+                // stay in the fields.
+                if (SaveChanges())
+                {
+                    this.LoadDataCenters();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            finally
+            {
+                this.Enabled = true;
+
+            } // try
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+
+
+            if (MessageBox.Show("Are you sure you want to delete this record?", "Delete record?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            {
+                this.Cursor = Cursors.WaitCursor;
+
+                DeleteRecord();
+                LoadDataCenters();
+                this.Cursor = Cursors.Default;
+            }
+
+
+        }
+
+
+        /// <summary>
+        /// Deletes the row whose id is shown in lblID, the bound current row. Errors are shown, not
+        /// rethrown, so the caller reloads either way.
+        /// </summary>
+        private void DeleteRecord()
+        {
+            try
+            {
+                if (drs == null) drs = DataReader_SQL.Instance;
+                MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+                conn.Open();
+                MySqlCommand comm = conn.CreateCommand();
+
+                comm.CommandText = "delete from tblDatacenters where id = ?id";
+                comm.Parameters.Add("?id", lblID.Text);
+                comm.ExecuteNonQuery();
+
+                conn.Close();
+
+            }
+            catch (Exception ex)
+            {
+
+                string ez = ex.Message;
+                MessageBox.Show(ez);
+
+            }
+
+
+        }
+
+        private void btnInsert_Click(object sender, EventArgs e)
+        {
+
+
+            // "new" is the marker SaveChanges checks to choose INSERT instead of UPDATE.
+            this.lblID.Text = "new";
+            txtDatacenter.Clear();
+
+
+            // The defaults must lie within each up-down's range, 0 to 1000. A value outside that
+            // range makes the assignment throw.
+            nudNumReg.Value = 1;
+            nudUsedRegistrations.Value = 0;
+            dtpRegDate.Value = DateTime.Now;
+            nudMinSave.Value = 10;
+            nudMaxSave.Value = 100;
+            nudCarbon.Value = 400;
+            nudEuroPerKWH.Value = 20;
+           
+
+   
+   
+        }
+
+
+
+        /// <summary>
+        /// Writes the detail fields to the database and returns true only after the statement has
+        /// executed. No write is attempted without a logo image.
+        /// </summary>
+        private bool SaveChanges()
+        {
+            bool result = false;
+            try
+            {
+                if (pictureBoxDatacenter.Image == null)
+                {
+
+                    MessageBox.Show("Please provide an image for the datacenter first");
+
+                }
+                else
+                {
+
+
+                    if (drs == null) drs = DataReader_SQL.Instance;
+                    MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+                    conn.Open();
+                    MySqlCommand comm = conn.CreateCommand();
+
+                    if (lblID.Text == "new")
+                    {
+                        comm.CommandText = "insert into tbldatacenters (datacenter, registrationcount, registrationused,  registration_date, minimumsavesetting, maximumsavesetting, carbonperkwh, europerkwh, companylogo) values(?datacenter, ?registrationcount, ?registrationused,  ?registration_date, ?minimumsavesetting, ?maximumsavesetting, ?carbonperkwh, ?europerkwh, ?companylogo)";
+                    } // new
+                    else
+                    {
+                        comm.CommandText = "update tbldatacenters set datacenter = ?datacenter, registrationcount = ?registrationcount, registrationused = ?registrationused, registration_date = ?registration_date, minimumsavesetting = ?minimumsavesetting, maximumsavesetting = ?maximumsavesetting, carbonperkwh = ?carbonperkwh, europerkwh = ?europerkwh, companylogo = ?companylogo where id = ?id";
+                    } // edit 
+
+                    // The ?id parameter is added for both statements, and only the update text
+                    // references it.
+                    comm.Parameters.Add("?id", lblID.Text);
+                    comm.Parameters.Add("?Datacenter", txtDatacenter.Text);
+                    comm.Parameters.Add("?registrationcount", nudNumReg.Value);
+                    comm.Parameters.Add("?registrationused", nudUsedRegistrations.Value);
+                    comm.Parameters.Add("?registration_date", dtpRegDate.Value);
+                    comm.Parameters.Add("?minimumsavesetting", nudMinSave.Value);
+                    comm.Parameters.Add("?maximumsavesetting", nudMaxSave.Text);
+                    comm.Parameters.Add("?carbonperkwh", nudCarbon.Value);
+                    comm.Parameters.Add("?europerkwh", nudEuroPerKWH.Value);
+                    // The logo bytes are read from a file, not taken from the shown Image. The
+                    // file is the last one picked in ofd, or temp.jpg in the temp directory when
+                    // none was picked.
+                    byte[] bImage = ConvertImageToByteArray(this.pictureBoxDatacenter.Image, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    comm.Parameters.Add("?companylogo", bImage);
+
+                    comm.ExecuteNonQuery();
+                    conn.Close();
+
+                    result = true;
+
+                }
+
+            }
+            catch (Exception ex)
+            {
+
+                string ez = ex.Message;
+                MessageBox.Show(ez);
+
+                result = false;
+
+            }
+            return result;
+        }
+
+
+        /// <summary>
+        /// Returns the bytes of that file. A read failure shows the message and returns null.
+        /// </summary>
+        private byte[] ConvertImageToByteArray(Image imageToConvert, System.Drawing.Imaging.ImageFormat formatOfImage)
+        {
+
+                 try
+                 {
+
+                     string loadFileName;
+                     // ofd.FileName stays empty until a file has been chosen in the dialog.
+                     if (ofd.FileName.Trim().Length == 0)
+                     {
+                         loadFileName = Path.Combine(PUESingleton.Instance.TempDirectory, "temp.jpg");
+                     }
+                     else
+                     {
+                         loadFileName = ofd.FileName;
+                     }
+
+                     MemoryStream ms = new MemoryStream(File.ReadAllBytes(loadFileName)); 
+
+                     return ms.ToArray();
+                 } // try
+                 catch (Exception ex)
+                 {
+                     MessageBox.Show(ex.Message);
+                     return null;
+                 } // try
+
+        }
+
+
+
+        private void dataGrid_CurrentCellChanged(object sender, EventArgs e)
+        {
+
+            // CurrentCell.RowNumber is used directly as an index into dataTable.Rows.
+            dataGrid.Select(dataGrid.CurrentCell.RowNumber);
+            // Clearing first means a row without a logo shows an empty box instead of the previous
+            // row's image.
+            pictureBoxDatacenter.Image = null;
+            if (!System.DBNull.Value.Equals(this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["CompanyLogo"]))
+            {
+                try
+                {
+
+                    object arrBytes = this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["CompanyLogo"];
+                    if (arrBytes != System.DBNull.Value)
+                    {
+                        byte[] bImage = (byte[])this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["Companylogo"];
+                        using (MemoryStream memStream = new MemoryStream(bImage, 0, bImage.Length))
+                        {
+
+                            memStream.Write(bImage, 0, bImage.Length);
+                            // Passing true makes FromStream validate the data as an image. Bytes
+                            // that are not an image end in the catch below.
+                            Image image = Image.FromStream(memStream, true);
+                            pictureBoxDatacenter.Image = image;
+                        }
+                    }
+ 
+
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+
+        private void buttonLoadPicture_Click(object sender, EventArgs e)
+        {
+            if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+
+                // The chosen path stays in ofd.FileName, and Save reads the logo bytes from it
+                // later, so the file must still exist at that time.
+                pictureBoxDatacenter.Load(ofd.FileName);
+            }
+        }
+
+        private void pasteImagefromClipboardToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Clipboard.GetDataObject().GetDataPresent("Bitmap"))
+            {
+                object ob = Clipboard.GetDataObject().GetData("Bitmap");
+                if (ob != null)
+                {
+                    Image image = (Image)ob;
+                    // The clipboard image is written as temp.jpg because Save reads the logo bytes
+                    // from that file when no file was picked.
+                    image.Save(Path.Combine(PUESingleton.Instance.TempDirectory, "temp.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    // Normal mode draws the image at its own size from the top-left corner,
+                    // clipping anything larger than the box.
+                    pictureBoxDatacenter.SizeMode = PictureBoxSizeMode.Normal;
+                    pictureBoxDatacenter.Image = (Image)ob;
+                }
+            }
+
+        }
+
+        private void buttonClients_Click(object sender, EventArgs e)
+        {
+            
+             // Opens a non-modal clients form. It gets the name as currently typed, including
+             // unsaved edits.
+             FrmClients moreOpties = new FrmClients();
+             moreOpties.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+             moreOpties.Show();
+             moreOpties.SetDatacenter(txtDatacenter.Text);
+ 
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            // delete this image from the database too
+
+            if (lblID.Text.Length > 0)
+            {
+                // The logo column is cleared in the database at once, separately from Save. After
+                // that, Save refuses the record until a new image is provided.
+                if (MessageBox.Show("Are you sure to delete this datacenter image?" + Environment.NewLine + "Note: this will directly delete the image. You must specify another image before you can save the record.", "Confirm delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    try
+                    {
+                        if (drs == null) drs = DataReader_SQL.Instance;
+                        MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+                        conn.Open();
+                        MySqlCommand comm = conn.CreateCommand();
+
+                        comm.CommandText = "update tblDatacenters set companylogo = null where id = ?id";
+                        comm.Parameters.Add("?id", lblID.Text);
+                        comm.ExecuteNonQuery();
+
+                        conn.Close();
+
+                        
+                        pictureBoxDatacenter.Image = null;
+                    }
+                    catch (Exception ex)
+                    {
+
+                        string ez = ex.Message;
+                        MessageBox.Show(ez);
+
+                    }
+                }
+            }
+
+        }
+
+
+
+        #region Windows Form Designner generated code
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.NumericUpDown nudUsedRegistrations;
+        private System.Windows.Forms.Label labelUsedRegistrations;
+        private System.Windows.Forms.NumericUpDown nudNumReg;
+        private System.Windows.Forms.Label labelNumReg;
+        private System.Windows.Forms.Label labelRegistrationDate;
+        private System.Windows.Forms.Label lblID;
+        private System.Windows.Forms.TextBox txtDatacenter;
+        private System.Windows.Forms.Label labelDatacenter;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnInsert;
+        private System.Windows.Forms.Button buttonDelete;
+        private System.Windows.Forms.Button buttonSave;
+        private System.Windows.Forms.Button buttonLast;
+        private System.Windows.Forms.Button buttonNext;
+        private System.Windows.Forms.Button buttonPrevious;
+        private System.Windows.Forms.Button buttonFirst;
+        private System.Windows.Forms.DataGrid dataGrid;
+        private System.Windows.Forms.NumericUpDown nudEuroPerKWH;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.NumericUpDown nudCarbon;
+        private System.Windows.Forms.Label labelCarbon;
+        private System.Windows.Forms.NumericUpDown nudMaxSave;
+        private System.Windows.Forms.Label labelMaxSaveSetting;
+        private System.Windows.Forms.NumericUpDown nudMinSave;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dtpRegDate;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Button buttonClear;
+        private System.Windows.Forms.Button buttonLoadPicture;
+        private System.Windows.Forms.PictureBox pictureBoxDatacenter;
+        private ToolTip toolTip;
+        private System.Windows.Forms.ContextMenuStrip cmPicture;
+        private System.Windows.Forms.ToolStripMenuItem pasteImagefromClipboardToolStripMenuItem;
+        private System.Windows.Forms.OpenFileDialog ofd;
+        private Button buttonClients;
+
+        #endregion
+
+
+
+
+    }
+}

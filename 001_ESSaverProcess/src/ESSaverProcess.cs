@@ -7,7 +7,7 @@ using System.IO;
 using System.Management;
 using System.Threading;
 using ErrorLogger;
-using ESSaverInfo;
+using TestSelteTix.Worker;
 using Microsoft.Win32;
 using System.Data.SQLite;
 
@@ -16,8 +16,8 @@ namespace ESSaverProcess
     [Description("This class tries to kill all processes that are marked in tblProcessUsages to be auto-killed")] 
     public class KillProcess
     {
-        private string DatabaseLocation = RegistryReader.GetStringRegistryValue( "FILELOCATIONS", "DatabaseLocation", string.Empty );
-        private readonly string strCulture = RegistryReader.GetStringRegistryValue( "CONFIGURATION", "Language", "en-US" );
+        private string DatabaseLocation = RegistryAccess.GetStringRegistryValue( "FILELOCATIONS", "DatabaseLocation", string.Empty );
+        private readonly string strCulture = RegistryAccess.GetStringRegistryValue( "CONFIGURATION", "Language", "en-US" );
 
         #region methods
 

@@ -4,7 +4,6 @@ using System.Web;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using TestSelteTix.Worker;
-using TestSelteTix.Classes.UI;
 using TestSelteTix;
 using System.Data;
 namespace TestSelteTix.Metrics

@@ -10,6 +10,8 @@ using Microsoft.Win32;
 using System.Security.AccessControl;
 using System.Linq;
 using TestSelteTix.CommonClasses;
+using AggregationLevel = TestSelteTix.FrmMonitorProcess.AggregationLevel;
+using DateTimeLevel = TestSelteTix.ReportPeriodKind;
 using System.Diagnostics;
 
 namespace TestSelteTix.Worker

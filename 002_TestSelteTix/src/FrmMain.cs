@@ -1,0 +1,87 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using TestSelteTix.Worker;
+
+namespace TestSelteTix
+{
+    /// <summary>
+    /// The main window: a menu that opens each screen, and the report period that the report screens read.
+    /// </summary>
+    public class FrmMain : Form
+    {
+        private MenuStrip menuStrip = new MenuStrip();
+        private ToolStripMenuItem reportsMenu = new ToolStripMenuItem("Reports");
+        private ToolStripMenuItem managementMenu = new ToolStripMenuItem("Management");
+        private DateTimePicker dateTimePickerFrom = new DateTimePicker();
+        private DateTimePicker dateTimePickerUntil = new DateTimePicker();
+        private ComboBox cbxPeriodKind = new ComboBox();
+
+        private PUESingleton pue;
+
+        public FrmMain()
+        {
+            pue = PUESingleton.Instance;
+
+            Text = "TestSelteTix";
+            ClientSize = new System.Drawing.Size(640, 120);
+            StartPosition = FormStartPosition.CenterScreen;
+
+            menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
+            AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(managementMenu, "Servers", () => new FrmServers());
+            AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
+            AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
+
+            Label labelFrom = new Label();
+            labelFrom.Text = "From";
+            labelFrom.SetBounds(10, 43, 40, 20);
+            dateTimePickerFrom.SetBounds(55, 40, 150, 20);
+            Label labelUntil = new Label();
+            labelUntil.Text = "Until";
+            labelUntil.SetBounds(215, 43, 40, 20);
+            dateTimePickerUntil.SetBounds(260, 40, 150, 20);
+            cbxPeriodKind.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbxPeriodKind.SetBounds(420, 40, 120, 20);
+            cbxPeriodKind.Items.AddRange(Enum.GetNames(typeof(ReportPeriodKind)));
+            Controls.AddRange(new Control[] { labelFrom, dateTimePickerFrom, labelUntil, dateTimePickerUntil, cbxPeriodKind, menuStrip });
+            MainMenuStrip = menuStrip;
+
+            dateTimePickerFrom.Value = DateTime.Today.AddMonths(-1);
+            dateTimePickerUntil.Value = DateTime.Today;
+            cbxPeriodKind.SelectedIndex = (int)ReportPeriodKind.Free;
+            SetReportPeriod(dateTimePickerFrom.Value, dateTimePickerUntil.Value, ReportPeriodKind.Free);
+
+            dateTimePickerFrom.ValueChanged += new EventHandler(Period_Changed);
+            dateTimePickerUntil.ValueChanged += new EventHandler(Period_Changed);
+            cbxPeriodKind.SelectedIndexChanged += new EventHandler(Period_Changed);
+        }
+
+        private void AddScreen(ToolStripMenuItem menu, string caption, Func<Form> createScreen)
+        {
+            menu.DropDownItems.Add(caption, null, (sender, e) => createScreen().Show());
+        }
+
+        private void Period_Changed(object sender, EventArgs e)
+        {
+            SetReportPeriod(dateTimePickerFrom.Value, dateTimePickerUntil.Value, (ReportPeriodKind)cbxPeriodKind.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Fills PUESingleton's period fields, which the report screens read.
+        /// </summary>
+        public void SetReportPeriod(DateTime from, DateTime until, ReportPeriodKind reportPeriodKind)
+        {
+            Calendar calendar = CultureInfo.CurrentCulture.Calendar;
+            pue.SelectedLevel = reportPeriodKind;
+            pue.SelectedBeginDate = from.Date;
+            pue.SelectedEndDate = until.Date;
+            pue.BeginYear = from.Year;
+            pue.EndYear = until.Year;
+            pue.BeginWeek = calendar.GetWeekOfYear(from, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+            pue.EndWeek = calendar.GetWeekOfYear(until, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+            pue.BeginDayNumber = from.DayOfYear;
+            pue.EndDayNumber = until.DayOfYear;
+        }
+    }
+}

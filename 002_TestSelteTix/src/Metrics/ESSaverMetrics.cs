@@ -1,0 +1,9 @@
+namespace TestSelteTix.Metrics
+{
+    public struct ESSaverMetrics
+    {
+        public double DCIE;
+        public double PUE;
+        public double FLOPS;
+    }
+}

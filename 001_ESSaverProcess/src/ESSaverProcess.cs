@@ -249,12 +249,10 @@ namespace ESSaverProcess
                 }
             }
 
-            // Runs before the empty check, so osString is never empty there and the fallback text
-            // below cannot be reached. Unmatched versions give ", Revision n".
-            osString = osString + ", Revision " + os.Version.Revision;
-
             if (osString == "")
                 osString = "Unbekannte Windows-Version";
+
+            osString = osString + ", Revision " + os.Version.Revision;
 
             return osString;
         }

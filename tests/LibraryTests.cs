@@ -1,0 +1,78 @@
+using System;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using ESSaverProcess;
+using TestSelteTix.Worker;
+using Xunit;
+
+namespace Tests
+{
+    public class LibraryTests
+    {
+        /// <summary>Points the library at the given database file for the action, then restores the setting.</summary>
+        private static void WithDatabase(string database, Action action)
+        {
+            string before = RegistryAccess.GetStringRegistryValue("FILELOCATIONS", "DatabaseLocation", string.Empty);
+            RegistryAccess.SetStringRegistryValue("FILELOCATIONS", "DatabaseLocation", database);
+            try { action(); }
+            finally { RegistryAccess.SetStringRegistryValue("FILELOCATIONS", "DatabaseLocation", before); }
+        }
+
+        /// <summary>Starts a copy of sleep under a name of its own, so that no other process shares it.</summary>
+        private static Process StartSleep(string folder, string name)
+        {
+            File.Copy("/bin/sleep", Path.Combine(folder, name));
+            return Process.Start(Path.Combine(folder, name), "60");
+        }
+
+        [Fact]
+        public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("kill"))).FullName;
+            string database = Path.Combine(folder, "essaver.sqlite");
+            string marked = TestSupport.Unique("km"), unmarked = TestSupport.Unique("ku");
+            Process markedProcess = StartSleep(folder, marked), unmarkedProcess = StartSleep(folder, unmarked);
+            try
+            {
+                using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + database))
+                {
+                    connection.Open();
+                    SQLiteCommand cmd = new SQLiteCommand("CREATE TABLE tblProcessUsages (ProcessName TEXT, ShutdownDatum TEXT); " +
+                        "INSERT INTO tblProcessUsages VALUES (@marked, '2024-01-01 10:00'), (@unmarked, NULL)", connection);
+                    cmd.Parameters.AddWithValue("@marked", marked + ".exe");
+                    cmd.Parameters.AddWithValue("@unmarked", unmarked);
+                    cmd.ExecuteNonQuery();
+                }
+                int count = 0;
+                WithDatabase(database, () => count = new KillProcess().Kill());
+                Assert.Equal(1, count);
+                Assert.True(markedProcess.WaitForExit(5000));
+                Assert.False(unmarkedProcess.HasExited);
+            }
+            finally
+            {
+                foreach (Process process in new[] { markedProcess, unmarkedProcess })
+                    if (!process.HasExited) process.Kill();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void WithNoDatabaseKillLogsTheErrorAndReturnsZero()
+        {
+            string database = Path.Combine(Path.GetTempPath(), TestSupport.Unique("none"), "essaver.sqlite");
+            long logged = File.Exists(ErrorLogger.ErrorLogger.LogFile) ? new FileInfo(ErrorLogger.ErrorLogger.LogFile).Length : 0;
+            int count = -1;
+            WithDatabase(database, () => count = new KillProcess().Kill());
+            Assert.Equal(0, count);
+            Assert.Contains("Kill processes", File.ReadAllText(ErrorLogger.ErrorLogger.LogFile).Substring((int)logged));
+        }
+
+        [Fact]
+        public void AnOperatingSystemWithoutANameGetsTheFallbackName()
+        {
+            Assert.StartsWith("Unbekannte Windows-Version, Revision ", new OSVersion().OSVersionString);
+        }
+    }
+}

@@ -1,4 +1,4 @@
-// Stands in for the licence web service (SelteTixReports' Settings, SelteTix_Management_Obrino_ServiceESSaver),
+// Stands in for the licence web service (its URL is in SelteTixReports' Settings),
 // which can't be had: every registration it is sent is refused.
 namespace TestSelteTix
 {

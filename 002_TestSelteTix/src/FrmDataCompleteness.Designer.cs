@@ -246,7 +246,7 @@ namespace TestSelteTix
             this.dataGridView.Location = new System.Drawing.Point(0, 195);
             this.dataGridView.Name = "dataGridView";
             this.dataGridView.ReadOnly = true;
-            this.dataGridView.RowTemplate.Height = 15;
+            this.dataGridView.RowTemplate.Height = 22;
             this.dataGridView.RowTemplate.ReadOnly = true;
             this.dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView.Size = new System.Drawing.Size(813, 803);

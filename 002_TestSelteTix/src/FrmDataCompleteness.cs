@@ -362,9 +362,9 @@ namespace TestSelteTix
                             dataGridView[2, gridRow].Value = sqlDataReader["ServerID"].ToString();
                             DateTime yearBegin = new DateTime(Convert.ToInt16(sqlDataReader["yearofmeasurement"]), 1, 1);
                             int intDaynumber = Convert.ToInt16(sqlDataReader["DayNumber"]);
-                            // The date is January 1 of the measurement year plus DayNumber days,
-                            // so day 31 lands on February 1.
-                            DateTime dtMeasurement = yearBegin.AddDays(intDaynumber);
+                            // DayNumber is the day of the year (January 1 is day 1), so day 31 is
+                            // January 31.
+                            DateTime dtMeasurement = yearBegin.AddDays(intDaynumber - 1);
                             // The "u" pattern begins with yyyy-MM-dd in every culture, so the
                             // first 10 characters are the bare date.
                             dataGridView[3, gridRow].Value = dtMeasurement.ToString("u").Substring(0, 10);
@@ -375,13 +375,12 @@ namespace TestSelteTix
                             Image myImage = SelteTixReports.Properties.Resources.Ok16;
 
                             // Fewer than 100 records is poor, 100 to 499 is doubtful, and 500 or
-                            // more is good. A count above 32767 makes Convert.ToInt16 throw, and
-                            // the catch below shows its message.
-                            if (Convert.ToInt16(sqlDataReader["NumberRecords"]) < 100)
+                            // more is good.
+                            if (Convert.ToInt32(sqlDataReader["NumberRecords"]) < 100)
                             {
                                 myImage = SelteTixReports.Properties.Resources.Error16;
                             }
-                            else if (Convert.ToInt16(sqlDataReader["NumberRecords"]) < 500)
+                            else if (Convert.ToInt32(sqlDataReader["NumberRecords"]) < 500)
                             {
                                 myImage = SelteTixReports.Properties.Resources.Warning16;
                             }

@@ -29,6 +29,7 @@ namespace TestSelteTix
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(reportsMenu, "Usage report", NewReport);
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
@@ -61,6 +62,22 @@ namespace TestSelteTix
         private void AddScreen(ToolStripMenuItem menu, string caption, Func<Form> createScreen)
         {
             menu.DropDownItems.Add(caption, null, (sender, e) => createScreen().Show());
+        }
+
+        /// <summary>
+        /// The report screen with this window's period. Its Load sets its own dates first, so the period is applied after Load.
+        /// </summary>
+        private Form NewReport()
+        {
+            FrmReport report = new FrmReport();
+            report.DateFrom = pue.SelectedBeginDate;
+            report.DateUntil = pue.SelectedEndDate;
+            report.FromYear = pue.BeginYear;
+            report.UntilYear = pue.EndYear;
+            report.BeginDayNumber = pue.BeginDayNumber;
+            report.EndDayNumber = pue.EndDayNumber;
+            report.Load += (sender, e) => report.SetReportPeriod(report.DateFrom, report.DateUntil);
+            return report;
         }
 
         private void Period_Changed(object sender, EventArgs e)

@@ -533,7 +533,7 @@ namespace TestSelteTix
                 }
                 else if (rbCPUMemFan.Checked)
                 {
-                    SQLstatement = string.Format("select dc.Datacenter, cl.Clientname as Client, svr.processname as ProcessName, sum(svr.memoryUsage) as Memory_kWh, sum(svr.cpuusage) as CPU_KWH, sum(svr.nicusage) as NIC_kWh, sum(diskiowatt) as HDD_kWh, sum(fanusage) as FAN_kWh, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro, svr.DayNumber, count(*) as NumberOfMinutes from tblprocessusagespue svr, tbldatacenters dc, tblclients cl where cl.datacenterid = dc.id and svr.daynumber >= {0} and svr.daynumber <= {1} {2} {3} {4} group by svr.processname order by svr.processname, svr.daynumber", dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
+                    SQLstatement = string.Format("select dc.Datacenter, cl.Clientname as Client, svr.processname as ProcessName, sum(svr.memoryUsage) as Memory_kWh, sum(svr.cpuusage) as CPU_KWH, sum(svr.nicusage) as NIC_kWh, sum(diskiowatt) as HDD_kWh, sum(fanusage) as FAN_kWh, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro, svr.DayNumber, count(*) as NumberOfMinutes from tblprocessusagespue svr, tbldatacenters dc, tblclients cl, tblservers server where cl.datacenterid = dc.id and cl.id = server.clientid and server.id = svr.serverid and svr.daynumber >= {0} and svr.daynumber <= {1} {2} {3} {4} group by svr.processname order by svr.processname, svr.daynumber", dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
                     dataGridTableStyle.MappingName = "tblprocessusagespue";
                     {
                         DataGridTextBoxColumn Column = new DataGridTextBoxColumn();
@@ -592,7 +592,7 @@ namespace TestSelteTix
                 {
                     // This report has no period filter, only the datacenter, client and server
                     // filters.
-                    SQLstatement = "SELECT  dc.Datacenter, cl.Clientname as Client, pm.Datacenter, pm.client, pm.server, pm.processname from tblprocessesmonitored pm, tbldatacenters dc, tblclients cl, tblservers svr where cl.datacenterid = dc.id and pm.id > 0 and pm.server_id = svr.id {0} {1} {2} order by pm.datacenter, pm.client, pm.server, pm.processname";
+                    SQLstatement = "SELECT  dc.Datacenter, cl.Clientname as Client, pm.Datacenter, pm.client, pm.server, pm.processname from tblprocessesmonitored pm, tbldatacenters dc, tblclients cl, tblservers svr where cl.datacenterid = dc.id and cl.id = svr.clientid and pm.id > 0 and pm.server_id = svr.id {0} {1} {2} order by pm.datacenter, pm.client, pm.server, pm.processname";
                     SQLstatement = string.Format(SQLstatement, selDatacenter, selClient, selServer);
                 }
                 else if (rbUsagesPerInterval.Checked)

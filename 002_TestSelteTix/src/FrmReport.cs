@@ -587,6 +587,7 @@ namespace TestSelteTix
                     // rbPUE is disabled in the designer, so this branch runs only if that setting
                     // changes.
                     MessageBox.Show("this report is not available in this version", "not available", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 else if (rbProcessesMonitored.Checked)
                 {

@@ -237,7 +237,7 @@ namespace TestSelteTix
                             listBoxLog.Items.Add("Opening table Usages");
                             listBoxLog.Items.Add("Appending table Usages to central database");
                             var ClassUsages = new ImporttblUsages();
-                            ClassUsages.ImportUsages(Path.Combine(textBoxSelectedDirectory.Text, listBoxFiles.Items.ToString()), serverid);
+                            ClassUsages.ImportUsages(CSVFileName, serverid);
                         }
                     }
                     catch(Exception error)
@@ -725,7 +725,6 @@ namespace TestSelteTix
             // rbUsage
             // 
             this.rbUsage.AutoSize = true;
-            this.rbUsage.Enabled = false;
             this.rbUsage.Location = new System.Drawing.Point(392, 19);
             this.rbUsage.Name = "rbUsage";
             this.rbUsage.Size = new System.Drawing.Size(80, 17);

@@ -100,7 +100,14 @@ namespace TestSelteTix.Metrics
 
         private void InsertServerUsagesPUE(int serverid, int daynumber)
         {
-
+            // Runs on the connection that CalculateDailyUsages holds open. vwserverusagespue (db/schema.sql)
+            // makes the figures of one server and day as SP_SommeringServerUsages does.
+            MySqlCommand comiInsert = conn.CreateCommand();
+            comiInsert.CommandText = "insert into tblserverusagespue (serverid, daynumber, datum, cpu_kwh, memory_kwh, nic_kwh, hd_kwh, chassiskwh, softwaretotal, computertotal, computertotalcarbon, computertotaleuro) " +
+                "select serverid, daynumber, datum, cpu_kwh, memory_kwh, nic_kwh, hd_kwh, chassiskwh, softwaretotal, computertotal, computertotalcarbon, computertotaleuro from vwserverusagespue where serverid = ?serverid and daynumber = ?daynumber";
+            comiInsert.Parameters.Add("?serverid", serverid);
+            comiInsert.Parameters.Add("?daynumber", daynumber);
+            comiInsert.ExecuteNonQuery();
         }
         #endregion
     }

@@ -180,6 +180,17 @@ CREATE TABLE IF NOT EXISTS tblusagespue (
   KEY ix_usagespue_server_datum (serverid, datum)
 );
 
+-- Hardware info of a datacenter's client (import of hardware files): one
+-- ESSaverProcess.HardwareInfoItem (category, name, value) per row.
+CREATE TABLE IF NOT EXISTS tblhardwareinfo (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  datacenterid INT,
+  clientid INT,
+  category VARCHAR(255),
+  name VARCHAR(255),
+  value TEXT
+);
+
 -- The login admin with password admin.
 INSERT INTO tblusers (username, password)
   SELECT 'admin', '21232f297a57a5a743894a0e4a801fc3' FROM DUAL

@@ -208,7 +208,6 @@ namespace TestSelteTix
             int SQLIndex = 0;
             if (MessageBox.Show("Are you sure to import this datafile?", "Import datafile", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                SQLIndex++;
                 for (int j = 0; j < listBoxFiles.SelectedItems.Count; j++)
                 {
                     try

@@ -32,6 +32,7 @@ namespace TestSelteTix
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
+            AddScreen(managementMenu, "Import data", () => new FrmImportData());
 
             Label labelFrom = new Label();
             labelFrom.Text = "From";

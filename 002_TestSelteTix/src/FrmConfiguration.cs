@@ -809,7 +809,7 @@ namespace TestSelteTix
 
         private void btnLaunchDataInsert_Click(object sender, EventArgs e)
         {
-            FrmDataEntry frmData = new FrmDataEntry();
+            FrmImportData frmData = new FrmImportData();
             frmData.Left = GetLeft();
             frmData.Top = Top;
             frmData.ShowDialog();

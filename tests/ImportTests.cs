@@ -11,7 +11,7 @@ namespace Tests
     public class ImportTests
     {
         /// <summary>A datacenter (400 g/kWh, 20 cent/kWh), client and server all named name; the server type idles at 100 W with a 50 W chassis.</summary>
-        private static int NewServer(string name)
+        internal static int NewServer(string name)
         {
             object dc = TestSupport.Sql("insert into tbldatacenters (datacenter, carbonperkwh, europerkwh) values (@n, 400, 20); select last_insert_id()", "@n", name);
             object cl = TestSupport.Sql("insert into tblclients (datacenterid, clientname) values (@dc, @n); select last_insert_id()", "@dc", dc, "@n", name);

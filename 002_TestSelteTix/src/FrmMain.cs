@@ -33,6 +33,7 @@ namespace TestSelteTix
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
             AddScreen(managementMenu, "Import data", () => new FrmImportData());
+            AddScreen(managementMenu, "Configuration", () => new FrmConfiguration());
 
             Label labelFrom = new Label();
             labelFrom.Text = "From";

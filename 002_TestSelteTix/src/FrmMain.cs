@@ -33,6 +33,8 @@ namespace TestSelteTix
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
             AddScreen(managementMenu, "Registration", () => new FrmLicense());
+            AddScreen(managementMenu, "Import data", () => new FrmImportData());
+            AddScreen(managementMenu, "Configuration", () => new FrmConfiguration());
 
             Label labelFrom = new Label();
             labelFrom.Text = "From";

@@ -120,6 +120,8 @@ namespace TestSelteTix
         {
             InitializeComponent();
             drs = DataReader_SQL.Instance;
+            // The styles read Series[0] of each chart, so the series are added first.
+            InitializeChart();
 
             FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControl1, "memory");
             FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlKWH, "kwh");
@@ -208,8 +210,7 @@ namespace TestSelteTix
             ser4.Points.Add(3, 0.05d);
 
 
-            // Load disables the timer right after this call, so sampling waits for the start
-            // button.
+            // Load disables the timer again, so sampling waits for the start button.
             timer2.Start();
         }
 
@@ -282,8 +283,6 @@ namespace TestSelteTix
 
         private void FrmServerReport_Load(object sender, EventArgs e)
         {
-            InitializeChart();
-
             ServerList = LoadServers();
 
             foreach (Classes.Servers server in ServerList)
@@ -427,8 +426,8 @@ namespace TestSelteTix
                 // rebuilt.
                 cbxServer.Items.Clear();
 
-                // "localhost" is always the first element, even when the query fails.
-                servers.Add("localhost");
+                // "localhost" is always the first entry of the server list, even when the query fails.
+                cbxServer.Items.Add("localhost");
                 // Create new data table
                 DataTable dt = new DataTable();
 

@@ -196,8 +196,8 @@ namespace Tests
 
         private static string Mark(Bitmap image)
         {
-            int color = image.GetPixel(8, 8).ToArgb();
-            return color == Color.Red.ToArgb() ? "error" : color == Color.Orange.ToArgb() ? "warning" : color == Color.LimeGreen.ToArgb() ? "ok" : "?";
+            string name = (string)image.Tag;
+            return name == "Error16" ? "error" : name == "Warning16" ? "warning" : name == "Ok16" ? "ok" : "?";
         }
     }
 }

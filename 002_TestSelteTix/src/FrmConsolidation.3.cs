@@ -160,7 +160,7 @@ namespace TestSelteTix
         {
             // A new modeless window opens each time the box changes, whether it is being checked
             // or unchecked.
-            FrmAvailableData frmav = new FrmAvailableData();
+            FrmDataCompleteness frmav = new FrmDataCompleteness();
             frmav.DateFrom = this.DateFrom;
             frmav.DateUntil = this.DateUntil;
             frmav.FromYear = this.DateFrom.Year;

@@ -192,6 +192,7 @@ namespace TestSelteTix
         {
             // open the form
             FrmReportingMain frmNew = new FrmReportingMain();
+            frmNew.ConnectionString = drs.ConnectionString;
             // Opens a new, modeless instance on every click; this form stays usable.
             frmNew.Show();
         }

@@ -29,6 +29,10 @@ namespace TestSelteTix
         private readonly string strCulture = RegistryAccess.GetStringRegistryValue("CONFIGURATION", "Language", "en-US");
 
         public object parentForm;
+        public DateTime DateFrom;
+        public DateTime DateUntil;
+        public int FromYear;
+        public int UntilYear;
 
         private DataReader_SQL drs;
         private PUESingleton pue;
@@ -38,6 +42,11 @@ namespace TestSelteTix
             InitializeComponent();
             drs = DataReader_SQL.Instance;
             pue = PUESingleton.Instance;
+            // The period chosen in the main window, unless the caller (FrmConsolidation) hands its own.
+            DateFrom = pue.SelectedBeginDate;
+            DateUntil = pue.SelectedEndDate;
+            FromYear = pue.BeginYear;
+            UntilYear = pue.EndYear;
         }
 
         private void FrmDataCompleteness_Load(object sender, EventArgs e)
@@ -52,7 +61,7 @@ namespace TestSelteTix
                 cbxClient.SelectedIndex = 0;
             if (cbxServer.Items.Count > 0)
                 cbxServer.SelectedIndex = 0;
-            SetReportPeriod(pue.SelectedBeginDate, pue.SelectedEndDate, ReportPeriodKind.Free);
+            SetReportPeriod(DateFrom, DateUntil, ReportPeriodKind.Free);
         }
 
         #region contact info
@@ -416,7 +425,7 @@ namespace TestSelteTix
             // Reload does nothing until a server item is selected.
             if (cbxServer.SelectedItem == null)
                 return;
-            LoadDataCompletness(pue.BeginDayNumber, pue.EndDayNumber, cbxServer.SelectedItem.ToString());
+            LoadDataCompletness(DateFrom.DayOfYear, DateUntil.DayOfYear, cbxServer.SelectedItem.ToString());
         }
 
         private void dataGridView_CurrentCellChanged(object sender, EventArgs e)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SelteTixReports;
 using SelteTixReports.Properties;
 
-using KAIZEN.ErrorLogging;
 
 // PDF Generation
 using Syncfusion.DocIO;

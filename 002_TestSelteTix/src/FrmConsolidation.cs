@@ -15,15 +15,11 @@ using Syncfusion.Windows.Forms.Tools;
 
 using SelteTixReports;
 
-using TestSelteTix.PredictEngine;
 using TestSelteTix.Charts;
 using TestSelteTix.Classes;
 using TestSelteTix.Worker;
 
-using TestSelteTix.SFGridProcessUsages;
-using TestSelteTix.SFGridSaveConsumption;
 
-using SelteTix;
 
 
 

@@ -29,6 +29,7 @@ namespace TestSelteTix
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(reportsMenu, "Consolidation report", NewConsolidation);
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
@@ -60,6 +61,22 @@ namespace TestSelteTix
         private void AddScreen(ToolStripMenuItem menu, string caption, Func<Form> createScreen)
         {
             menu.DropDownItems.Add(caption, null, (sender, e) => createScreen().Show());
+        }
+
+        /// <summary>
+        /// The consolidation report screen, given the period chosen here.
+        /// </summary>
+        private Form NewConsolidation()
+        {
+            FrmConsolidation consolidation = new FrmConsolidation();
+            consolidation.DateFrom = pue.SelectedBeginDate;
+            consolidation.DateUntil = pue.SelectedEndDate;
+            consolidation.FromYear = pue.BeginYear;
+            consolidation.UntilYear = pue.EndYear;
+            consolidation.BeginDayNumber = pue.BeginDayNumber;
+            consolidation.EndDayNumber = pue.EndDayNumber;
+            consolidation.SetReportPeriod(pue.SelectedBeginDate, pue.SelectedEndDate, pue.SelectedLevel);
+            return consolidation;
         }
 
         private void Period_Changed(object sender, EventArgs e)

@@ -95,6 +95,12 @@ namespace Tests
                     if (message != null) texts.Add((string)message.GetValue(form));
                     CollectTexts(form, texts);
                     shown.Add(form.Text + ": " + string.Join(" ", texts));
+                    // Mono's file dialogs answer Cancel when closed: OK is their own accept button.
+                    if (answer == DialogResult.OK && form.GetType().DeclaringType == typeof(CommonDialog) && form.AcceptButton != null)
+                    {
+                        form.AcceptButton.PerformClick();
+                        continue;
+                    }
                     form.DialogResult = answer;
                     form.Close();
                 }

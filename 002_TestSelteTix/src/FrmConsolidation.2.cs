@@ -423,7 +423,6 @@ namespace TestSelteTix
         tableModel4.HeaderText = "Carbon (kg)";
         tableModel4.Width = 120;
         dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel4);
-        this.dataGridConsumption.TableStyles.Add(dataGridTableStyle);
         DataGridTextBoxColumn tableModel5 = new DataGridTextBoxColumn();
         tableModel5.Format = "0.####";
         tableModel5.MappingName = "Euro";

@@ -105,7 +105,7 @@ namespace TestSelteTix
             this.panel1.Controls.Add(this.groupBox6);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(340, 900);
+            this.panel1.Size = new System.Drawing.Size(340, 820);
             this.panel1.TabIndex = 0;
             // 
             // lblReportedPeriod
@@ -289,7 +289,7 @@ namespace TestSelteTix
             this.groupBox6.Controls.Add(this.uctrlpue1);
             this.groupBox6.Location = new System.Drawing.Point(5, 655);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(325, 235);
+            this.groupBox6.Size = new System.Drawing.Size(325, 160);
             this.groupBox6.TabIndex = 15;
             this.groupBox6.TabStop = false;
             this.groupBox6.Text = "PUE";
@@ -487,7 +487,7 @@ namespace TestSelteTix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1400, 900);
+            this.ClientSize = new System.Drawing.Size(1200, 820);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
             this.Name = "FrmConsolidation";

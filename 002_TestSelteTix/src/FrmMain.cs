@@ -30,9 +30,13 @@ namespace TestSelteTix
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
             AddScreen(reportsMenu, "Consolidation report", NewConsolidation);
+            AddScreen(reportsMenu, "Realtime usage", () => new FrmRealtime());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
+            AddScreen(managementMenu, "Registration", () => new FrmLicense());
+            AddScreen(managementMenu, "Import data", () => new FrmImportData());
+            AddScreen(managementMenu, "Configuration", () => new FrmConfiguration());
 
             Label labelFrom = new Label();
             labelFrom.Text = "From";

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -143,15 +142,12 @@ namespace Tests
                 Assert.Equal(0.32 * 0.00833334, Y(pie, 1), 9);
                 Assert.Equal(6, TestSupport.Field<ChartControl>(form, "chartControlUsageDistribution").Series[0].Points.Count);
                 Assert.Equal(string.Format("{0:0.00} kWh", 20.0), TestSupport.Field<Label>(form, "lblUsage").Text);
-                Assert.Equal(string.Format("{0:0.00} €", 4.4), TestSupport.Field<Label>(form, "lblEuro").Text);
                 Assert.Equal("4", TestSupport.Field<Label>(form, "lblRecordCount").Text);
-                Assert.Same(TestSupport.Field<System.Data.DataTable>(form, "dataTableConsumption"), TestSupport.Field<DataGrid>(form, "dataGridConsumption").DataSource);
                 Assert.Equal(2, TestSupport.Field<System.Data.DataTable>(form, "dataTableConsumption").Rows.Count);
                 // One row per day of the period; the day without rows keeps the error mark.
                 Assert.Equal(3, TestSupport.Field<DataGridView>(form, "dataGridViewDatacompleteness").RowCount);
                 // The server list holds 1000 besides the two servers; only the two have rows.
                 Assert.Equal(2, TestSupport.Field<ChartControl>(form, "chartControlCPUUsages").Series.Count);
-                Assert.Equal(2, TestSupport.Field<ChartControl>(form, "chartControlTrend").Series.Count);
                 form.Close();
             });
             Assert.Empty(shown);

@@ -84,6 +84,8 @@ namespace Tests
             return shown;
         }
 
+        private static readonly HashSet<Form> accepted = new HashSet<Form>();
+
         private static void CloseDialogs(List<string> shown, DialogResult answer)
         {
             foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
@@ -95,10 +97,11 @@ namespace Tests
                     if (message != null) texts.Add((string)message.GetValue(form));
                     CollectTexts(form, texts);
                     shown.Add(form.Text + ": " + string.Join(" ", texts));
-                    // Mono's file dialogs answer Cancel when closed: OK is their own accept button.
-                    if (answer == DialogResult.OK && form.GetType().DeclaringType == typeof(CommonDialog) && form.AcceptButton != null)
+                    // Mono's file dialogs answer Cancel when closed: OK is their own accept button,
+                    // pressed once (if it does not take the name given, the dialog is closed as before).
+                    if (answer == DialogResult.OK && form.GetType().DeclaringType == typeof(CommonDialog) && form.AcceptButton != null && accepted.Add(form))
                     {
-                        form.AcceptButton.PerformClick();
+                        form.BeginInvoke(new MethodInvoker(form.AcceptButton.PerformClick));
                         continue;
                     }
                     form.DialogResult = answer;

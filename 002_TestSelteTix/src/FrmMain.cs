@@ -29,6 +29,7 @@ namespace TestSelteTix
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(reportsMenu, "Consolidation report", NewConsolidation);
             AddScreen(reportsMenu, "Usage report", NewReport);
             AddScreen(reportsMenu, "Realtime usage", () => new FrmRealtime());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
@@ -81,6 +82,22 @@ namespace TestSelteTix
             report.EndDayNumber = pue.EndDayNumber;
             report.Load += (sender, e) => report.SetReportPeriod(report.DateFrom, report.DateUntil);
             return report;
+        }
+
+        /// <summary>
+        /// The consolidation report screen, given the period chosen here.
+        /// </summary>
+        private Form NewConsolidation()
+        {
+            FrmConsolidation consolidation = new FrmConsolidation();
+            consolidation.DateFrom = pue.SelectedBeginDate;
+            consolidation.DateUntil = pue.SelectedEndDate;
+            consolidation.FromYear = pue.BeginYear;
+            consolidation.UntilYear = pue.EndYear;
+            consolidation.BeginDayNumber = pue.BeginDayNumber;
+            consolidation.EndDayNumber = pue.EndDayNumber;
+            consolidation.SetReportPeriod(pue.SelectedBeginDate, pue.SelectedEndDate, pue.SelectedLevel);
+            return consolidation;
         }
 
         private void Period_Changed(object sender, EventArgs e)

@@ -178,23 +178,12 @@ namespace TestSelteTix
             // 
             // ImageListTreenode: 0 the client root, 1 VMware, 2 VirtualBox, 4 physical or other,
             // 5 Citrix, 6 Hyper-V or Virtual PC (3 is not used). The art did not come with the
-            // sources: plain coloured server shapes stand in for it.
+            // sources: each image is a blank placeholder.
             // 
             this.ImageListTreenode.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.ImageListTreenode.ImageSize = new System.Drawing.Size(16, 16);
-            foreach (System.Drawing.Color color in new System.Drawing.Color[] { System.Drawing.Color.DarkGreen, System.Drawing.Color.RoyalBlue, System.Drawing.Color.DarkOrange,
-                System.Drawing.Color.Silver, System.Drawing.Color.DimGray, System.Drawing.Color.Purple, System.Drawing.Color.Teal })
-            {
-                System.Drawing.Bitmap icon = new System.Drawing.Bitmap(16, 16);
-                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(icon))
-                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color))
-                {
-                    g.FillRectangle(brush, 3, 1, 10, 14);
-                    g.DrawLine(System.Drawing.Pens.White, 5, 4, 10, 4);
-                    g.DrawLine(System.Drawing.Pens.White, 5, 7, 10, 7);
-                }
-                this.ImageListTreenode.Images.Add(icon);
-            }
+            for (int i = 0; i < 7; i++)
+                this.ImageListTreenode.Images.Add(new System.Drawing.Bitmap(16, 16));
             // 
             // contextMenuStripServer
             // 

@@ -29,6 +29,7 @@ namespace TestSelteTix
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(managementMenu, "Datacenters", () => new FrmDataCenters());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());

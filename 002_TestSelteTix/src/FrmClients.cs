@@ -8,6 +8,8 @@ namespace TestSelteTix
     /// <summary>
     /// Form for listing and editing the tblclients rows of one datacenter. The grid and the detail
     /// controls are bound to the same DataTable, so selecting a grid row moves every bound field with it.
+    /// (A DataGridView, because Mono's read-only DataGrid stops following the current row once rows are
+    /// added to an empty table.)
     /// </summary>
     public class FrmClients : Form
     {
@@ -15,7 +17,7 @@ namespace TestSelteTix
         private DataTable dataTable;
         private string datacenter = string.Empty;
 
-        private DataGrid dataGrid;
+        private DataGridView dataGrid;
         private Panel panel3;
         private Label lblID;
         private TextBox txtClientname;
@@ -208,7 +210,7 @@ namespace TestSelteTix
 
         private void InitializeComponent()
         {
-            this.dataGrid = new DataGrid();
+            this.dataGrid = new DataGridView();
             this.panel3 = new Panel();
             this.lblID = new Label();
             this.txtClientname = new TextBox();
@@ -224,10 +226,14 @@ namespace TestSelteTix
 
             this.dataGrid.Dock = DockStyle.Fill;
             this.dataGrid.ReadOnly = true;
-            this.dataGrid.CaptionVisible = false;
+            this.dataGrid.AllowUserToAddRows = false;
+            this.dataGrid.MultiSelect = false;
+            this.dataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGrid.TabIndex = 1;
 
             this.panel3.Dock = DockStyle.Right;
             this.panel3.Width = 330;
+            this.panel3.TabIndex = 0;
             this.btnInsert.SetBounds(10, 10, 70, 30);
             this.btnInsert.Text = "Insert";
             this.btnInsert.Click += new EventHandler(this.btnInsert_Click);

@@ -106,6 +106,9 @@ namespace TestSelteTix
                 MySqlDataReader dr = cmd.ExecuteReader();
                 // Clearing the existing table, rather than creating a new one, keeps the grid and
                 // the control bindings attached to the same DataTable.
+                // Mono's read-only DataGrid stops following the current row when rows are added to an empty
+                // table it shows, so the grid is unbound while the rows are filled.
+                this.dataGrid.DataSource = null;
                 this.dataTable.Clear();
                 while (dr.Read())
                 {
@@ -129,6 +132,7 @@ namespace TestSelteTix
                     row["NicCount"] = dr["NicCount"];
                     this.dataTable.Rows.Add(row);
                 }
+                this.dataGrid.DataSource = this.dataTable;
                 this.customerBindingSource = new BindingSource();
 
                 // Hidden columns are left out of the grid but stay available to the bindings and
@@ -182,22 +186,24 @@ namespace TestSelteTix
 
         private void buttonNext_Click(object sender, EventArgs e)
         {
-            this.customerBindingSource.MoveNext();
+            // customerBindingSource is bound to nothing, so the buttons move the table's own CurrencyManager,
+            // which the grid and the bound fields share.
+            this.BindingContext[dataTable].Position++;
         }
 
         private void buttonPrevious_Click(object sender, EventArgs e)
         {
-            this.customerBindingSource.MovePrevious();
+            this.BindingContext[dataTable].Position--;
         }
 
         private void buttonFirst_Click(object sender, EventArgs e)
         {
-            this.customerBindingSource.MoveFirst();
+            this.BindingContext[dataTable].Position = 0;
         }
 
         private void buttonLast_Click(object sender, EventArgs e)
         {
-            this.customerBindingSource.MoveLast();
+            this.BindingContext[dataTable].Position = this.BindingContext[dataTable].Count - 1;
         }
 
         private void buttonSave_Click(object sender, EventArgs e)

@@ -256,6 +256,9 @@ namespace TestSelteTix
 					MySqlDataReader reader3 = cmd.ExecuteReader();
 					// Clear drops rows but keeps the columns and the bindings made in the
 					// constructor.
+					// Mono's read-only DataGrid stops following the current row when rows are added to an empty
+					// table it shows, so the grid is unbound while the rows are filled.
+					dataGrid.DataSource = null;
 					dataTable.Clear();
 					// No HasRows check is needed; Read returns false at once on an empty result.
 					while (reader3.Read())
@@ -288,6 +291,7 @@ namespace TestSelteTix
 						drs.ServerList.Add(new Servers(Convert.ToInt16(reader3["id"]), reader3["ServerIP"].ToString(), reader3["ServerName"].ToString(), string.Empty, 0, 0, string.Empty, string.Empty, string.Empty));
 
 					}
+					dataGrid.DataSource = dataTable;
 
 					customerBindingSource = new BindingSource();
 
@@ -331,22 +335,24 @@ namespace TestSelteTix
 
 		private void buttonNext_Click(object sender, EventArgs e)
 		{
-			customerBindingSource.MoveNext();
+			// customerBindingSource is bound to nothing, so the buttons move the table's own CurrencyManager,
+			// which the grid and the bound fields share.
+			this.BindingContext[dataTable].Position++;
 		}
 
 		private void buttonPrevious_Click(object sender, EventArgs e)
 		{
-			customerBindingSource.MovePrevious();
+			this.BindingContext[dataTable].Position--;
 		}
 
 		private void buttonFirst_Click(object sender, EventArgs e)
 		{
-			customerBindingSource.MoveFirst();
+			this.BindingContext[dataTable].Position = 0;
 		}
 
 		private void buttonLast_Click(object sender, EventArgs e)
 		{
-			customerBindingSource.MoveLast();
+			this.BindingContext[dataTable].Position = this.BindingContext[dataTable].Count - 1;
 		}
 
 		void EnableControls()

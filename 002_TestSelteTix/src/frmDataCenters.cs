@@ -92,6 +92,9 @@ namespace TestSelteTix
 
                 // Clearing first makes repeated calls from Refresh, Save and Delete replace rows
                 // instead of appending them.
+                // Mono's read-only DataGrid stops following the current row when rows are added to an empty
+                // table it shows, so the grid is unbound while the rows are filled.
+                dataGrid.DataSource = null;
                 dataTable.Clear();
                 while (reader.Read())
                 {
@@ -112,6 +115,7 @@ namespace TestSelteTix
 
                     this.dataTable.Rows.Add(tRow);
                 }
+                dataGrid.DataSource = dataTable;
                 // Id and logo stay in the table for the bindings and the save code but are hidden
                 // from the grid.
                 dataTable.Columns["id"].ColumnMapping = System.Data.MappingType.Hidden;
@@ -135,22 +139,24 @@ namespace TestSelteTix
 
         private void buttonNext_Click(object sender, EventArgs e)
         {
-            customerBindingSource.MoveNext();
+            // customerBindingSource is bound to nothing, so the buttons move the table's own CurrencyManager,
+            // which the grid and the bound fields share.
+            this.BindingContext[dataTable].Position++;
         }
 
         private void buttonPrevious_Click(object sender, EventArgs e)
         {
-            customerBindingSource.MovePrevious();
+            this.BindingContext[dataTable].Position--;
         }
 
         private void buttonFirst_Click(object sender, EventArgs e)
         {
-            customerBindingSource.MoveFirst();
+            this.BindingContext[dataTable].Position = 0;
         }
 
         private void buttonLast_Click(object sender, EventArgs e)
         {
-            customerBindingSource.MoveLast();
+            this.BindingContext[dataTable].Position = this.BindingContext[dataTable].Count - 1;
         }
 
 

@@ -53,17 +53,18 @@ CREATE TABLE IF NOT EXISTS tblclients (
 );
 
 -- idlewatt and chassisusage are in watt. memorytype and memoryamount are read by FrmServers
--- but never written by FrmServerTypes.
+-- but never written by FrmServerTypes. DataReader_SQL.LoadServerTypes casts description to
+-- chassisusage without a null check (FrmServers runs it on load), so they are never null.
 CREATE TABLE IF NOT EXISTS tblservertypes (
   id INT AUTO_INCREMENT PRIMARY KEY,
-  description VARCHAR(255),
-  manufacturer VARCHAR(255),
-  make VARCHAR(255),
-  model VARCHAR(255),
-  productionyear INT,
-  cpu VARCHAR(255),
-  chassisusage DOUBLE,
-  idlewatt DOUBLE,
+  description VARCHAR(255) NOT NULL DEFAULT '',
+  manufacturer VARCHAR(255) NOT NULL DEFAULT '',
+  make VARCHAR(255) NOT NULL DEFAULT '',
+  model VARCHAR(255) NOT NULL DEFAULT '',
+  productionyear INT NOT NULL DEFAULT 0,
+  cpu VARCHAR(255) NOT NULL DEFAULT '',
+  chassisusage DOUBLE NOT NULL DEFAULT 0,
+  idlewatt DOUBLE NOT NULL DEFAULT 0,
   serverpicture LONGBLOB,
   cpucount INT DEFAULT 0,
   memorytype VARCHAR(255),

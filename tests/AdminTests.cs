@@ -1,0 +1,351 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TestSelteTix;
+using Xunit;
+using static Tests.TestSupport;
+
+namespace Tests
+{
+    public class AdminTests
+    {
+        private static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            return form;
+        }
+
+        // Clicks the row whose column holds value in the form's grid, as the user picks a record.
+        private static void Pick(Form form, string column, string value)
+        {
+            DataTable table = Field<DataTable>(form, "dataTable");
+            int row = table.Rows.IndexOf(table.Select(column + " = '" + value + "'")[0]);
+            object grid = Field<object>(form, "dataGrid");
+            if (grid is DataGridView)
+                ((DataGridView)grid).CurrentCell = ((DataGridView)grid).Rows[row].Cells[0];
+            else
+                ((DataGrid)grid).CurrentCell = new DataGridCell(row, 1);
+        }
+
+        private static string ImageFile(Color color)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Unique("img") + ".jpg");
+            using (Bitmap bitmap = new Bitmap(40, 20))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(color);
+                bitmap.Save(file, ImageFormat.Jpeg);
+            }
+            return file;
+        }
+
+        private static object NewDatacenter(string name)
+        {
+            return Sql("insert into tbldatacenters (datacenter) values (@n); select last_insert_id()", "@n", name);
+        }
+
+        private static object NewClient(object dc, string name)
+        {
+            return Sql("insert into tblclients (datacenterid, clientname) values (@dc, @n); select last_insert_id()", "@dc", dc, "@n", name);
+        }
+
+        private static void Choose(ComboBox box, string item)
+        {
+            box.SelectedIndex = box.Items.IndexOf(item);
+        }
+
+        [Fact]
+        public void ADatacenterSavedWithALogoFileShowsAgainWithItsLogo()
+        {
+            string name = Unique("Dc");
+            string logo = ImageFile(Color.SteelBlue);
+            bool logoShown = false;
+            Login();
+            var shown = Ui(() =>
+            {
+                FrmDataCenters form = Open(new FrmDataCenters());
+                Click(form, "btnInsert_Click");
+                Field<TextBox>(form, "txtDatacenter").Text = name;
+                // What picking the file in the open dialog does.
+                Field<OpenFileDialog>(form, "ofd").FileName = logo;
+                Field<PictureBox>(form, "pictureBoxDatacenter").Load(logo);
+                Click(form, "buttonSave_Click");
+                form.Close();
+                form = Open(new FrmDataCenters());
+                Pick(form, "Datacenter", name);
+                logoShown = Field<PictureBox>(form, "pictureBoxDatacenter").Image != null;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.True(logoShown);
+            Assert.Equal(File.ReadAllBytes(logo), Sql("select companylogo from tbldatacenters where datacenter = @n", "@n", name));
+        }
+
+        [Fact]
+        public void TheNavigationButtonsBrowseTheDatacenters()
+        {
+            NewDatacenter(Unique("DcNav"));
+            NewDatacenter(Unique("DcNav"));
+            string[] seen = null, expected = null;
+            Ui(() =>
+            {
+                FrmDataCenters form = Open(new FrmDataCenters());
+                TextBox name = Field<TextBox>(form, "txtDatacenter");
+                Click(form, "buttonLast_Click");
+                string last = name.Text;
+                Click(form, "buttonPrevious_Click");
+                string previous = name.Text;
+                Click(form, "buttonFirst_Click");
+                string first = name.Text;
+                Click(form, "buttonNext_Click");
+                seen = new[] { last, previous, first, name.Text };
+                var rows = Field<DataTable>(form, "dataTable").Rows.Cast<DataRow>().Select(r => (string)r["Datacenter"]).ToList();
+                expected = new[] { rows[rows.Count - 1], rows[rows.Count - 2], rows[0], rows[1] };
+                form.Close();
+            });
+            Assert.Equal(expected, seen);
+        }
+
+        [Fact]
+        public void DeletingTheChosenDatacenterRemovesOnlyThatOne()
+        {
+            string keep = Unique("DcKeep"), gone = Unique("DcGone");
+            NewDatacenter(keep);
+            NewDatacenter(gone);
+            var shown = Ui(() =>
+            {
+                FrmDataCenters form = Open(new FrmDataCenters());
+                Pick(form, "Datacenter", gone);
+                Click(form, "buttonDelete_Click");
+                form.Close();
+            }, DialogResult.Yes);
+            Assert.Contains(shown, s => s.Contains("Are you sure you want to delete this record?"));
+            Assert.Equal(1L, Sql("select count(*) from tbldatacenters where datacenter in (@a, @b)", "@a", keep, "@b", gone));
+            Assert.Equal(keep, Sql("select datacenter from tbldatacenters where datacenter in (@a, @b)", "@a", keep, "@b", gone));
+        }
+
+        [Fact]
+        public void ADatacenterWithoutALogoIsNotSaved()
+        {
+            string name = Unique("DcNoLogo");
+            Login();
+            var shown = Ui(() =>
+            {
+                FrmDataCenters form = Open(new FrmDataCenters());
+                Click(form, "btnInsert_Click");
+                Field<TextBox>(form, "txtDatacenter").Text = name;
+                Click(form, "buttonSave_Click");
+                form.Close();
+            });
+            Assert.Contains(shown, s => s.Contains("Please provide an image for the datacenter first"));
+            Assert.Equal(0L, Sql("select count(*) from tbldatacenters where datacenter = @n", "@n", name));
+        }
+
+        [Fact]
+        public void TheClientsButtonListsTheDatacentersClientsToAddChangeAndDelete()
+        {
+            string dc = Unique("DcCl"), a = Unique("ClA"), b = Unique("ClB");
+            object dcId = NewDatacenter(dc);
+            string[] listed = null;
+            var shown = Ui(() =>
+            {
+                FrmDataCenters centers = Open(new FrmDataCenters());
+                Pick(centers, "Datacenter", dc);
+                Click(centers, "buttonClients_Click");
+                FrmClients form = Application.OpenForms.OfType<FrmClients>().Last();
+                foreach (string client in new[] { a, b })
+                {
+                    Click(form, "btnInsert_Click");
+                    Field<TextBox>(form, "txtClientname").Text = client;
+                    Field<TextBox>(form, "txtEmail").Text = client + "@example.org";
+                    Click(form, "buttonSave_Click");
+                }
+                Pick(form, "Clientname", b);
+                Field<TextBox>(form, "txtLastname").Text = "Changed";
+                Click(form, "buttonSave_Click");
+                Pick(form, "Clientname", a);
+                Click(form, "buttonDelete_Click");
+                form.Close();
+                form = Open(new FrmClients());
+                form.SetDatacenter(dc);
+                listed = Field<DataTable>(form, "dataTable").Rows.Cast<DataRow>().Select(r => r["Clientname"] + " " + r["Lastname"] + " " + r["Email"]).ToArray();
+                form.Close();
+                centers.Close();
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { b + " Changed " + b + "@example.org" }, listed);
+            Assert.Equal(Convert.ToInt64(dcId), Convert.ToInt64(Sql("select datacenterid from tblclients where clientname = @n", "@n", b)));
+        }
+
+        [Fact]
+        public void AClientNeedsANameAndASavedDatacenter()
+        {
+            string dc = Unique("DcCl");
+            NewDatacenter(dc);
+            string unsaved = Unique("DcNew"), client = Unique("Cl");
+            var shown = Ui(() =>
+            {
+                foreach (string[] entry in new[] { new[] { dc, " " }, new[] { unsaved, client } })
+                {
+                    FrmClients form = Open(new FrmClients());
+                    form.SetDatacenter(entry[0]);
+                    Click(form, "btnInsert_Click");
+                    Field<TextBox>(form, "txtClientname").Text = entry[1];
+                    Click(form, "buttonSave_Click");
+                    form.Close();
+                }
+            });
+            Assert.Equal(2, shown.Count);
+            Assert.Contains("Please provide a client name first", shown[0]);
+            Assert.Contains("Please save datacenter " + unsaved + " first", shown[1]);
+            Assert.Equal(0L, Sql("select count(*) from tblclients where clientname = @n", "@n", client));
+        }
+
+        [Fact]
+        public void AServerTypeIsSavedWithItsFiguresAndPictureAndDeleted()
+        {
+            string maker = Unique("Maker");
+            string picture = ImageFile(Color.DarkOrange);
+            bool pictureShown = false;
+            string figures = null;
+            Login();
+            var shown = Ui(() =>
+            {
+                FrmServerTypes form = Open(new FrmServerTypes());
+                Click(form, "btnInsert_Click");
+                Field<TextBox>(form, "textBoxManufacturer").Text = maker;
+                Field<TextBox>(form, "textBoxModel").Text = "M1";
+                Field<NumericUpDown>(form, "nudCPUCount").Value = 4;
+                Field<NumericUpDown>(form, "nudNICCount").Value = 2;
+                Field<OpenFileDialog>(form, "ofd").FileName = picture;
+                Field<PictureBox>(form, "pictureBoxServer").Load(picture);
+                Click(form, "buttonSave_Click");
+                form.Close();
+                form = Open(new FrmServerTypes());
+                Pick(form, "Manufacturer", maker);
+                pictureShown = Field<PictureBox>(form, "pictureBoxServer").Image != null;
+                figures = Field<NumericUpDown>(form, "nudIdleWatt").Value + " " + Field<NumericUpDown>(form, "nudCPUCount").Value + " " + Field<NumericUpDown>(form, "nudNICCount").Value;
+                Click(form, "buttonDelete_Click");
+                form.Close();
+            }, DialogResult.Yes);
+            Assert.True(pictureShown);
+            Assert.Equal("200 4 2", figures);
+            Assert.Equal(0L, Sql("select count(*) from tblservertypes where manufacturer = @n", "@n", maker));
+        }
+
+        [Fact]
+        public void ServersAreKeptPerClientWithTheirTypeAndVirtualHost()
+        {
+            string dc = Unique("DcSv"), client = Unique("ClSv"), maker = Unique("Maker"), host = Unique("host"), vm = Unique("vm");
+            object clientId = NewClient(NewDatacenter(dc), client);
+            object typeId = Sql("insert into tblservertypes (manufacturer, make, model, cpu, cpucount, fan, fancount, nic, niccount) values (@m, 'mk', 'md', 'Xeon', 8, 'fan', 3, '10GbE', 2); select last_insert_id()", "@m", maker);
+            string cpu = null, listed = null, typeScreen = null;
+            var shown = Ui(() =>
+            {
+                FrmServers form = Open(new FrmServers());
+                Choose(Field<ComboBox>(form, "cbxDatacenter"), dc);
+                Choose(Field<ComboBox>(form, "cbxClient"), client);
+                foreach (string server in new[] { host, vm })
+                {
+                    Click(form, "btnInsert_Click");
+                    Field<TextBox>(form, "textBoxServerName").Text = server;
+                    if (server == vm)
+                        Field<ComboBox>(form, "cbxVirtualHost").SelectedIndex = 1;
+                    ComboBox types = Field<ComboBox>(form, "cbxServerType");
+                    types.SelectedIndex = -1;
+                    types.SelectedValue = typeId.ToString();
+                    cpu = Field<TextBox>(form, "textBoxCPUType").Text + " " + Field<NumericUpDown>(form, "nudCPUCount").Value;
+                    Click(form, "buttonSave_Click");
+                }
+                listed = string.Join(", ", Field<DataTable>(form, "dataTable").Rows.Cast<DataRow>().Select(r => r["ServerName"] + "/" + r["VirtualHost"]));
+                Click(form, "buttonServerType_Click");
+                FrmServerTypes types2 = Application.OpenForms.OfType<FrmServerTypes>().Last();
+                typeScreen = string.Join(", ", Field<DataTable>(types2, "dataTable").Rows.Cast<DataRow>().Select(r => r["Manufacturer"]));
+                types2.Close();
+                Pick(form, "ServerName", vm);
+                Click(form, "buttonDelete_Click");
+                form.Close();
+            }, DialogResult.Yes);
+            Assert.Contains(shown, s => s.Contains("Change server characteristics to the selected server?"));
+            Assert.Equal("Xeon 8", cpu);
+            Assert.Equal(host + "/, " + vm + "/" + host + ",,", listed);
+            Assert.Equal(maker, typeScreen);
+            Assert.Equal(host + " " + typeId, Sql("select concat(servername, ' ', servertypeid) from tblservers where clientid = @c", "@c", clientId));
+        }
+
+        // Adds two running processes that are not available yet, moves them to the monitored list of
+        // the client, and saves. Returns the two names.
+        private static string[] MonitorTwoProcesses(FrmMonitorProcess form, string dc, string client)
+        {
+            ComboBox running = Field<ComboBox>(form, "cbxNewProcess");
+            ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
+            string[] picks = running.Items.Cast<object>().Select(o => o.ToString()).Where(p => available.Items.IndexOf(p) == -1).Distinct().Take(2).ToArray();
+            foreach (string pick in picks)
+            {
+                Choose(running, pick);
+                Click(form, "btnAddProcess_Click");
+            }
+            Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+            Choose(Field<ComboBox>(form, "cbxClient"), client);
+            foreach (string pick in picks)
+            {
+                available.SelectedItem = pick;
+                Click(form, "button1_Click");
+            }
+            Click(form, "btnSave_Click");
+            return picks;
+        }
+
+        [Fact]
+        public void RunningProcessesAreMadeAvailableMonitoredForAClientAndDeleted()
+        {
+            string dc = Unique("DcPr"), client = Unique("ClPr");
+            NewClient(NewDatacenter(dc), client);
+            string[] picks = null, monitored = null;
+            bool availableAfterDelete = true;
+            var shown = Ui(() =>
+            {
+                FrmMonitorProcess form = Open(new FrmMonitorProcess());
+                picks = MonitorTwoProcesses(form, dc, client);
+                form.Close();
+                form = Open(new FrmMonitorProcess());
+                Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+                Choose(Field<ComboBox>(form, "cbxClient"), client);
+                monitored = Field<ListBox>(form, "listBoxProcessesMonitored").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
+                foreach (string pick in picks)
+                {
+                    available.SelectedItem = pick;
+                    Click(form, "toolStripMenuItemDeleteProcess_Click");
+                }
+                availableAfterDelete = picks.Any(p => available.Items.IndexOf(p) != -1);
+                form.Close();
+            }, DialogResult.Yes);
+            Assert.Equal(2, picks.Length);
+            Assert.Equal(picks.OrderBy(p => p, StringComparer.Ordinal), monitored.OrderBy(p => p, StringComparer.Ordinal));
+            Assert.False(availableAfterDelete);
+            Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c and server = ''", "@d", dc, "@c", client));
+        }
+
+        [Fact]
+        public void SavingTheMonitoredListAgainAddsNoDoubles()
+        {
+            string dc = Unique("DcPr"), client = Unique("ClPr");
+            NewClient(NewDatacenter(dc), client);
+            string[] picks = null;
+            Ui(() =>
+            {
+                FrmMonitorProcess form = Open(new FrmMonitorProcess());
+                picks = MonitorTwoProcesses(form, dc, client);
+                Click(form, "btnSave_Click");
+                form.Close();
+            });
+            foreach (string pick in picks)
+                Sql("delete from tblavailableprocesses where processname = @p", "@p", pick);
+            Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c", "@d", dc, "@c", client));
+        }
+    }
+}

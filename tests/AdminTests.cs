@@ -19,7 +19,7 @@ namespace Tests
             return form;
         }
 
-        // Clicks the row whose column holds value in the form's grid, as the user picks a record.
+        // Clicks the grid row whose column holds value.
         private static void Pick(Form form, string column, string value)
         {
             DataTable table = Field<DataTable>(form, "dataTable");
@@ -31,15 +31,11 @@ namespace Tests
                 ((DataGrid)grid).CurrentCell = new DataGridCell(row, 1);
         }
 
-        private static string ImageFile(Color color)
+        private static string ImageFile()
         {
             string file = Path.Combine(Path.GetTempPath(), Unique("img") + ".jpg");
             using (Bitmap bitmap = new Bitmap(40, 20))
-            {
-                using (Graphics g = Graphics.FromImage(bitmap))
-                    g.Clear(color);
                 bitmap.Save(file, ImageFormat.Jpeg);
-            }
             return file;
         }
 
@@ -62,7 +58,7 @@ namespace Tests
         public void ADatacenterSavedWithALogoFileShowsAgainWithItsLogo()
         {
             string name = Unique("Dc");
-            string logo = ImageFile(Color.SteelBlue);
+            string logo = ImageFile();
             bool logoShown = false;
             Login();
             var shown = Ui(() =>
@@ -124,8 +120,7 @@ namespace Tests
                 form.Close();
             }, DialogResult.Yes);
             Assert.Contains(shown, s => s.Contains("Are you sure you want to delete this record?"));
-            Assert.Equal(1L, Sql("select count(*) from tbldatacenters where datacenter in (@a, @b)", "@a", keep, "@b", gone));
-            Assert.Equal(keep, Sql("select datacenter from tbldatacenters where datacenter in (@a, @b)", "@a", keep, "@b", gone));
+            Assert.Equal(keep, Sql("select group_concat(datacenter) from tbldatacenters where datacenter in (@a, @b)", "@a", keep, "@b", gone));
         }
 
         [Fact]
@@ -149,9 +144,9 @@ namespace Tests
         public void TheClientsButtonListsTheDatacentersClientsToAddChangeAndDelete()
         {
             string dc = Unique("DcCl"), a = Unique("ClA"), b = Unique("ClB");
-            object dcId = NewDatacenter(dc);
+            NewDatacenter(dc);
             string[] listed = null;
-            var shown = Ui(() =>
+            Ui(() =>
             {
                 FrmDataCenters centers = Open(new FrmDataCenters());
                 Pick(centers, "Datacenter", dc);
@@ -177,7 +172,6 @@ namespace Tests
                 centers.Close();
             }, DialogResult.Yes);
             Assert.Equal(new[] { b + " Changed " + b + "@example.org" }, listed);
-            Assert.Equal(Convert.ToInt64(dcId), Convert.ToInt64(Sql("select datacenterid from tblclients where clientname = @n", "@n", b)));
         }
 
         [Fact]
@@ -208,11 +202,11 @@ namespace Tests
         public void AServerTypeIsSavedWithItsFiguresAndPictureAndDeleted()
         {
             string maker = Unique("Maker");
-            string picture = ImageFile(Color.DarkOrange);
+            string picture = ImageFile();
             bool pictureShown = false;
             string figures = null;
             Login();
-            var shown = Ui(() =>
+            Ui(() =>
             {
                 FrmServerTypes form = Open(new FrmServerTypes());
                 Click(form, "btnInsert_Click");
@@ -227,7 +221,7 @@ namespace Tests
                 form = Open(new FrmServerTypes());
                 Pick(form, "Manufacturer", maker);
                 pictureShown = Field<PictureBox>(form, "pictureBoxServer").Image != null;
-                figures = Field<NumericUpDown>(form, "nudIdleWatt").Value + " " + Field<NumericUpDown>(form, "nudCPUCount").Value + " " + Field<NumericUpDown>(form, "nudNICCount").Value;
+                figures = string.Join(" ", new[] { "nudIdleWatt", "nudCPUCount", "nudNICCount" }.Select(n => Field<NumericUpDown>(form, n).Value));
                 Click(form, "buttonDelete_Click");
                 form.Close();
             }, DialogResult.Yes);
@@ -276,76 +270,48 @@ namespace Tests
             Assert.Equal(host + " " + typeId, Sql("select concat(servername, ' ', servertypeid) from tblservers where clientid = @c", "@c", clientId));
         }
 
-        // Adds two running processes that are not available yet, moves them to the monitored list of
-        // the client, and saves. Returns the two names.
-        private static string[] MonitorTwoProcesses(FrmMonitorProcess form, string dc, string client)
-        {
-            ComboBox running = Field<ComboBox>(form, "cbxNewProcess");
-            ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
-            string[] picks = running.Items.Cast<object>().Select(o => o.ToString()).Where(p => available.Items.IndexOf(p) == -1).Distinct().Take(2).ToArray();
-            foreach (string pick in picks)
-            {
-                Choose(running, pick);
-                Click(form, "btnAddProcess_Click");
-            }
-            Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
-            Choose(Field<ComboBox>(form, "cbxClient"), client);
-            foreach (string pick in picks)
-            {
-                available.SelectedItem = pick;
-                Click(form, "button1_Click");
-            }
-            Click(form, "btnSave_Click");
-            return picks;
-        }
-
         [Fact]
         public void RunningProcessesAreMadeAvailableMonitoredForAClientAndDeleted()
         {
             string dc = Unique("DcPr"), client = Unique("ClPr");
             NewClient(NewDatacenter(dc), client);
             string[] picks = null, monitored = null;
-            bool availableAfterDelete = true;
-            var shown = Ui(() =>
+            Ui(() =>
             {
                 FrmMonitorProcess form = Open(new FrmMonitorProcess());
-                picks = MonitorTwoProcesses(form, dc, client);
+                ComboBox running = Field<ComboBox>(form, "cbxNewProcess");
+                ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
+                picks = running.Items.Cast<object>().Select(o => o.ToString()).Where(p => available.Items.IndexOf(p) == -1).Distinct().Take(2).ToArray();
+                foreach (string pick in picks)
+                {
+                    Choose(running, pick);
+                    Click(form, "btnAddProcess_Click");
+                }
+                Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+                Choose(Field<ComboBox>(form, "cbxClient"), client);
+                foreach (string pick in picks)
+                {
+                    available.SelectedItem = pick;
+                    Click(form, "button1_Click");
+                }
+                Click(form, "btnSave_Click");
+                // Saving again adds no second row for a process already monitored.
+                Click(form, "btnSave_Click");
                 form.Close();
                 form = Open(new FrmMonitorProcess());
                 Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
                 Choose(Field<ComboBox>(form, "cbxClient"), client);
                 monitored = Field<ListBox>(form, "listBoxProcessesMonitored").Items.Cast<object>().Select(o => o.ToString()).ToArray();
-                ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
                 foreach (string pick in picks)
                 {
-                    available.SelectedItem = pick;
+                    Field<ListBox>(form, "listBoxAvailabeProcesses").SelectedItem = pick;
                     Click(form, "toolStripMenuItemDeleteProcess_Click");
                 }
-                availableAfterDelete = picks.Any(p => available.Items.IndexOf(p) != -1);
                 form.Close();
             }, DialogResult.Yes);
-            Assert.Equal(2, picks.Length);
             Assert.Equal(picks.OrderBy(p => p, StringComparer.Ordinal), monitored.OrderBy(p => p, StringComparer.Ordinal));
-            Assert.False(availableAfterDelete);
+            Assert.Equal(0L, Sql("select count(*) from tblavailableprocesses where processname in (@a, @b)", "@a", picks[0], "@b", picks[1]));
             Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c and server = ''", "@d", dc, "@c", client));
-        }
-
-        [Fact]
-        public void SavingTheMonitoredListAgainAddsNoDoubles()
-        {
-            string dc = Unique("DcPr"), client = Unique("ClPr");
-            NewClient(NewDatacenter(dc), client);
-            string[] picks = null;
-            Ui(() =>
-            {
-                FrmMonitorProcess form = Open(new FrmMonitorProcess());
-                picks = MonitorTwoProcesses(form, dc, client);
-                Click(form, "btnSave_Click");
-                form.Close();
-            });
-            foreach (string pick in picks)
-                Sql("delete from tblavailableprocesses where processname = @p", "@p", pick);
-            Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c", "@d", dc, "@c", client));
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SelteTixReports;
 using SelteTixReports.Properties;
 
-using KAIZEN.ErrorLogging;
 
 // PDF Generation
 using Syncfusion.DocIO;
@@ -192,6 +191,7 @@ namespace TestSelteTix
         {
             // open the form
             FrmReportingMain frmNew = new FrmReportingMain();
+            frmNew.ConnectionString = drs.ConnectionString;
             // Opens a new, modeless instance on every click; this form stays usable.
             frmNew.Show();
         }

@@ -29,6 +29,10 @@ namespace TestSelteTix
         private readonly string strCulture = RegistryAccess.GetStringRegistryValue("CONFIGURATION", "Language", "en-US");
 
         public object parentForm;
+        public DateTime DateFrom;
+        public DateTime DateUntil;
+        public int FromYear;
+        public int UntilYear;
 
         private DataReader_SQL drs;
         private PUESingleton pue;
@@ -38,6 +42,11 @@ namespace TestSelteTix
             InitializeComponent();
             drs = DataReader_SQL.Instance;
             pue = PUESingleton.Instance;
+            // The period chosen in the main window, unless the caller (FrmConsolidation) hands its own.
+            DateFrom = pue.SelectedBeginDate;
+            DateUntil = pue.SelectedEndDate;
+            FromYear = pue.BeginYear;
+            UntilYear = pue.EndYear;
         }
 
         private void FrmDataCompleteness_Load(object sender, EventArgs e)
@@ -52,7 +61,7 @@ namespace TestSelteTix
                 cbxClient.SelectedIndex = 0;
             if (cbxServer.Items.Count > 0)
                 cbxServer.SelectedIndex = 0;
-            SetReportPeriod(pue.SelectedBeginDate, pue.SelectedEndDate, ReportPeriodKind.Free);
+            SetReportPeriod(DateFrom, DateUntil, ReportPeriodKind.Free);
         }
 
         #region contact info
@@ -362,9 +371,9 @@ namespace TestSelteTix
                             dataGridView[2, gridRow].Value = sqlDataReader["ServerID"].ToString();
                             DateTime yearBegin = new DateTime(Convert.ToInt16(sqlDataReader["yearofmeasurement"]), 1, 1);
                             int intDaynumber = Convert.ToInt16(sqlDataReader["DayNumber"]);
-                            // The date is January 1 of the measurement year plus DayNumber days,
-                            // so day 31 lands on February 1.
-                            DateTime dtMeasurement = yearBegin.AddDays(intDaynumber);
+                            // DayNumber is the day of the year (January 1 is day 1), so day 31 is
+                            // January 31.
+                            DateTime dtMeasurement = yearBegin.AddDays(intDaynumber - 1);
                             // The "u" pattern begins with yyyy-MM-dd in every culture, so the
                             // first 10 characters are the bare date.
                             dataGridView[3, gridRow].Value = dtMeasurement.ToString("u").Substring(0, 10);
@@ -375,13 +384,12 @@ namespace TestSelteTix
                             Image myImage = SelteTixReports.Properties.Resources.Ok16;
 
                             // Fewer than 100 records is poor, 100 to 499 is doubtful, and 500 or
-                            // more is good. A count above 32767 makes Convert.ToInt16 throw, and
-                            // the catch below shows its message.
-                            if (Convert.ToInt16(sqlDataReader["NumberRecords"]) < 100)
+                            // more is good.
+                            if (Convert.ToInt32(sqlDataReader["NumberRecords"]) < 100)
                             {
                                 myImage = SelteTixReports.Properties.Resources.Error16;
                             }
-                            else if (Convert.ToInt16(sqlDataReader["NumberRecords"]) < 500)
+                            else if (Convert.ToInt32(sqlDataReader["NumberRecords"]) < 500)
                             {
                                 myImage = SelteTixReports.Properties.Resources.Warning16;
                             }
@@ -416,7 +424,7 @@ namespace TestSelteTix
             // Reload does nothing until a server item is selected.
             if (cbxServer.SelectedItem == null)
                 return;
-            LoadDataCompletness(pue.BeginDayNumber, pue.EndDayNumber, cbxServer.SelectedItem.ToString());
+            LoadDataCompletness(DateFrom.DayOfYear, DateUntil.DayOfYear, cbxServer.SelectedItem.ToString());
         }
 
         private void dataGridView_CurrentCellChanged(object sender, EventArgs e)

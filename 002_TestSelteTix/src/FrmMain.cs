@@ -29,6 +29,8 @@ namespace TestSelteTix
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
             AddScreen(reportsMenu, "Data completeness", () => new FrmDataCompleteness());
+            AddScreen(reportsMenu, "Consolidation report", NewConsolidation);
+            AddScreen(reportsMenu, "Usage report", NewReport);
             AddScreen(reportsMenu, "Realtime usage", () => new FrmRealtime());
             AddScreen(managementMenu, "Datacenters", () => new FrmDataCenters());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
@@ -65,6 +67,38 @@ namespace TestSelteTix
         private void AddScreen(ToolStripMenuItem menu, string caption, Func<Form> createScreen)
         {
             menu.DropDownItems.Add(caption, null, (sender, e) => createScreen().Show());
+        }
+
+        /// <summary>
+        /// The report screen with this window's period. Its Load sets its own dates first, so the period is applied after Load.
+        /// </summary>
+        private Form NewReport()
+        {
+            FrmReport report = new FrmReport();
+            report.DateFrom = pue.SelectedBeginDate;
+            report.DateUntil = pue.SelectedEndDate;
+            report.FromYear = pue.BeginYear;
+            report.UntilYear = pue.EndYear;
+            report.BeginDayNumber = pue.BeginDayNumber;
+            report.EndDayNumber = pue.EndDayNumber;
+            report.Load += (sender, e) => report.SetReportPeriod(report.DateFrom, report.DateUntil);
+            return report;
+        }
+
+        /// <summary>
+        /// The consolidation report screen, given the period chosen here.
+        /// </summary>
+        private Form NewConsolidation()
+        {
+            FrmConsolidation consolidation = new FrmConsolidation();
+            consolidation.DateFrom = pue.SelectedBeginDate;
+            consolidation.DateUntil = pue.SelectedEndDate;
+            consolidation.FromYear = pue.BeginYear;
+            consolidation.UntilYear = pue.EndYear;
+            consolidation.BeginDayNumber = pue.BeginDayNumber;
+            consolidation.EndDayNumber = pue.EndDayNumber;
+            consolidation.SetReportPeriod(pue.SelectedBeginDate, pue.SelectedEndDate, pue.SelectedLevel);
+            return consolidation;
         }
 
         private void Period_Changed(object sender, EventArgs e)

@@ -32,6 +32,7 @@ namespace TestSelteTix
             AddScreen(reportsMenu, "Consolidation report", NewConsolidation);
             AddScreen(reportsMenu, "Usage report", NewReport);
             AddScreen(reportsMenu, "Realtime usage", () => new FrmRealtime());
+            AddScreen(managementMenu, "Datacenters", () => new FrmDataCenters());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
             AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using TestSelteTix;
 using TestSelteTix.Worker;
@@ -48,6 +50,33 @@ namespace Tests
             });
             Assert.True(open);
             Assert.Contains(shown, s => s.Contains("Login failed"));
+        }
+
+        [Fact]
+        public void EveryMenuEntryOpensItsScreen()
+        {
+            List<string> opened = new List<string>();
+            TestSupport.Login();
+            var shown = TestSupport.Ui(() =>
+            {
+                FrmMain main = new FrmMain();
+                main.Show();
+                foreach (ToolStripMenuItem menu in TestSupport.Field<MenuStrip>(main, "menuStrip").Items.Cast<ToolStripMenuItem>().ToList())
+                {
+                    foreach (ToolStripItem entry in menu.DropDownItems.Cast<ToolStripItem>().ToList())
+                    {
+                        entry.PerformClick();
+                        Application.DoEvents();
+                        Form screen = Application.OpenForms.Cast<Form>().Last();
+                        opened.Add(screen.GetType().Name);
+                        screen.Close();
+                    }
+                }
+                main.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "FrmDataCompleteness", "FrmConsolidation", "FrmReport", "FrmRealtime", "FrmDataCenters", "FrmServers",
+                "FrmServerTypes", "FrmMonitorProcess", "FrmLicense", "FrmImportData", "FrmConfiguration" }, opened);
         }
 
         [Fact]

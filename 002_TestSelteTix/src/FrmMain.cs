@@ -24,7 +24,7 @@ namespace TestSelteTix
             pue = PUESingleton.Instance;
 
             Text = "TestSelteTix";
-            ClientSize = new System.Drawing.Size(640, 120);
+            ClientSize = new System.Drawing.Size(680, 120);
             StartPosition = FormStartPosition.CenterScreen;
 
             menuStrip.Items.AddRange(new ToolStripItem[] { reportsMenu, managementMenu });
@@ -43,13 +43,13 @@ namespace TestSelteTix
             Label labelFrom = new Label();
             labelFrom.Text = "From";
             labelFrom.SetBounds(10, 43, 40, 20);
-            dateTimePickerFrom.SetBounds(55, 40, 150, 20);
+            dateTimePickerFrom.SetBounds(55, 40, 210, 20);
             Label labelUntil = new Label();
             labelUntil.Text = "Until";
-            labelUntil.SetBounds(215, 43, 40, 20);
-            dateTimePickerUntil.SetBounds(260, 40, 150, 20);
+            labelUntil.SetBounds(275, 43, 40, 20);
+            dateTimePickerUntil.SetBounds(320, 40, 210, 20);
             cbxPeriodKind.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbxPeriodKind.SetBounds(420, 40, 120, 20);
+            cbxPeriodKind.SetBounds(540, 40, 120, 20);
             cbxPeriodKind.Items.AddRange(Enum.GetNames(typeof(ReportPeriodKind)));
             Controls.AddRange(new Control[] { labelFrom, dateTimePickerFrom, labelUntil, dateTimePickerUntil, cbxPeriodKind, menuStrip });
             MainMenuStrip = menuStrip;

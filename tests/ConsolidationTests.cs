@@ -37,7 +37,7 @@ namespace Tests
             }
             object dc = TestSupport.Sql("insert into tbldatacenters (datacenter, companylogo) values (@n, @logo); select last_insert_id()", "@n", Datacenter, "@logo", logo);
             object cl = TestSupport.Sql("insert into tblclients (datacenterid, clientname) values (@dc, @n); select last_insert_id()", "@dc", dc, "@n", Client);
-            const string server = "insert into tblservers (datacenterid, clientid, servername, machineid, serverip, hostserverid, virtualinfo) values (@dc, @cl, @n, @n, '10.0.0.1', @host, @virtual); select last_insert_id()";
+            const string server = "insert into tblservers (datacenterid, clientid, servername, machineid, serverip, hostserverid, virtualinfo) values (@dc, @cl, @n, @n, '127.0.0.2', @host, @virtual); select last_insert_id()";
             ServerA = Convert.ToInt32(TestSupport.Sql(server, "@dc", dc, "@cl", cl, "@n", TestSupport.Unique("a-web"), "@host", null, "@virtual", null));
             ServerB = Convert.ToInt32(TestSupport.Sql(server, "@dc", dc, "@cl", cl, "@n", TestSupport.Unique("b-vm"), "@host", ServerA, "@virtual", "VMware"));
             foreach (int id in new[] { ServerA, ServerB })

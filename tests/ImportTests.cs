@@ -16,7 +16,7 @@ namespace Tests
             object dc = TestSupport.Sql("insert into tbldatacenters (datacenter, carbonperkwh, europerkwh) values (@n, 400, 20); select last_insert_id()", "@n", name);
             object cl = TestSupport.Sql("insert into tblclients (datacenterid, clientname) values (@dc, @n); select last_insert_id()", "@dc", dc, "@n", name);
             object st = TestSupport.Sql("insert into tblservertypes (description, idlewatt, chassisusage) values (@n, 100, 50); select last_insert_id()", "@n", name);
-            return Convert.ToInt32(TestSupport.Sql("insert into tblservers (datacenterid, clientid, servername, serverip, machineid, servertypeid) values (@dc, @cl, @n, '10.0.0.1', 'm1', @st); select last_insert_id()",
+            return Convert.ToInt32(TestSupport.Sql("insert into tblservers (datacenterid, clientid, servername, serverip, machineid, servertypeid) values (@dc, @cl, @n, '127.0.0.2', 'm1', @st); select last_insert_id()",
                 "@dc", dc, "@cl", cl, "@n", name, "@st", st));
         }
 

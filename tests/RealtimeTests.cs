@@ -80,7 +80,7 @@ namespace Tests
             string server = TestSupport.Unique("RtServer");
             TestSupport.Sql("insert into tbldatacenters(datacenter) values(@dc)", "@dc", dc);
             TestSupport.Sql("insert into tblclients(datacenterid, clientname) select id, @client from tbldatacenters where datacenter = @dc", "@client", client, "@dc", dc);
-            TestSupport.Sql("insert into tblservers(datacenterid, clientid, machineid, servername, serverip) select datacenterid, id, 'M', @server, '10.1.2.3' from tblclients where clientname = @client", "@server", server, "@client", client);
+            TestSupport.Sql("insert into tblservers(datacenterid, clientid, machineid, servername, serverip) select datacenterid, id, 'M', @server, '127.0.0.3' from tblclients where clientname = @client", "@server", server, "@client", client);
             List<string> clients = null, servers = null;
             OnScreen(form =>
             {
@@ -91,7 +91,7 @@ namespace Tests
             });
             Assert.Equal(new[] { client }, clients);
             Assert.Contains("localhost", servers);
-            Assert.Contains(servers, s => s.StartsWith(dc + ", " + client + ", Physical, ") && s.EndsWith(", " + server + ", 10.1.2.3"));
+            Assert.Contains(servers, s => s.StartsWith(dc + ", " + client + ", Physical, ") && s.EndsWith(", " + server + ", 127.0.0.3"));
         }
 
         [Fact]

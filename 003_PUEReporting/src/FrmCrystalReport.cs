@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace PUEReporting
 {
     /// <summary>
-    /// The PUE report: the usage figures of tblusagespue summed per datacenter, client and server.
+    /// The PUE report: the usage figures of tblusagespue summed per datacenter, client and server. The report
+    /// viewer it was made for can't be had here, so a plain grid shows the report.
     /// </summary>
     public class FrmCrystalReport : Form
     {

@@ -237,6 +237,8 @@ namespace Tests
             object clientId = NewClient(NewDatacenter(dc), client);
             object typeId = Sql("insert into tblservertypes (manufacturer, make, model, cpu, cpucount, fan, fancount, nic, niccount) values (@m, 'mk', 'md', 'Xeon', 8, 'fan', 3, '10GbE', 2); select last_insert_id()", "@m", maker);
             string cpu = null, listed = null, typeScreen = null;
+            bool memoryTypeFree = false;
+            object saved = null;
             var shown = Ui(() =>
             {
                 FrmServers form = Open(new FrmServers());
@@ -252,6 +254,7 @@ namespace Tests
                     types.SelectedIndex = -1;
                     types.SelectedValue = typeId.ToString();
                     cpu = Field<TextBox>(form, "textBoxCPUType").Text + " " + Field<NumericUpDown>(form, "nudCPUCount").Value;
+                    Field<TextBox>(form, "textBoxMemoryType").Text = "DDR4";
                     Click(form, "buttonSave_Click");
                 }
                 listed = string.Join(", ", Field<DataTable>(form, "dataTable").Rows.Cast<DataRow>().Select(r => r["ServerName"] + "/" + r["VirtualHost"]));
@@ -262,12 +265,36 @@ namespace Tests
                 Pick(form, "ServerName", vm);
                 Click(form, "buttonDelete_Click");
                 form.Close();
+                saved = Sql("select concat(servername, ' ', servertypeid) from tblservers where clientid = @c", "@c", clientId);
+                // Saved unchanged in a new screen, the server keeps the CPU count and memory type shown.
+                form = Open(new FrmServers());
+                Choose(Field<ComboBox>(form, "cbxDatacenter"), dc);
+                Choose(Field<ComboBox>(form, "cbxClient"), client);
+                Pick(form, "ServerName", host);
+                Click(form, "buttonSave_Click");
+                memoryTypeFree = !Field<TextBox>(form, "textBoxMemoryType").Bounds.IntersectsWith(Field<TextBox>(form, "textBoxFan").Bounds);
+                form.Close();
             }, DialogResult.Yes);
             Assert.Contains(shown, s => s.Contains("Change server characteristics to the selected server?"));
             Assert.Equal("Xeon 8", cpu);
             Assert.Equal(host + "/, " + vm + "/" + host + ",,", listed);
             Assert.Equal(maker, typeScreen);
-            Assert.Equal(host + " " + typeId, Sql("select concat(servername, ' ', servertypeid) from tblservers where clientid = @c", "@c", clientId));
+            Assert.Equal(host + " " + typeId, saved);
+            Assert.Equal("8 DDR4", Sql("select concat(cpucount, ' ', memorytype) from tblservers where clientid = @c", "@c", clientId));
+            Assert.True(memoryTypeFree);
+        }
+
+        // Opens a screen from the main window's Management menu and, once it is shown, runs work on it; returns the screen.
+        private static T FromMenu<T>(string caption, Action<T> work) where T : Form
+        {
+            FrmMain main = new FrmMain();
+            main.Show();
+            T screen = null;
+            main.BeginInvoke(new MethodInvoker(() => work(screen = Application.OpenForms.OfType<T>().Last())));
+            Field<ToolStripMenuItem>(main, "managementMenu").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick();
+            Application.DoEvents();
+            main.Close();
+            return screen;
         }
 
         [Fact]
@@ -276,39 +303,57 @@ namespace Tests
             string dc = Unique("DcPr"), client = Unique("ClPr");
             NewClient(NewDatacenter(dc), client);
             string[] picks = null, monitored = null;
-            Ui(() =>
+            bool[] open = new bool[3];
+            long afterCancel = -1;
+            Login();
+            var shown = Ui(() =>
             {
-                FrmMonitorProcess form = Open(new FrmMonitorProcess());
-                ComboBox running = Field<ComboBox>(form, "cbxNewProcess");
-                ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
-                picks = running.Items.Cast<object>().Select(o => o.ToString()).Where(p => available.Items.IndexOf(p) == -1).Distinct().Take(2).ToArray();
-                foreach (string pick in picks)
+                for (int session = 0; session < 2; session++)
                 {
-                    Choose(running, pick);
-                    Click(form, "btnAddProcess_Click");
+                    open[session] = FromMenu<FrmMonitorProcess>("Monitored processes", form =>
+                    {
+                        ComboBox running = Field<ComboBox>(form, "cbxNewProcess");
+                        ListBox available = Field<ListBox>(form, "listBoxAvailabeProcesses");
+                        if (picks == null)
+                        {
+                            picks = running.Items.Cast<object>().Select(o => o.ToString()).Where(p => available.Items.IndexOf(p) == -1).Distinct().Take(2).ToArray();
+                            foreach (string pick in picks)
+                            {
+                                Choose(running, pick);
+                                Click(form, "btnAddProcess_Click");
+                            }
+                        }
+                        Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+                        Choose(Field<ComboBox>(form, "cbxClient"), client);
+                        foreach (string pick in picks)
+                        {
+                            available.SelectedItem = pick;
+                            Click(form, "button1_Click");
+                        }
+                        // Cancel first: nothing is saved. Then save and close; saving a process already monitored adds no second row.
+                        if (session == 1)
+                            Click(form, "btnSave_Click");
+                        Field<Button>(form, session == 0 ? "btnCancel" : "btnSave").PerformClick();
+                    }).Visible;
+                    if (session == 0)
+                        afterCancel = (long)Sql("select count(*) from tblprocessesmonitored where datacenter = @d", "@d", dc);
                 }
-                Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
-                Choose(Field<ComboBox>(form, "cbxClient"), client);
-                foreach (string pick in picks)
+                open[2] = FromMenu<FrmMonitorProcess>("Monitored processes", form =>
                 {
-                    available.SelectedItem = pick;
-                    Click(form, "button1_Click");
-                }
-                Click(form, "btnSave_Click");
-                // Saving again adds no second row for a process already monitored.
-                Click(form, "btnSave_Click");
-                form.Close();
-                form = Open(new FrmMonitorProcess());
-                Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
-                Choose(Field<ComboBox>(form, "cbxClient"), client);
-                monitored = Field<ListBox>(form, "listBoxProcessesMonitored").Items.Cast<object>().Select(o => o.ToString()).ToArray();
-                foreach (string pick in picks)
-                {
-                    Field<ListBox>(form, "listBoxAvailabeProcesses").SelectedItem = pick;
-                    Click(form, "toolStripMenuItemDeleteProcess_Click");
-                }
-                form.Close();
+                    Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+                    Choose(Field<ComboBox>(form, "cbxClient"), client);
+                    monitored = Field<ListBox>(form, "listBoxProcessesMonitored").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    foreach (string pick in picks)
+                    {
+                        Field<ListBox>(form, "listBoxAvailabeProcesses").SelectedItem = pick;
+                        Click(form, "toolStripMenuItemDeleteProcess_Click");
+                    }
+                    Field<Button>(form, "btnCancel").PerformClick();
+                }).Visible;
             }, DialogResult.Yes);
+            Assert.Equal(new[] { false, false, false }, open);
+            Assert.Equal(0L, afterCancel);
+            Assert.Single(shown, s => s.Contains("Do you really want to save the changes you made?"));
             Assert.Equal(picks.OrderBy(p => p, StringComparer.Ordinal), monitored.OrderBy(p => p, StringComparer.Ordinal));
             Assert.Equal(0L, Sql("select count(*) from tblavailableprocesses where processname in (@a, @b)", "@a", picks[0], "@b", picks[1]));
             Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c and server = ''", "@d", dc, "@c", client));

@@ -65,11 +65,15 @@ namespace Tests
                 {
                     foreach (ToolStripItem entry in menu.DropDownItems.Cast<ToolStripItem>().ToList())
                     {
+                        // Runs once the screen is shown, also inside a modal dialog's loop.
+                        main.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            Form screen = Application.OpenForms.Cast<Form>().Last();
+                            opened.Add(screen.GetType().Name);
+                            screen.Close();
+                        }));
                         entry.PerformClick();
                         Application.DoEvents();
-                        Form screen = Application.OpenForms.Cast<Form>().Last();
-                        opened.Add(screen.GetType().Name);
-                        screen.Close();
                     }
                 }
                 main.Close();

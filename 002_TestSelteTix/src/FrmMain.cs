@@ -35,7 +35,8 @@ namespace TestSelteTix
             AddScreen(managementMenu, "Datacenters", () => new FrmDataCenters());
             AddScreen(managementMenu, "Servers", () => new FrmServers());
             AddScreen(managementMenu, "Server types", () => new FrmServerTypes());
-            AddScreen(managementMenu, "Monitored processes", () => new FrmMonitorProcess());
+            // Its Save and Cancel buttons close it through their DialogResult, which needs a modal dialog.
+            managementMenu.DropDownItems.Add("Monitored processes", null, (sender, e) => new FrmMonitorProcess().ShowDialog());
             AddScreen(managementMenu, "Registration", () => new FrmLicense());
             AddScreen(managementMenu, "Import data", () => new FrmImportData());
             AddScreen(managementMenu, "Configuration", () => new FrmConfiguration());

@@ -469,7 +469,7 @@ namespace TestSelteTix {
             // 
             // textBoxMemoryType
             // 
-            this.textBoxMemoryType.Location = new System.Drawing.Point(29, 494);
+            this.textBoxMemoryType.Location = new System.Drawing.Point(29, 448);
             this.textBoxMemoryType.Name = "textBoxMemoryType";
             this.textBoxMemoryType.Size = new System.Drawing.Size(275, 20);
             this.textBoxMemoryType.TabIndex = 20;

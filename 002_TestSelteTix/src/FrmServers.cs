@@ -59,7 +59,7 @@ namespace TestSelteTix
 			textBoxServerIP.DataBindings.Add("Text", dataTable, "ServerIP", true);
 			textBoxPhysicalLocation.DataBindings.Add("Text", dataTable, "PhysicalLocation", true);
             textBoxBrandDescription.DataBindings.Add("Text", dataTable, "BrandDescription", true);
-            nudCPUCount.DataBindings.Add("Text", dataTable, "CPUCount", true);
+            nudCPUCount.DataBindings.Add("Value", dataTable, "CPUCount", true);
 			textBoxCPUType.DataBindings.Add("Text", dataTable, "CPUType", true);
 			textBoxMemoryType.DataBindings.Add("Text", dataTable, "MemoryType", true);
 			nudMemoryAmount.DataBindings.Add("Value", dataTable, "MemoryAmount", true);

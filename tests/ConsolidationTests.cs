@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NPOI.XWPF.UserModel;
 using PUEReporting;
@@ -186,6 +187,50 @@ namespace Tests
                 Assert.Equal(1, usages.PrimaryYAxis.Range.Interval, 9);
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void TheUsageChartAndDataCompletenessTakeInEveryDayOfTheMainWindowsPeriod()
+        {
+            DateTime[] axis = null;
+            int points = 0;
+            object[] dates = null;
+            TestSupport.Ui(() =>
+            {
+                new FrmMain().SetReportPeriod(ConsolidationData.From, ConsolidationData.From.AddDays(1), ReportPeriodKind.Free);
+                FrmConsolidation form = Open();
+                Process(form, "app.exe").Checked = true;
+                form.LoadKWHUsagesServer(65, 66);
+                ChartDateTimeRange range = TestSupport.Field<ChartControl>(form, "chartControlUsages").PrimaryXAxis.DateTimeRange;
+                axis = new[] { "Start", "End" }.Select(p => (DateTime)typeof(ChartDateTimeRange).GetProperty(p, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(range)).ToArray();
+                points = TestSupport.Field<ChartControl>(form, "chartControlUsages").Series[0].Points.Count;
+                TestSupport.Call(form, "LoadDataCompleteness", 65, 66);
+                DataGridView days = TestSupport.Field<DataGridView>(form, "dataGridViewDatacompleteness");
+                dates = Enumerable.Range(0, days.RowCount).Select(i => days[2, i].Value).ToArray();
+                form.Close();
+            });
+            Assert.Equal(new[] { ConsolidationData.From, ConsolidationData.From.AddDays(2) }, axis);
+            // Four measurements a day on each of the two servers.
+            Assert.Equal(16, points);
+            Assert.Equal(new object[] { "2023-03-06", "2023-03-07" }, dates);
+        }
+
+        [Fact]
+        public void SelectAllTicksAndUnticksEveryProcess()
+        {
+            bool[] ticked = null, unticked = null;
+            TestSupport.Ui(() =>
+            {
+                FrmConsolidation form = Open();
+                CheckBox all = TestSupport.Field<CheckBox>(form, "cbxSelectAll");
+                all.Checked = true;
+                ticked = new[] { Process(form, "app.exe").Checked, Process(form, "WmiPrvSE.exe").Checked };
+                all.Checked = false;
+                unticked = new[] { Process(form, "app.exe").Checked, Process(form, "WmiPrvSE.exe").Checked };
+                form.Close();
+            });
+            Assert.Equal(new[] { true, true }, ticked);
+            Assert.Equal(new[] { false, false }, unticked);
         }
 
         [Fact]

@@ -94,9 +94,9 @@ namespace TestSelteTix
       {
         this.chartControlUsages.Visible = true;
         this.chartControlUsages.Series.Clear();
-        // The day number is added to 1 January of the year. For example, BeginDayNumber 10 gives
-        // 11 January.
-        DateTime dateTime1 = new DateTime(this.pue.BeginYear, 1, 1).AddDays((double) this.pue.BeginDayNumber);
+        // Day numbers are days of the year (1 January is day 1): the range runs from 00:00 of the
+        // From day to 00:00 after the Until day. For example, BeginDayNumber 10 gives 10 January.
+        DateTime dateTime1 = new DateTime(this.pue.BeginYear, 1, 1).AddDays((double) this.pue.BeginDayNumber - 1);
         DateTime dateTime2 = new DateTime(this.pue.EndYear, 1, 1).AddDays((double) this.pue.EndDayNumber);
         this.chartControlUsages.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
         // Ranges shorter than 12 days get 6-hour ticks on the x axis. Longer ranges get 4-day

@@ -215,11 +215,9 @@ namespace TestSelteTix
         private void cbxSelectAll_CheckedChanged(object sender, EventArgs e)
         {
 
-            // treeviewProcesses.Nodes holds only the "Processes" root, so this is true only while
-            // nothing at all is checked. In that case every process node is checked; once any node
-            // is checked, the box unchecks every process node instead. The option child nodes
-            // under each process are never touched here.
-            if (treeviewProcesses.CheckedNodes.Count < treeviewProcesses.Nodes.Count)
+            // Ticking the box checks every process node under the "Processes" root; unticking it
+            // unchecks them. The option child nodes under each process are never touched here.
+            if (cbxSelectAll.Checked)
             {
                 for (int i = 0; i < treeviewProcesses.Nodes[0].Nodes.Count; i++)
                 {

@@ -653,10 +653,10 @@ namespace TestSelteTix
             dataGridViewDatacompleteness[0, row].Value = checkedservers;
             dataGridViewDatacompleteness[1, row].Value = i;
 
-            // Day numbers are offsets from 1 January of pue.EndYear: day 0 is 1 January and day 31
-            // is 1 February. Offsets past the end of that year roll into the next year.
+            // Day numbers are days of the year of pue.EndYear: day 1 is 1 January and day 32
+            // is 1 February. Days past the end of that year roll into the next year.
             DateTime StartTime1 = new DateTime(pue.EndYear, 1, 1); // first day of the end year.
-            DateTime dt1 = StartTime1.AddDays(i);
+            DateTime dt1 = StartTime1.AddDays(i - 1);
             // The "u" pattern gives "yyyy-MM-dd HH:mm:ssZ", so the first 10 characters are the
             // date alone.
             dataGridViewDatacompleteness[2, row].Value = dt1.ToString("u").Substring(0, 10);

@@ -115,7 +115,8 @@ namespace TestSelteTix
             Calendar calendar = CultureInfo.CurrentCulture.Calendar;
             pue.SelectedLevel = reportPeriodKind;
             pue.SelectedBeginDate = from.Date;
-            pue.SelectedEndDate = until.Date;
+            // The end of the Until day, so that date queries take in the whole day.
+            pue.SelectedEndDate = until.Date.AddDays(1).AddTicks(-1);
             pue.BeginYear = from.Year;
             pue.EndYear = until.Year;
             pue.BeginWeek = calendar.GetWeekOfYear(from, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);

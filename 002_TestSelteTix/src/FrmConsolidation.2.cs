@@ -204,19 +204,19 @@ namespace TestSelteTix
               if (treeNodeAdv.Nodes[3].Checked)
               {
 
-                chartSeries4.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["nicusage"]));
-                if (Convert.ToDouble(mySqlDataReader["nicusage"]) > maxY)
+                chartSeries4.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["fanusage"]));
+                if (Convert.ToDouble(mySqlDataReader["fanusage"]) > maxY)
                 {
-                  maxY = Convert.ToDouble(mySqlDataReader["nicusage"]);
+                  maxY = Convert.ToDouble(mySqlDataReader["fanusage"]);
                 }
               }
 
               if (treeNodeAdv.Nodes[4].Checked)
               {
-                chartSeries5.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["memoryusage"]));
-                if (Convert.ToDouble(mySqlDataReader["memoryusage"]) > maxY)
+                chartSeries5.Points.Add(Convert.ToDateTime(mySqlDataReader["datum"]), Convert.ToDouble(mySqlDataReader["nicusage"]));
+                if (Convert.ToDouble(mySqlDataReader["nicusage"]) > maxY)
                 {
-                  maxY = Convert.ToDouble(mySqlDataReader["memoryusage"]);
+                  maxY = Convert.ToDouble(mySqlDataReader["nicusage"]);
                 }
 
               }

@@ -370,6 +370,7 @@ namespace TestSelteTix
     {
       this.Cursor = Cursors.WaitCursor;
       string cmdText = string.Empty;
+      MySqlConnection sqlConnection = null;
       try
       {
         // The table is cleared before loading, so repeated reports do not pile up rows.
@@ -379,7 +380,7 @@ namespace TestSelteTix
             "sum(svr.kwhcurrent) as CPU_KWH, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro from tblprocessusagespue svr " +
             "where svr.daynumber >= {0} and svr.daynumber <= {1}  and svr.serverid in ({2}) group by svr.processname order by svr.processname", (object) begindaynumber, (object) enddaynumber, (object) this.checkedservers);
         if (this.drs == null) this.drs = DataReader_SQL.Instance; 
-        MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+        sqlConnection = new MySqlConnection(this.drs.ConnectionString);
         sqlConnection.Open();
         MySqlCommand command = sqlConnection.CreateCommand();
         command.CommandText = cmdText;
@@ -430,7 +431,6 @@ namespace TestSelteTix
         tableModel5.Width = 120;
         dataGridTableStyle.GridColumnStyles.Add((DataGridColumnStyle) tableModel5);
         this.dataGridConsumption.TableStyles.Add(dataGridTableStyle);
-        sqlConnection.Close();
       }
       catch (MySqlException ex)
       {
@@ -438,6 +438,7 @@ namespace TestSelteTix
       }
       finally
       {
+        if (sqlConnection != null) sqlConnection.Close();
         this.Cursor = Cursors.Default;
       }
     }

@@ -83,45 +83,53 @@ namespace TestSelteTix
             rootNode = treeviewProcesses.Nodes[0];
             rootNode.Tag = string.Empty;
 
-            MySql.Data.MySqlClient.MySqlDataReader mysqlreader = mysqlcommand.ExecuteReader();
-            while (mysqlreader.Read())
+            try
             {
-                // Each distinct process becomes a checkable node with six option children. Only
-                // the CPU KWH option starts checked.
-                TreeNodeAdv node = new TreeNodeAdv(mysqlreader["ProcessName"].ToString());
+                MySql.Data.MySqlClient.MySqlDataReader mysqlreader = mysqlcommand.ExecuteReader();
+                while (mysqlreader.Read())
+                {
+                    // Each distinct process becomes a checkable node with six option children. Only
+                    // the CPU KWH option starts checked.
+                    TreeNodeAdv node = new TreeNodeAdv(mysqlreader["ProcessName"].ToString());
 
-                TreeNodeAdv cpu = new TreeNodeAdv("Show CPU KWH usage");
-                cpu.ShowCheckBox = true;
-                cpu.Checked = true;
-                node.Nodes.Add(cpu);
-                TreeNodeAdv memory = new TreeNodeAdv("Show Memory usage");
-                memory.ShowCheckBox = true;
-                memory.Checked = false;
-                node.Nodes.Add(memory);
-                TreeNodeAdv disk = new TreeNodeAdv("Show Disk IO usage");
-                disk.ShowCheckBox = true;
-                disk.Checked = false;
-                node.Nodes.Add(disk);
-                TreeNodeAdv fan = new TreeNodeAdv("Show Fan usage");
-                fan.ShowCheckBox = true;
-                fan.Checked = false;
-                node.Nodes.Add(fan);
-                TreeNodeAdv nic = new TreeNodeAdv("Show NIC usage");
-                nic.ShowCheckBox = true;
-                nic.Checked = false;
-                node.Nodes.Add(nic);
-                TreeNodeAdv separatechart = new TreeNodeAdv("Create separate chart");
-                separatechart.ShowCheckBox = true;
-                separatechart.Checked = false;
-                separatechart.HelpText = " If you check this, we will create the data for this proces also in a separate chart, making it easier to review the processes behaviour";
-                node.Nodes.Add(separatechart);
+                    TreeNodeAdv cpu = new TreeNodeAdv("Show CPU KWH usage");
+                    cpu.ShowCheckBox = true;
+                    cpu.Checked = true;
+                    node.Nodes.Add(cpu);
+                    TreeNodeAdv memory = new TreeNodeAdv("Show Memory usage");
+                    memory.ShowCheckBox = true;
+                    memory.Checked = false;
+                    node.Nodes.Add(memory);
+                    TreeNodeAdv disk = new TreeNodeAdv("Show Disk IO usage");
+                    disk.ShowCheckBox = true;
+                    disk.Checked = false;
+                    node.Nodes.Add(disk);
+                    TreeNodeAdv fan = new TreeNodeAdv("Show Fan usage");
+                    fan.ShowCheckBox = true;
+                    fan.Checked = false;
+                    node.Nodes.Add(fan);
+                    TreeNodeAdv nic = new TreeNodeAdv("Show NIC usage");
+                    nic.ShowCheckBox = true;
+                    nic.Checked = false;
+                    node.Nodes.Add(nic);
+                    TreeNodeAdv separatechart = new TreeNodeAdv("Create separate chart");
+                    separatechart.ShowCheckBox = true;
+                    separatechart.Checked = false;
+                    separatechart.HelpText = " If you check this, we will create the data for this proces also in a separate chart, making it easier to review the processes behaviour";
+                    node.Nodes.Add(separatechart);
 
-                node.ShowCheckBox = true;
+                    node.ShowCheckBox = true;
 
-                node.CollapseAll();
-                treeviewProcesses.Nodes[0].Nodes.Add(node);
+                    node.CollapseAll();
+                    treeviewProcesses.Nodes[0].Nodes.Add(node);
 
-                treeviewProcesses.Nodes[0].Expand();
+                    treeviewProcesses.Nodes[0].Expand();
+                }
+                mysqlreader.Close();
+            }
+            finally
+            {
+                mysqlconnection.Close();
             }
 
             treeviewProcesses.EndUpdate();

@@ -299,6 +299,7 @@ namespace TestSelteTix
     private ArrayList LoadServers(string dataCenter, List<string> client)
     {
       ArrayList serverlist = new ArrayList();
+      MySqlConnection conn = null;
 
       try
       {
@@ -318,13 +319,13 @@ namespace TestSelteTix
         int nodeimageindex = 4;
         string childtext = string.Empty;
 
-        // One connection is opened per selected client. A MySqlException stops the loop, and the
-        // servers collected up to then are still returned.
+        // One connection is opened per selected client. A MySqlException stops the loop and is
+        // shown, and the servers collected up to then are still returned.
         foreach (string cl in client)
         {
           if (drs == null) drs = DataReader_SQL.Instance;
 
-          var conn = new MySqlConnection(drs.ConnectionString);
+          conn = new MySqlConnection(drs.ConnectionString);
           conn.Open();
 
           var cmd = conn.CreateCommand();
@@ -398,13 +399,17 @@ namespace TestSelteTix
           dr.Close();
           conn.Close();
         }
-
+      }
+      catch (MySqlException ex)
+      {
+        MessageBox.Show(ex.Message);
+      }
+      finally
+      {
+        if (conn != null) conn.Close();
         TreeViewServers.EndUpdate();
         TreeViewServers.Refresh();
         TreeViewServers.ExpandAll();
-      }
-      catch (MySqlException)
-      {
       }
 
       return serverlist;
@@ -468,47 +473,53 @@ namespace TestSelteTix
       conn.ConnectionString = drs.ConnectionString;
       conn.Open();
 
-      MySqlCommand cmd = conn.CreateCommand();
-      // Each of the three sums is divided by 1000 and turned into 0 when empty, so a process with
-      // only some kinds of measurements still gets a total. There is one point per process name.
-      cmd.CommandText = string.Format("select svr.processname as ProcessName, ifnull(sum(svr.memoryUsage)/1000, 0) + ifnull(sum(svr.memorywatt)/1000,0) + ifnull(sum(svr.cpuwatt)/1000, 0) as TotalUsage" +
-                                      "    from tblprocessusagespue svr where svr.daynumber >= {0} and svr.daynumber <= {1} " +
-                                      " and svr.serverid in ({2}) group by svr.processname order by svr.processname, svr.daynumber"
-                                      , begindaynumber, enddaynumber, checkedservers);
-
-      MySqlDataAdapter da = new MySqlDataAdapter(cmd);
-      DataTable dt = new DataTable();
-      da.Fill(dt);
-
-      if (dt.Rows.Count > 0)
+      try
       {
-        double wattusage = 0;
-        string processname = string.Empty;
+        MySqlCommand cmd = conn.CreateCommand();
+        // Each of the three sums is divided by 1000 and turned into 0 when empty, so a process with
+        // only some kinds of measurements still gets a total. There is one point per process name.
+        cmd.CommandText = string.Format("select svr.processname as ProcessName, ifnull(sum(svr.memoryUsage)/1000, 0) + ifnull(sum(svr.memorywatt)/1000,0) + ifnull(sum(svr.cpuwatt)/1000, 0) as TotalUsage" +
+                                        "    from tblprocessusagespue svr where svr.daynumber >= {0} and svr.daynumber <= {1} " +
+                                        " and svr.serverid in ({2}) group by svr.processname order by svr.processname, svr.daynumber"
+                                        , begindaynumber, enddaynumber, checkedservers);
 
-        for (int i = 0; i < dt.Rows.Count; i++)
+        MySqlDataAdapter da = new MySqlDataAdapter(cmd);
+        DataTable dt = new DataTable();
+        da.Fill(dt);
+
+        if (dt.Rows.Count > 0)
         {
-          // usage is in kW/minute so, calculate the kWh
+          double wattusage = 0;
+          string processname = string.Empty;
 
-          wattusage = Convert.ToDouble(dt.Rows[i]["TotalUsage"]);
-          processname = dt.Rows[i]["processname"].ToString();
-
-          if (processname.ToLower().Contains("wmiprvse.exe"))
+          for (int i = 0; i < dt.Rows.Count; i++)
           {
-            // This only applies to process names containing "wmiprvse.exe", compared in lower
-            // case. The factor is about 1/120, so a summed value of 120 becomes about 1.0.
-            wattusage = wattusage * 0.00833334; // cpu measurements are done for server usages on a 30 seconds basis.
+            // usage is in kW/minute so, calculate the kWh
+
+            wattusage = Convert.ToDouble(dt.Rows[i]["TotalUsage"]);
+            processname = dt.Rows[i]["processname"].ToString();
+
+            if (processname.ToLower().Contains("wmiprvse.exe"))
+            {
+              // This only applies to process names containing "wmiprvse.exe", compared in lower
+              // case. The factor is about 1/120, so a summed value of 120 becomes about 1.0.
+              wattusage = wattusage * 0.00833334; // cpu measurements are done for server usages on a 30 seconds basis.
+            }
+
+            series2.Points.Add(i, wattusage);
+            series2.Styles[i].Border.DashStyle = DashStyle.Solid;
+            series2.Styles[i].Text = processname;
           }
+          chartControlPie.Series.Add(series2);
+          chartControlPie.Series[0].OptimizePiePointPositions = true;
+          chartControlPie.Series[0].Type = ChartSeriesType.Pie;
+          chartControlPie.Series[0].ShowTicks = true;
 
-          series2.Points.Add(i, wattusage);
-          series2.Styles[i].Border.DashStyle = DashStyle.Solid;
-          series2.Styles[i].Text = processname;
         }
+      }
+      finally
+      {
         conn.Close();
-        chartControlPie.Series.Add(series2);
-        chartControlPie.Series[0].OptimizePiePointPositions = true;
-        chartControlPie.Series[0].Type = ChartSeriesType.Pie;
-        chartControlPie.Series[0].ShowTicks = true;
-
       }
 
       // Apply custom styles to Chart.
@@ -539,64 +550,70 @@ namespace TestSelteTix
       conn.ConnectionString = drs.ConnectionString;
       conn.Open();
 
-      MySqlCommand cmd = conn.CreateCommand();
-      // This query aggregates without GROUP BY, so it always returns exactly one row. With no
-      // matching records, the count is 0 and every sum is 0 through ifnull. The labels below then
-      // show zeros rather than keeping old values.
-      cmd.CommandText = string.Format("select count(*) as NumberOfRecords, ifnull( sum(cpu_kwh),0) as CPU_basis, " +
-        "ifnull( sum(memory_kwh),0) as Memory_usage, " +
-        "ifnull(sum(nic_kwh),0) as NIC_usage, ifnull(sum(hd_kwh),0) as HD_usage, ifnull(sum(chassiskwh),0) as Chassis_usage, " +
-        "ifnull(sum(softwaretotal),0) as Software_usage from tblserverusagespue " +
-        " where daynumber >= {0} and daynumber <= {1} " +
-        " and serverid in ({2}) "
-        , begindaynumber, enddaynumber, checkedservers);
-
-      MySqlDataAdapter da = new MySqlDataAdapter(cmd);
-      DataTable dt = new DataTable();
-      da.Fill(dt);
-
-      if (dt.Rows.Count > 0)
+      try
       {
-        // Each style index must match the index of the point just added. Otherwise labels end up
-        // on the wrong slice.
-        series2.Points.Add(0, Convert.ToDouble(dt.Rows[0]["CPU_basis"]));
-        series2.Styles[0].Text = "CPU basis load";
-        series2.Styles[0].Border.DashStyle = DashStyle.Solid;
+        MySqlCommand cmd = conn.CreateCommand();
+        // This query aggregates without GROUP BY, so it always returns exactly one row. With no
+        // matching records, the count is 0 and every sum is 0 through ifnull. The labels below then
+        // show zeros rather than keeping old values.
+        cmd.CommandText = string.Format("select count(*) as NumberOfRecords, ifnull( sum(cpu_kwh),0) as CPU_basis, " +
+          "ifnull( sum(memory_kwh),0) as Memory_usage, " +
+          "ifnull(sum(nic_kwh),0) as NIC_usage, ifnull(sum(hd_kwh),0) as HD_usage, ifnull(sum(chassiskwh),0) as Chassis_usage, " +
+          "ifnull(sum(softwaretotal),0) as Software_usage from tblserverusagespue " +
+          " where daynumber >= {0} and daynumber <= {1} " +
+          " and serverid in ({2}) "
+          , begindaynumber, enddaynumber, checkedservers);
 
-        series2.Points.Add(1, Convert.ToDouble(dt.Rows[0]["memory_usage"]));
-        series2.Styles[1].Text = "Memory usage";
-        series2.Styles[1].Border.DashStyle = DashStyle.Solid;
+        MySqlDataAdapter da = new MySqlDataAdapter(cmd);
+        DataTable dt = new DataTable();
+        da.Fill(dt);
 
-        series2.Points.Add(2, Convert.ToDouble(dt.Rows[0]["NIC_usage"]));
-        series2.Styles[2].Text = "NIC usage";
-        series2.Styles[2].Border.DashStyle = DashStyle.Solid;
+        if (dt.Rows.Count > 0)
+        {
+          // Each style index must match the index of the point just added. Otherwise labels end up
+          // on the wrong slice.
+          series2.Points.Add(0, Convert.ToDouble(dt.Rows[0]["CPU_basis"]));
+          series2.Styles[0].Text = "CPU basis load";
+          series2.Styles[0].Border.DashStyle = DashStyle.Solid;
 
-        series2.Points.Add(3, Convert.ToDouble(dt.Rows[0]["HD_Usage"]));
-        series2.Styles[3].Text = "HD usage";
-        series2.Styles[3].Border.DashStyle = DashStyle.Solid;
+          series2.Points.Add(1, Convert.ToDouble(dt.Rows[0]["memory_usage"]));
+          series2.Styles[1].Text = "Memory usage";
+          series2.Styles[1].Border.DashStyle = DashStyle.Solid;
 
-        series2.Points.Add(4, Convert.ToDouble(dt.Rows[0]["Chassis_Usage"]));
-        series2.Styles[4].Text = "Chassis usage";
-        series2.Styles[4].Border.DashStyle = DashStyle.Solid;
+          series2.Points.Add(2, Convert.ToDouble(dt.Rows[0]["NIC_usage"]));
+          series2.Styles[2].Text = "NIC usage";
+          series2.Styles[2].Border.DashStyle = DashStyle.Solid;
 
-        series2.Points.Add(5, Convert.ToDouble(dt.Rows[0]["Software_Usage"]));
-        series2.Styles[5].Text = "Software usage";
-        series2.Styles[5].Border.DashStyle = DashStyle.Solid;
+          series2.Points.Add(3, Convert.ToDouble(dt.Rows[0]["HD_Usage"]));
+          series2.Styles[3].Text = "HD usage";
+          series2.Styles[3].Border.DashStyle = DashStyle.Solid;
 
-        // The total is the sum of all six pie slices, so the kWh, CO2 and cost labels always agree
-        // with the chart.
-        double total = Convert.ToDouble(dt.Rows[0]["CPU_basis"]) + Convert.ToDouble(dt.Rows[0]["memory_usage"]) + Convert.ToDouble(dt.Rows[0]["NIC_usage"])
-                       + Convert.ToDouble(dt.Rows[0]["HD_Usage"]) + Convert.ToDouble(dt.Rows[0]["Chassis_Usage"]) + Convert.ToDouble(dt.Rows[0]["Software_Usage"]);
+          series2.Points.Add(4, Convert.ToDouble(dt.Rows[0]["Chassis_Usage"]));
+          series2.Styles[4].Text = "Chassis usage";
+          series2.Styles[4].Border.DashStyle = DashStyle.Solid;
 
-        lblUsage.Text = string.Format("{0:0.00} kWh", total);
-        // Example: a total of 100 kWh shows 44.0 kg CO2 and 22.00 €.
-        lblCarbon.Text = string.Format("{0:0.0} kg CO2", total * 0.44); // use 44% CO2 from conversion website
-        lblEuro.Text = string.Format("{0:0.00} €", total * 0.22); // use 0.22 euro per kWh
+          series2.Points.Add(5, Convert.ToDouble(dt.Rows[0]["Software_Usage"]));
+          series2.Styles[5].Text = "Software usage";
+          series2.Styles[5].Border.DashStyle = DashStyle.Solid;
 
-        lblRecordCount.Text = dt.Rows[0]["NumberOfRecords"].ToString();
-        lblNumberOfDays.Text = (enddaynumber - begindaynumber).ToString();
+          // The total is the sum of all six pie slices, so the kWh, CO2 and cost labels always agree
+          // with the chart.
+          double total = Convert.ToDouble(dt.Rows[0]["CPU_basis"]) + Convert.ToDouble(dt.Rows[0]["memory_usage"]) + Convert.ToDouble(dt.Rows[0]["NIC_usage"])
+                         + Convert.ToDouble(dt.Rows[0]["HD_Usage"]) + Convert.ToDouble(dt.Rows[0]["Chassis_Usage"]) + Convert.ToDouble(dt.Rows[0]["Software_Usage"]);
+
+          lblUsage.Text = string.Format("{0:0.00} kWh", total);
+          // Example: a total of 100 kWh shows 44.0 kg CO2 and 22.00 €.
+          lblCarbon.Text = string.Format("{0:0.0} kg CO2", total * 0.44); // use 44% CO2 from conversion website
+          lblEuro.Text = string.Format("{0:0.00} €", total * 0.22); // use 0.22 euro per kWh
+
+          lblRecordCount.Text = dt.Rows[0]["NumberOfRecords"].ToString();
+          lblNumberOfDays.Text = (enddaynumber - begindaynumber).ToString();
+        }
       }
-      conn.Close();
+      finally
+      {
+        conn.Close();
+      }
 
       // The series is added even when there is no data, so the chart is always replaced rather
       // than left showing the previous selection.
@@ -615,6 +632,7 @@ namespace TestSelteTix
       // The wait cursor is reset in the finally block, so it is restored even when an error is
       // shown.
       this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+      MySqlConnection conn = null;
       try
       {
         // The shared table is cleared before Fill so repeated runs don't add to the previous
@@ -625,7 +643,7 @@ namespace TestSelteTix
         // The checked server list is stored in the field here, and the same text is written into
         // column 0 of each new grid row.
         checkedservers = GetCheckedServerList();
-        MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+        conn = new MySqlConnection(drs.ConnectionString);
         // Opening Database connection.
         conn.Open();
 
@@ -720,6 +738,7 @@ namespace TestSelteTix
       }
       finally
       {
+        if (conn != null) conn.Close();
         this.Cursor = System.Windows.Forms.Cursors.Default;
       }
     }

@@ -16,6 +16,7 @@ namespace TestSelteTix
   {
     private void LoadHeatMap(int begindaynumber, int enddaynumber)
     {
+      MySqlConnection sqlConnection = null;
       // Only MySqlException is caught here. Any other exception reaches the caller.
       try
       {
@@ -26,14 +27,14 @@ namespace TestSelteTix
         // follows the current selection.
         this.checkedservers = this.GetCheckedServerList();
         this.checkedprocessnames = this.GetCheckedProcessNames();
-        MySqlConnection sqlConnection = new MySqlConnection(this.drs.ConnectionString);
+        sqlConnection = new MySqlConnection(this.drs.ConnectionString);
         sqlConnection.Open();
         MySqlCommand command = sqlConnection.CreateCommand();
         // One row per process with the kWh summed over the day range and the checked servers.
         // Sorting by name fixes the order of the heatmap cells.
         command.CommandText = string.Format("select ifnull(sum(kwhcurrent),0) as kwh, processname from tblprocessusagespue " +
             " where daynumber >= {0} and daynumber <= {1} and processname in ({2}) and serverid in ({3}) " +
-            "group by processname  order by processname ", (object) begindaynumber, (object) enddaynumber, this.checkedprocessnames, (object) this.checkedservers);
+            "group by processname  order by processname ", (object) begindaynumber, (object) enddaynumber, this.checkedprocessnames.Length > 0 ? this.checkedprocessnames : "null", (object) this.checkedservers);
         MySqlDataReader mySqlDataReader = command.ExecuteReader();
         int num = 0;
         if (mySqlDataReader.HasRows)
@@ -78,11 +79,14 @@ namespace TestSelteTix
           chartSeries.ConfigItems.HeatMapItem.HeatMapStyle = ChartHeatMapLayoutStyle.Rectangular;
         }
         mySqlDataReader.Close();
-        sqlConnection.Close();
       }
       catch (MySqlException ex)
       {
         int num = (int) MessageBox.Show("something went wrong showing the heatmap", "Error generating reports", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+      }
+      finally
+      {
+        if (sqlConnection != null) sqlConnection.Close();
       }
     }
 

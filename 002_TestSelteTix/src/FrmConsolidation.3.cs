@@ -411,6 +411,7 @@ namespace TestSelteTix
                     paragraph.ParagraphFormat.BeforeSpacing = 18;
 
                     AddDataTableToWord(section, dataTableConsumption);
+                    paragraph = section.AddParagraph();
                     paragraph.AppendBreak(BreakType.PageBreak);
                     paragraph.AppendBreak(BreakType.LineBreak);
                     text = paragraph.AppendText("Data completeness");

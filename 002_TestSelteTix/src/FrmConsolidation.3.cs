@@ -288,7 +288,8 @@ namespace TestSelteTix
                     // resizeImage keeps the aspect ratio, so 150x125 is a bounding box, not the
                     // final size.
                     System.Drawing.Size size = new System.Drawing.Size(150, 125);
-                    System.Drawing.Image image = resizeImage(System.Drawing.Image.FromFile(drs.GetLogo(cbxDataCenter.Text, pue.TempDirectory)), size);
+                    System.Drawing.Image image;
+                    using (System.Drawing.Image source = System.Drawing.Image.FromFile(drs.GetLogo(cbxDataCenter.Text, pue.TempDirectory))) image = resizeImage(source, size);
                     if (image != null)
                     {
                         paragraph.AppendPicture(image);
@@ -322,7 +323,7 @@ namespace TestSelteTix
                     size = new System.Drawing.Size(672, 755);
                     paragraph = section.AddParagraph();
                     paragraph.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Center;
-                    image = resizeImage(Image.FromFile(Path.Combine(pue.TempDirectory, "pue.png")), size);
+                    using (Image source = Image.FromFile(Path.Combine(pue.TempDirectory, "pue.png"))) image = resizeImage(source, size);
                     IWPicture picture = paragraph.AppendPicture(image);
                     paragraph.AppendBreak(BreakType.LineBreak);
                     #region UsageFIgures chart
@@ -344,7 +345,8 @@ namespace TestSelteTix
                     // The chart is written to the temp file with its current contents, then read
                     // back and scaled, so the document shows whatever the last Reload plotted.
                     chartControlUsages.SaveImage(s);
-                    Image img = resizeImage(Image.FromFile(s), UsageFiguresSize);
+                    Image img;
+                    using (Image source = Image.FromFile(s)) img = resizeImage(source, UsageFiguresSize);
                     paragraph.AppendPicture(img);
                     #endregion
                     #region Usage Distribution
@@ -361,7 +363,7 @@ namespace TestSelteTix
                     System.Drawing.Size UsageDistributionSize = new System.Drawing.Size(480, 480);
                     s = Path.Combine(pue.TempDirectory, "distribution.jpg");
                     chartControlUsageDistribution.SaveImage(s);
-                    img = resizeImage(Image.FromFile(s), UsageFiguresSize);
+                    using (Image source = Image.FromFile(s)) img = resizeImage(source, UsageFiguresSize);
                     paragraph.AppendPicture(img);
                     #endregion
                     #region Heatmap
@@ -376,7 +378,7 @@ namespace TestSelteTix
                     paragraph.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Center;
                     s = Path.Combine(pue.TempDirectory, "heatmap.jpg");
                     ccHeatMap.SaveImage(s);
-                    img = resizeImage(Image.FromFile(s), UsageFiguresSize);
+                    using (Image source = Image.FromFile(s)) img = resizeImage(source, UsageFiguresSize);
                     paragraph.AppendPicture(img);
                     #endregion
                     #region Useage Percentages
@@ -392,7 +394,7 @@ namespace TestSelteTix
                     paragraph.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Center;
                     s = Path.Combine(pue.TempDirectory, "percentagepie.jpg");
                     chartControlPie.SaveImage(s);
-                    img = resizeImage(Image.FromFile(s), UsageFiguresSize);
+                    using (Image source = Image.FromFile(s)) img = resizeImage(source, UsageFiguresSize);
                     paragraph.AppendPicture(img);
 
                     #endregion

@@ -181,16 +181,18 @@ namespace TestSelteTix
         private void Reload()
         {
             bool continueblock = true;
+            // Only the process nodes count, not their option nodes.
+            int checkedprocesses = treeviewProcesses.CheckedNodes.Cast<TreeNodeAdv>().Count(n => n.Parent == treeviewProcesses.Nodes[0]);
 
             // With nothing checked, the warning is shown and no chart is loaded.
-            if (treeviewProcesses.CheckedNodes.Count == 0)
+            if (checkedprocesses == 0)
             {
                 MessageBox.Show("You need to select at least 1 process", "No processes selected", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 continueblock = false;
             }
             // More than 10 checked nodes asks for confirmation, and any answer but Yes stops the
             // reload.
-            if (treeviewProcesses.CheckedNodes.Count > 10)
+            if (checkedprocesses > 10)
             {
                 if (MessageBox.Show("The number of selected processes is larger than 10. Please consider lowering the numer of processes plotted" + Environment.NewLine + "Are you sure you want to continue generating the report?", "Possibly too much data"
                 , MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != System.Windows.Forms.DialogResult.Yes)

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using NPOI.XWPF.UserModel;
 using PUEReporting;
 using Syncfusion.Windows.Forms.Chart;
@@ -233,6 +236,88 @@ namespace Tests
             Assert.Equal(new[] { false, false }, unticked);
         }
 
+        /// <summary>Connections of the program's account open on the server, besides the one asking.</summary>
+        private static int Connections()
+        {
+            // A closed connection leaves the server's list a moment later.
+            Thread.Sleep(200);
+            using (MySqlConnection connection = new MySqlConnection(DataReader_SQL.Instance.ConnectionString))
+            {
+                connection.Open();
+                return Convert.ToInt32(new MySqlCommand("select count(*) - 1 from information_schema.processlist where user = 'seltetix'", connection).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void LoadersCloseTheirConnections()
+        {
+            List<int> opened = new List<int>();
+            TestSupport.Ui(() =>
+            {
+                FrmConsolidation form = Open();
+                foreach (Action load in new Action[] {
+                    () => TestSupport.Click(form, "TreeViewServers_Click"),
+                    () => TestSupport.Call(form, "LoadPie", 1, 2), // a period without rows
+                    () => TestSupport.Call(form, "LoadDataCompleteness", 65, 67) })
+                {
+                    // A connection left open is closed when the collector finalizes it: count from a clean start.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    int before = Connections();
+                    load();
+                    opened.Add(Connections() - before);
+                }
+                form.Close();
+            });
+            Assert.Equal(new[] { 0, 0, 0 }, opened);
+        }
+
+        [Fact]
+        public void FanAndNicOptionsPlotTheirOwnColumns()
+        {
+            TestSupport.Sql("update tblprocessusagespue set fanusage = 7, nicusage = 3 where serverid in (@a, @b) and processname = 'app.exe'", "@a", data.ServerA, "@b", data.ServerB);
+            double fan = 0, nic = 0;
+            TestSupport.Ui(() =>
+            {
+                FrmConsolidation form = Open();
+                TreeNodeAdv app = Process(form, "app.exe");
+                app.Checked = true;
+                app.Nodes[0].Checked = false;
+                app.Nodes[3].Checked = true;
+                app.Nodes[4].Checked = true;
+                form.LoadKWHUsagesServer(65, 67);
+                ChartSeriesCollection series = TestSupport.Field<ChartControl>(form, "chartControlUsages").Series;
+                Func<string, double> first = option => Y(Enumerable.Range(0, series.Count).Select(i => series[i]).Single(s => s.Name.Contains(option)), 0);
+                fan = first("Fan usage");
+                nic = first("NIC usage");
+                form.Close();
+            });
+            Assert.Equal(new[] { 7.0, 3.0 }, new[] { fan, nic });
+        }
+
+        [Fact]
+        public void DataCompletenessRatesADayOfMoreThan32767Records()
+        {
+            string datacenter = TestSupport.Unique("dc"), client = TestSupport.Unique("cl");
+            object dc = TestSupport.Sql("insert into tbldatacenters (datacenter) values (@n); select last_insert_id()", "@n", datacenter);
+            object cl = TestSupport.Sql("insert into tblclients (datacenterid, clientname) values (@dc, @n); select last_insert_id()", "@dc", dc, "@n", client);
+            object server = TestSupport.Sql("insert into tblservers (datacenterid, clientid, servername, machineid, serverip) values (@dc, @cl, 'bulk', 'bulk', '127.0.0.3'); select last_insert_id()", "@dc", dc, "@cl", cl);
+            TestSupport.Sql("insert into tblprocessusagespue (serverid, processname, datum, daynumber, minutenumber) select @s, 'bulk.exe', '2023-03-06', 65, seq mod 1440 from seq_1_to_32768", "@s", server);
+            object quality = null;
+            var shown = TestSupport.Ui(() =>
+            {
+                FrmConsolidation form = Open();
+                TestSupport.Call(form, "LoadServers", datacenter, new List<string> { client });
+                foreach (TreeNode node in TestSupport.Field<TreeView>(form, "TreeViewServers").Nodes[0].Nodes)
+                    node.Checked = true;
+                TestSupport.Call(form, "LoadDataCompleteness", 65, 65);
+                quality = ((Image)TestSupport.Field<DataGridView>(form, "dataGridViewDatacompleteness")[3, 0].Value).Tag;
+                form.Close();
+            });
+            Assert.Empty(shown);
+            Assert.Equal("Ok16", quality);
+        }
+
         [Fact]
         public void PueAndDcieComeFromTheServersMonthlyUsage()
         {
@@ -267,6 +352,9 @@ namespace Tests
                 // Consumption figures (one row per process) and data completeness.
                 Assert.Equal(2, doc.Tables.Count);
                 Assert.Equal(3, doc.Tables[0].Rows.Count);
+                // The data completeness heading comes after the consumption table, before its own table.
+                int heading = doc.BodyElements.ToList().FindIndex(e => e is XWPFParagraph && ((XWPFParagraph)e).Text.Contains("Data completeness"));
+                Assert.InRange(heading, doc.BodyElements.IndexOf(doc.Tables[0]) + 1, doc.BodyElements.IndexOf(doc.Tables[1]) - 1);
             }
         }
 

@@ -332,7 +332,7 @@ namespace Tests
                         }
                         // Cancel first: nothing is saved. Then save and close; saving a process already monitored adds no second row.
                         if (session == 1)
-                            Click(form, "btnSave_Click");
+                            Call(form, "SaveChanges");
                         Field<Button>(form, session == 0 ? "btnCancel" : "btnSave").PerformClick();
                     }).Visible;
                     if (session == 0)
@@ -357,6 +357,88 @@ namespace Tests
             Assert.Equal(picks.OrderBy(p => p, StringComparer.Ordinal), monitored.OrderBy(p => p, StringComparer.Ordinal));
             Assert.Equal(0L, Sql("select count(*) from tblavailableprocesses where processname in (@a, @b)", "@a", picks[0], "@b", picks[1]));
             Assert.Equal(2L, Sql("select count(*) from tblprocessesmonitored where datacenter = @d and client = @c and server = ''", "@d", dc, "@c", client));
+        }
+
+        // Opens the monitored processes screen from the menu, chooses the datacenter, client and server given, runs work and saves.
+        private static void Monitor(string[] choice, Action<FrmMonitorProcess> work)
+        {
+            string[] boxes = { "cbxDataCenter", "cbxClient", "cbxServer" };
+            FromMenu<FrmMonitorProcess>("Monitored processes", form =>
+            {
+                for (int i = 0; i < choice.Length; i++)
+                    Choose(Field<ComboBox>(form, boxes[i]), choice[i]);
+                work(form);
+                Field<Button>(form, "btnSave").PerformClick();
+            });
+        }
+
+        private static void Move(FrmMonitorProcess form, string process, bool toMonitored)
+        {
+            Field<ListBox>(form, toMonitored ? "listBoxAvailabeProcesses" : "listBoxProcessesMonitored").SelectedItem = process;
+            Click(form, toMonitored ? "button1_Click" : "button2_Click");
+        }
+
+        private static long MonitoredRows(string process, params string[] level)
+        {
+            return (long)Sql("select count(*) from tblprocessesmonitored where processname = @p and datacenter = @d and client = @c and server = @s",
+                "@p", process, "@d", level[0], "@c", level[1], "@s", level[2]);
+        }
+
+        [Fact]
+        public void AMonitoredProcessIsSavedAndRemovedAtTheNarrowestChosenLevel()
+        {
+            string dc = Unique("DcLv"), other = Unique("DcLv"), client = Unique("ClLv"), server = Unique("SvLv"), process = Unique("pr") + ".exe";
+            object dcId = NewDatacenter(dc);
+            NewDatacenter(other);
+            Sql("insert into tblservers (datacenterid, clientid, servername, machineid, serverip) values (@dc, @cl, @n, @n, '127.0.0.2')",
+                "@dc", dcId, "@cl", NewClient(dcId, client), "@n", server);
+            Sql("insert into tblavailableprocesses (processname) values (@p)", "@p", process);
+            // Monitored for the client already: the datacenter and the server still get rows of their own.
+            Sql("insert into tblprocessesmonitored (processname, datacenter, client) values (@p, @d, @c)", "@p", process, "@d", dc, "@c", client);
+            string[] chosen = { dc, client, server };
+            long atServer = -1;
+            Login();
+            Ui(() =>
+            {
+                // The datacenter alone (chosen again after a server, which that clears), then the server twice: the second
+                // save adds no second row.
+                Monitor(chosen, form =>
+                {
+                    Choose(Field<ComboBox>(form, "cbxDataCenter"), other);
+                    Choose(Field<ComboBox>(form, "cbxDataCenter"), dc);
+                    Move(form, process, true);
+                });
+                for (int i = 0; i < 2; i++)
+                    Monitor(chosen, form => Move(form, process, true));
+                atServer = MonitoredRows(process, chosen);
+                Monitor(chosen, form => Move(form, process, false));
+            }, DialogResult.Yes);
+            Assert.Equal(1L, atServer);
+            Assert.Equal(0L, MonitoredRows(process, chosen));
+            Assert.Equal(1L, MonitoredRows(process, dc, client, ""));
+            Assert.Equal(1L, MonitoredRows(process, dc, "", ""));
+        }
+
+        [Fact]
+        public void MonitoredProcessesAreWrittenOnlyAfterYesAndAFailedWriteIsNotReportedAsSaved()
+        {
+            string dc = Unique("DcNo"), process = Unique("pr") + ".exe";
+            NewDatacenter(dc);
+            Sql("insert into tblavailableprocesses (processname) values (@p)", "@p", process);
+            Login();
+            string reachable = DataReader_SQL.Instance.ConnectionString;
+            Ui(() => Monitor(new[] { dc }, form => Move(form, process, true)), DialogResult.No);
+            long afterNo = MonitoredRows(process, dc, "", "");
+            var shown = Ui(() => Monitor(new[] { dc }, form =>
+            {
+                Move(form, process, true);
+                DataReader_SQL.Instance.ConnectionString = reachable.Replace("Port=" + Port, "Port=1");
+            }), DialogResult.Yes);
+            Login();
+            Assert.Equal(0L, afterNo);
+            Assert.Equal(0L, MonitoredRows(process, dc, "", ""));
+            Assert.Contains(shown, s => s.Contains("Unable to connect"));
+            Assert.DoesNotContain(shown, s => s.Contains("Changes have been saved"));
         }
     }
 }

@@ -233,7 +233,6 @@ namespace TestSelteTix
 			// btnSave
 			// 
 			this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnSave.Location = new System.Drawing.Point(750, 6);
 			this.btnSave.Name = "btnSave";
@@ -489,7 +488,7 @@ namespace TestSelteTix
 		private void FrmMonitorProcess_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			// DialogResult is OK only when the form closes through btnSave, whose DialogResult is
-			// set to OK in the designer.
+			// set to OK in the designer. Nothing is written before the user answers Yes.
 			if (DialogResult == DialogResult.OK)
 				if (MessageBox.Show( "Do you really want to save the changes you made?", 
 					"Save changes?", 
@@ -499,20 +498,11 @@ namespace TestSelteTix
 				{
 
 					//Save changes
-					if (rbDatacenter.Checked)
-					{
-					}
-					else if (rbClient.Checked)
-					{
-					}
-					else if (rbServer.Checked)
-					{
-					}
-
-					MessageBox.Show("Changes have been saved",
-						"Changes saved",
-						MessageBoxButtons.OK,
-						MessageBoxIcon.Information);
+					if (SaveChanges())
+						MessageBox.Show("Changes have been saved",
+							"Changes saved",
+							MessageBoxButtons.OK,
+							MessageBoxIcon.Information);
 				}
 		}
 
@@ -737,6 +727,8 @@ namespace TestSelteTix
 		{
 			// Load clients
 			LoadClients(cbxDataCenter.Text.Trim());
+			// The servers belonged to the client chosen before, so none is chosen now.
+			cbxServer.Items.Clear();
 
 			//Load selected process
 			LoadSelectedProcesses(FrmMonitorProcess.AggregationLevel.Datacenter);
@@ -765,7 +757,7 @@ namespace TestSelteTix
 		}
 
 		/// <summary>
-		/// The move happens only in the lists on screen. Nothing is written until btnSave_Click.
+		/// The move happens only in the lists on screen. Nothing is written until SaveChanges.
 		/// This handler also serves the double-click on the available list.
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e)
@@ -891,10 +883,9 @@ namespace TestSelteTix
 		public enum AggregationLevel { Datacenter, Client, Server };
 
 		/// <summary>
-		/// Checks whether a monitored row already exists at the given level. The Datacenter query
-		/// ignores client and server, so a row for the same name under any client of that
-		/// datacenter counts as a match. A MySqlException yields false, and the caller then tries
-		/// the insert.
+		/// Checks whether a monitored row already exists at the given level. As in
+		/// LoadSelectedProcesses, a level expects '' in the columns below it. A MySqlException
+		/// yields false, and the caller then tries the insert.
 		/// </summary>
 		private bool ProcessExist(FrmMonitorProcess.AggregationLevel al, string processName)
 		{
@@ -917,14 +908,14 @@ namespace TestSelteTix
 				if (al == FrmMonitorProcess.AggregationLevel.Datacenter)
 				{
 					command.CommandText =
-						"SELECT ProcessName From tblProcessesMonitored where Datacenter = ?datacenter and processname = ?processname ";
+						"SELECT ProcessName From tblProcessesMonitored where Datacenter = ?datacenter and client = '' and server = '' and processname = ?processname ";
 					command.Parameters.Add("?datacenter", cbxDataCenter.Text);
 					command.Parameters.Add("?processname", processName);
 				}
 				else if (al == FrmMonitorProcess.AggregationLevel.Client)
 				{
 					command.CommandText =
-						"SELECT ProcessName From tblProcessesMonitored where Datacenter = ?datacenter and client = ?client and processname = ?processname ";
+						"SELECT ProcessName From tblProcessesMonitored where Datacenter = ?datacenter and client = ?client and server = '' and processname = ?processname ";
 					command.Parameters.Add("?datacenter", cbxDataCenter.Text);
 					command.Parameters.Add("?client", cbxClient.Text);
 					command.Parameters.Add("?processname", processName);
@@ -935,7 +926,7 @@ namespace TestSelteTix
 						"SELECT ProcessName From tblProcessesMonitored where Datacenter = ?datacenter and client = ?client and server = ?server and processname = ?processname";
 					command.Parameters.Add("?datacenter", cbxDataCenter.Text);
 					command.Parameters.Add("?client", cbxClient.Text);
-					command.Parameters.Add("?server", 10);
+					command.Parameters.Add("?server", cbxServer.Text);
 					command.Parameters.Add("?processname", processName);
 				}
 
@@ -955,32 +946,64 @@ namespace TestSelteTix
 			return processExist;
 		}
 
-		private void btnSave_Click(object sender, System.EventArgs e)
+		/// <summary>
+		/// Writes the monitored list for the chosen level, as the close question's Yes asks.
+		/// Returns false, after showing the error, when a statement fails.
+		/// </summary>
+		private bool SaveChanges()
 		{
 			FrmMonitorProcess.AggregationLevel al;
 
-			// The level is chosen from which combos hold text. A datacenter with no client and no
-			// server gives Datacenter. A client with no server gives Client.
-			if (((cbxDataCenter.Text.Length != 0) &&
-				 (cbxClient.Text.Length == 0)) ||
-				 (cbxServer.Text.Length != 0))
+			// The level is the narrowest combo that holds text: a server gives Server, a client
+			// with no server gives Client, anything else gives Datacenter.
+			if (cbxServer.Text.Length != 0)
 			{
-				al = FrmMonitorProcess.AggregationLevel.Datacenter;
+				al = FrmMonitorProcess.AggregationLevel.Server;
 			}
-			else if ((cbxClient.Text.Length != 0) &&
-				(cbxServer.Text.Length == 0))
+			else if (cbxClient.Text.Length != 0)
 			{
 				al = FrmMonitorProcess.AggregationLevel.Client;
 			}
 			else
 			{
-				al = FrmMonitorProcess.AggregationLevel.Server;
+				al = FrmMonitorProcess.AggregationLevel.Datacenter;
 			}
 
+			if (drs == null)
+				drs = DataReader_SQL.Instance;
 
-			// Each listed process is checked and inserted on its own connection, and a failure on
-			// one item is swallowed so the loop goes on with the next. This loop only adds rows.
-			// An item moved back to the available list causes no delete here.
+			// Rows of this level whose process is no longer listed (moved back to the available
+			// list) are deleted first.
+			try
+			{
+				using (MySqlConnection con = new MySqlConnection(drs.ConnectionString))
+				{
+					con.Open();
+					MySqlCommand command = con.CreateCommand();
+					command.CommandText =
+						"delete from tblprocessesmonitored where datacenter = ?datacenter and client = ?client and server = ?server";
+					command.Parameters.Add("?datacenter", cbxDataCenter.Text);
+					command.Parameters.Add("?client", cbxClient.Text);
+					command.Parameters.Add("?server", cbxServer.Text);
+					for (int processCount = 0; processCount < listBoxProcessesMonitored.Items.Count; processCount++)
+					{
+						command.CommandText += (processCount == 0 ? " and processname not in (" : ", ") + "?processname" + processCount;
+						command.Parameters.Add("?processname" + processCount, listBoxProcessesMonitored.Items[processCount].ToString());
+					}
+					if (listBoxProcessesMonitored.Items.Count > 0)
+						command.CommandText += ")";
+
+					command.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+				return false;
+			}
+
+			// Each listed process is checked and inserted on its own connection. The first
+			// failure is shown and ends the save.
 			for (int processCount = 0; processCount < listBoxProcessesMonitored.Items.Count; processCount++)
 			{
 				try
@@ -990,9 +1013,6 @@ namespace TestSelteTix
 					// Check if process already exist
 					if (!ProcessExist(al, st))
 					{
-						if (drs == null)
-							drs = DataReader_SQL.Instance;
-				
 						MySqlConnection con;
 						MySqlCommand command;
 
@@ -1014,8 +1034,12 @@ namespace TestSelteTix
 				}
 				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
+					return false;
 				}
 			}//of processcount
+
+			return true;
 		}
 
 		private void Client_CheckedChanged(object sender, EventArgs e)

@@ -206,6 +206,7 @@ namespace TestSelteTix
                 return;
             }
             int SQLIndex = 0;
+            int failed = 0;
             if (MessageBox.Show("Are you sure to import this datafile?", "Import datafile", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 for (int j = 0; j < listBoxFiles.SelectedItems.Count; j++)
@@ -218,10 +219,9 @@ namespace TestSelteTix
                         // is the item itself.
                         listBoxLog.Items.Add("Importing file: " + Path.Combine(textBoxSelectedDirectory.Text, listBoxFiles.SelectedItems[j].ToString()));
                         string[] StrServerID = cbxServer.Text.Split(',');
-                        // Field 3 keeps its leading space, e.g. " 42"; Convert.ToInt16 accepts
-                        // surrounding whitespace but throws above 32767, and the per-file catch
-                        // logs that as an aborted import.
-                        serverid = Convert.ToInt16(StrServerID[3]);
+                        // Field 3 keeps its leading space, e.g. " 42"; Convert.ToInt32 accepts
+                        // surrounding whitespace.
+                        serverid = Convert.ToInt32(StrServerID[3]);
 
                         string CSVFileName = Path.Combine(textBoxSelectedDirectory.Text, listBoxFiles.SelectedItems[j].ToString());
                         if (rblogdata.Checked)
@@ -244,6 +244,7 @@ namespace TestSelteTix
                         // A failing file is logged and the loop moves on to the next file, so one
                         // bad file does not stop the rest.
                         listBoxLog.Items.Add("Import aborted " + (object) error);
+                        failed++;
                     }
                     finally
                     {
@@ -253,9 +254,9 @@ namespace TestSelteTix
                     }
                 }
                 // Recalculation runs once, after every selected file, for the server id parsed
-                // from the combo text. The interval is limited to 1..3600 by nudInterval (default
-                // 60).
-                if (rblogdata.Checked)
+                // from the combo text, when at least one file was imported. The interval is
+                // limited to 1..3600 by nudInterval (default 60).
+                if (rblogdata.Checked && failed < listBoxFiles.SelectedItems.Count)
                 {
                     listBoxLog.Items.Add("Re-calculating imported data");
                     var classImport = new ImporttblProcessUsagesPUE();
@@ -264,7 +265,10 @@ namespace TestSelteTix
                     classImport.Recalculate(serverid, Int32.Parse(nudInterval.Value.ToString()));
                     listBoxLog.Items.Add("Finished recalculating imported data!");
                 }
-                MessageBox.Show(string.Format("Import successfull! Imported {0} records", SQLIndex), "Import finished", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (failed == 0 && listBoxFiles.SelectedItems.Count > 0)
+                    MessageBox.Show(string.Format("Import successfull! Imported {0} records", SQLIndex), "Import finished", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(string.Format("{0} of {1} selected files imported, see the log. Imported {2} records", listBoxFiles.SelectedItems.Count - failed, listBoxFiles.SelectedItems.Count, SQLIndex), "Import incomplete", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -405,6 +409,7 @@ namespace TestSelteTix
         {
             listBoxLog.Items.Clear();
             int SQLIndex = 0;
+            int failed = 0;
             if (! rbHardware.Checked)
             {
                 MessageBox.Show("Select at lease one data kind", "No kind chosen", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -438,9 +443,13 @@ namespace TestSelteTix
                     catch(Exception error)
                     {
                         listBoxLog.Items.Add("Import aborted " + (object) error);
+                        failed++;
                     }
                 }
-                MessageBox.Show("Import hardware successfull!", "Import Successfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (failed == 0 && listBoxFiles.SelectedItems.Count > 0)
+                    MessageBox.Show("Import hardware successfull!", "Import Successfull", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(string.Format("{0} of {1} selected files imported, see the log.", listBoxFiles.SelectedItems.Count - failed, listBoxFiles.SelectedItems.Count), "Import incomplete", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Cursor = Cursors.Default;
             }
         }

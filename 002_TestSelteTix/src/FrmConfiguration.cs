@@ -831,22 +831,23 @@ namespace TestSelteTix
                     drs = DataReader_SQL.Instance;
 
                 // On a MySqlException the list keeps whatever it held and no message is shown.
-                MySqlConnection connection = new MySqlConnection(drs.ConnectionString);
-                connection.Open();
+                using (MySqlConnection connection = new MySqlConnection(drs.ConnectionString))
+                {
+                    connection.Open();
 
-                MySqlCommand sqlCommand = connection.CreateCommand();
-                sqlCommand.CommandText = "SELECT Datacenter From tblDatacenters order by Datacenter";
-                MySqlDataReader mysqldatareader = sqlCommand.ExecuteReader();
-                cbxDataCenter.Items.Clear();
+                    MySqlCommand sqlCommand = connection.CreateCommand();
+                    sqlCommand.CommandText = "SELECT Datacenter From tblDatacenters order by Datacenter";
+                    MySqlDataReader mysqldatareader = sqlCommand.ExecuteReader();
+                    cbxDataCenter.Items.Clear();
 
-                if (mysqldatareader.HasRows)
-                    while (mysqldatareader.Read())
-                    {
-                        cbxDataCenter.Items.Add(mysqldatareader["Datacenter"].ToString());
-                    }
+                    if (mysqldatareader.HasRows)
+                        while (mysqldatareader.Read())
+                        {
+                            cbxDataCenter.Items.Add(mysqldatareader["Datacenter"].ToString());
+                        }
 
-                mysqldatareader.Close();
-                connection.Close();
+                    mysqldatareader.Close();
+                }
 
             }
             catch (MySqlException) { }
@@ -867,23 +868,24 @@ namespace TestSelteTix
                 if (drs == null)
                     drs = DataReader_SQL.Instance;
 
-                MySqlConnection connection = new MySqlConnection(drs.ConnectionString);
-                connection.Open();
+                using (MySqlConnection connection = new MySqlConnection(drs.ConnectionString))
+                {
+                    connection.Open();
 
-                MySqlCommand sqlCommand = connection.CreateCommand();
-                sqlCommand.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and datacenter = @datacenter order by cl.clientname";
-                sqlCommand.Parameters.AddWithValue("@datacenter", dataCenter);
-                MySqlDataReader mysqldatareader = sqlCommand.ExecuteReader();
-                cbxClient.Items.Clear();
+                    MySqlCommand sqlCommand = connection.CreateCommand();
+                    sqlCommand.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and datacenter = @datacenter order by cl.clientname";
+                    sqlCommand.Parameters.AddWithValue("@datacenter", dataCenter);
+                    MySqlDataReader mysqldatareader = sqlCommand.ExecuteReader();
+                    cbxClient.Items.Clear();
 
-                if (mysqldatareader.HasRows)
-                    while (mysqldatareader.Read())
-                    {
-                        cbxClient.Items.Add(mysqldatareader["clientname"].ToString());
-                    }
+                    if (mysqldatareader.HasRows)
+                        while (mysqldatareader.Read())
+                        {
+                            cbxClient.Items.Add(mysqldatareader["clientname"].ToString());
+                        }
 
-                mysqldatareader.Close();
-                connection.Close();
+                    mysqldatareader.Close();
+                }
 
             }
             catch (MySqlException) { }
@@ -965,41 +967,41 @@ namespace TestSelteTix
                 if (drs == null)
                     drs = DataReader_SQL.Instance;
 
-                MySqlConnection connection = new MySqlConnection(drs.ConnectionString);
-                connection.Open();
-
-                // ifnull turns a missing VirtualInfo into 'Physical', so its string cast never
-                // meets DBNull. Row lookups ignore case, so "VirtualInfo" finds the alias
-                // virtualinfo.
-                MySqlDataAdapter sqlda = new MySqlDataAdapter("SELECT  svr.id ,svr.servername, svr.machineid, svr.serverip, ifnull(svr.VirtualInfo, 'Physical') as virtualinfo, dc.id as datacenterid, dc.datacenter, cl.id as clientid, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid  order by dc.datacenter, cl.clientname, svr.servername",connection);
-                cbxServer.Items.Clear();
-               
-                DataTable dt = new DataTable();
-                sqlda.Fill(dt);
-
-                if (dt.Rows.Count > 0)
+                using (MySqlConnection connection = new MySqlConnection(drs.ConnectionString))
                 {
-                    for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                    connection.Open();
+
+                    // ifnull turns a missing VirtualInfo into 'Physical', so its string cast never
+                    // meets DBNull. Row lookups ignore case, so "VirtualInfo" finds the alias
+                    // virtualinfo.
+                    MySqlDataAdapter sqlda = new MySqlDataAdapter("SELECT  svr.id ,svr.servername, svr.machineid, svr.serverip, ifnull(svr.VirtualInfo, 'Physical') as virtualinfo, dc.id as datacenterid, dc.datacenter, cl.id as clientid, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid  order by dc.datacenter, cl.clientname, svr.servername",connection);
+                    cbxServer.Items.Clear();
+               
+                    DataTable dt = new DataTable();
+                    sqlda.Fill(dt);
+
+                    if (dt.Rows.Count > 0)
                     {
-                        // These casts expect non-null columns of these exact types. An
-                        // InvalidCastException is not a MySqlException and passes to the caller.
-                        int serverid = (int)dt.Rows[i]["id"];
-                        String serverName = (string)dt.Rows[i]["servername"];
-                        String ServerIP = (string)dt.Rows[i]["serverip"];
-                        String machineID = (string)dt.Rows[i]["machineid"];
-                        int datacenterID = (int)dt.Rows[i]["datacenterid"];
-                        int clientID = (int)dt.Rows[i]["clientid"];
-                        string datacenterName = (string)dt.Rows[i]["datacenter"];
-                        string clientName = (string)dt.Rows[i]["clientname"];
-                        string virtualInfo = (string)dt.Rows[i]["VirtualInfo"];
+                        for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                        {
+                            // These casts expect non-null columns of these exact types. An
+                            // InvalidCastException is not a MySqlException and passes to the caller.
+                            int serverid = (int)dt.Rows[i]["id"];
+                            String serverName = (string)dt.Rows[i]["servername"];
+                            String ServerIP = (string)dt.Rows[i]["serverip"];
+                            String machineID = (string)dt.Rows[i]["machineid"];
+                            int datacenterID = (int)dt.Rows[i]["datacenterid"];
+                            int clientID = (int)dt.Rows[i]["clientid"];
+                            string datacenterName = (string)dt.Rows[i]["datacenter"];
+                            string clientName = (string)dt.Rows[i]["clientname"];
+                            string virtualInfo = (string)dt.Rows[i]["VirtualInfo"];
                         
 
-                        result.Add(new TestSelteTix.Classes.Servers(serverid, ServerIP, serverName, machineID, datacenterID, clientID, datacenterName, clientName, virtualInfo));
+                            result.Add(new TestSelteTix.Classes.Servers(serverid, ServerIP, serverName, machineID, datacenterID, clientID, datacenterName, clientName, virtualInfo));
 
+                        }
                     }
                 }
-
-                connection.Close();
 
             }
             catch (MySqlException) { }
@@ -1025,19 +1027,18 @@ namespace TestSelteTix
             {
                 Cursor = Cursors.WaitCursor;
                 MySqlConnection connection = new MySqlConnection(drs.ConnectionString);
-                connection.Open();
                 string selectedItem = cbxServer.Text;
                 string[] x = selectedItem.Split(',');
                 // Index 3 is ServerID only while the format string in FrmConfiguration_Load keeps
-                // it fourth and the three fields before it contain no comma. Convert.ToInt16
-                // accepts the leading space. A value above 32767 throws OverflowException, which
-                // the catch below reports.
-                serverID = Convert.ToInt16(x[3]);
+                // it fourth and the three fields before it contain no comma. Convert.ToInt32
+                // accepts the leading space.
+                serverID = Convert.ToInt32(x[3]);
 
-                // Disposing conn closes the connection opened above, whether the procedure returns
+                // Disposing conn closes the connection opened here, whether the procedure returns
                 // or throws.
                 using (MySqlConnection conn = connection)
                 {
+                    connection.Open();
                     using (MySqlCommand cmd = connection.CreateCommand())
                     {
                         cmd.CommandText = "SP_SommeringServerUsages";

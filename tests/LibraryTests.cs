@@ -26,11 +26,15 @@ namespace Tests
             return Process.Start(Path.Combine(folder, name), "60");
         }
 
-        [Fact]
-        public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
+        /// <summary>
+        /// Writes a table with a marked and an unmarked row into the database (by default essaver.sqlite in a new
+        /// folder), each naming a running process, and checks that the action on the database counts one entry and
+        /// ends only the marked row's process.
+        /// </summary>
+        private static void CheckMarkedRowOnly(string database, Func<string, double> action)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("kill"))).FullName;
-            string database = Path.Combine(folder, "essaver.sqlite");
+            database = database ?? Path.Combine(folder, "essaver.sqlite");
             string marked = TestSupport.Unique("km"), unmarked = TestSupport.Unique("ku");
             Process markedProcess = StartSleep(folder, marked), unmarkedProcess = StartSleep(folder, unmarked);
             try
@@ -44,9 +48,7 @@ namespace Tests
                     cmd.Parameters.AddWithValue("@unmarked", unmarked);
                     cmd.ExecuteNonQuery();
                 }
-                int count = 0;
-                WithDatabase(database, () => count = new KillProcess().Kill());
-                Assert.Equal(1, count);
+                Assert.Equal(1, action(database));
                 Assert.True(markedProcess.WaitForExit(5000));
                 Assert.False(unmarkedProcess.HasExited);
             }
@@ -55,7 +57,45 @@ namespace Tests
                 foreach (Process process in new[] { markedProcess, unmarkedProcess })
                     if (!process.HasExited) process.Kill();
                 Directory.Delete(folder, true);
+                File.Delete(database);
             }
+        }
+
+        [Fact]
+        public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
+        {
+            CheckMarkedRowOnly(null, database =>
+            {
+                int count = 0;
+                WithDatabase(database, () => count = new KillProcess().Kill());
+                return count;
+            });
+        }
+
+        [Fact]
+        public void ProcessSavingsCountAndEndTheMarkedRowsOnly()
+        {
+            CheckMarkedRowOnly(null, database =>
+            {
+                double savings = 0;
+                WithDatabase(database, () => savings = new KillProcess().CalculateProcessSavings(10));
+                return savings;
+            });
+        }
+
+        [Fact]
+        public void ProcessSavingsWithoutALocationReadTheDefaultDatabaseAsKillDoes()
+        {
+            // An empty setting means the file essaver.sqlite in the ApplicationData folder (the scratch HOME of the run).
+            string database = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "essaver.sqlite");
+            Assert.False(File.Exists(database), "a database is already at " + database);
+            Directory.CreateDirectory(Path.GetDirectoryName(database));
+            CheckMarkedRowOnly(database, _ =>
+            {
+                double savings = 0;
+                WithDatabase(string.Empty, () => savings = new KillProcess().CalculateProcessSavings(10));
+                return savings;
+            });
         }
 
         [Fact]
@@ -73,6 +113,13 @@ namespace Tests
         public void AnOperatingSystemWithoutANameGetsTheFallbackName()
         {
             Assert.StartsWith("Unbekannte Windows-Version, Revision ", new OSVersion().OSVersionString);
+        }
+
+        [Fact]
+        public void AMacintoshOfAnotherMinorVersionIsNamedMacintosh()
+        {
+            object name = TestSupport.Call(new OSVersion(), "GetVersionString", new OperatingSystem(PlatformID.MacOSX, new Version(10, 5, 0, 7)));
+            Assert.Equal("Macintosh, Revision 7", name);
         }
     }
 }

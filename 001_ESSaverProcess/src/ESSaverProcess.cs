@@ -34,15 +34,7 @@ namespace ESSaverProcess
                 Thread.CurrentThread.CurrentCulture = new CultureInfo( strCulture );
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo( strCulture );
 
-                // An empty registry value falls back to the roaming ApplicationData folder. The
-                // value is stored back in the field, so later calls on this instance reuse it.
-                if( DatabaseLocation.Length == 0 )
-                    DatabaseLocation = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ), "ESSaver" );
-                    
-                // Path.GetDirectoryName drops the last segment, so the database file sits beside
-                // the configured location, not inside it. For the fallback path ending in
-                // "ESSaver", the file lands in the ApplicationData folder itself.
-                var database = Path.Combine( Path.GetDirectoryName( DatabaseLocation ) , "essaver.sqlite" );
+                var database = DatabaseFile();
 
                 // fill the SQL connection object
                 sConnection.ConnectionString = "Data Source=" + database + ";New=True;Compress=True;Synchronous=Off";
@@ -98,20 +90,47 @@ namespace ESSaverProcess
                 name = Path.GetFileNameWithoutExtension( name );
 
                 Process[] localByName = Process.GetProcessesByName( name );
-                // A single failing Kill, for example on access denied or an already exited
-                // process, leaves the loop. Later processes with the same name stay running, and
-                // the error is logged.
+                // A failing Kill, for example on access denied or an already exited process, is
+                // logged and the loop goes on, so the other processes with this name still end.
                 foreach( Process proc in localByName )
                 {
-                    proc.Kill();
+                    try
+                    {
+                        proc.Kill();
+                    }
+                    catch( Exception ex )
+                    {
+                        LogKillError( ex );
+                    }
                 }
             }
             catch( Exception ex )
             {
-                var errorLog = new ErrorLogger.ErrorLogger();
-                errorLog.WriteToErrorLog( ex.Message, ex.StackTrace, ex.InnerException + "Kill process" );
+                LogKillError( ex );
             }
             return false;
+        }
+
+        private static void LogKillError( Exception ex )
+        {
+            var errorLog = new ErrorLogger.ErrorLogger();
+            errorLog.WriteToErrorLog( ex.Message, ex.StackTrace, ex.InnerException + "Kill process" );
+        }
+
+        /// <summary>
+        /// The database file essaver.sqlite. An empty registry value falls back to the roaming
+        /// ApplicationData folder; the value is stored back in the field, so later calls on this
+        /// instance reuse it.
+        /// </summary>
+        private string DatabaseFile()
+        {
+            if( DatabaseLocation.Length == 0 )
+                DatabaseLocation = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ), "ESSaver" );
+
+            // Path.GetDirectoryName drops the last segment, so the database file sits beside
+            // the configured location, not inside it. For the fallback path ending in
+            // "ESSaver", the file lands in the ApplicationData folder itself.
+            return Path.Combine( Path.GetDirectoryName( DatabaseLocation ) , "essaver.sqlite" );
         }
 
         /// <param name="monitorTime">The idle timeout in (minutes)</param>
@@ -122,17 +141,13 @@ namespace ESSaverProcess
 
             try
             {
-                // No empty-location fallback here. If Kill has not run first on this instance, an
-                // empty DatabaseLocation reaches Path.GetDirectoryName, and the exception is
-                // logged by the general handler.
-                var database = Path.Combine( Path.GetDirectoryName( DatabaseLocation ), "essaver.sqlite" );
+                var database = DatabaseFile();
 
                 // fill the SQL connection object
                 sConnection.ConnectionString = "Data Source=" + database + ";New=True;Compress=True;Synchronous=Off";
 
-                // In SQL, a comparison with null yields null, never true, so this filter returns
-                // no rows. The estimate then stays 0.0, and no process is touched.
-                var objAdapter1 = new SQLiteDataAdapter( "SELECT ProcessName, ShutdownDatum FROM tblProcessUsages where shutdowndatum <> null", sConnection );
+                // The rows whose ShutdownDatum is set ("<> null" is never true, so it matched no row).
+                var objAdapter1 = new SQLiteDataAdapter( "SELECT ProcessName, ShutdownDatum FROM tblProcessUsages where shutdowndatum is not null", sConnection );
 
                 var otable1 = new DataTable();
                 objAdapter1.Fill( otable1 );
@@ -177,12 +192,11 @@ namespace ESSaverProcess
 
         public OSVersion()
         {
-            OSVersionString = GetVersionString();
+            OSVersionString = GetVersionString( Environment.OSVersion );
         }
 
-        private string GetVersionString()
+        private string GetVersionString( OperatingSystem os )
         {
-            OperatingSystem os = Environment.OSVersion;
             string osString = "";
 
             if (os.Platform == PlatformID.Win32Windows)
@@ -242,10 +256,7 @@ namespace ESSaverProcess
                     case 2:
                         osString = "OS X ";
                         break;
-                    // Any other minor version on MacOSX replaces the "Macintosh" value set above.
-                    default:
-                        osString = "Windows XP";
-                        break;
+                    // Any other minor version keeps the "Macintosh" value set above.
                 }
             }
 

@@ -2,7 +2,9 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using ESSaverProcess;
+using TestSelteTix;
 using TestSelteTix.Worker;
 using Xunit;
 
@@ -120,6 +122,55 @@ namespace Tests
         {
             object name = TestSupport.Call(new OSVersion(), "GetVersionString", new OperatingSystem(PlatformID.MacOSX, new Version(10, 5, 0, 7)));
             Assert.Equal("Macintosh, Revision 7", name);
+        }
+
+        [Fact]
+        public void LoginsAndLogoReadsLeaveNoServerConnectionOpen()
+        {
+            string broken = TestSupport.Unique("dc"), good = TestSupport.Unique("dc");
+            byte[] png;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4, 3))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            const string insert = "insert into tbldatacenters (datacenter, companylogo) values (@n, @logo)";
+            TestSupport.Sql(insert, "@n", broken, "@logo", new byte[] { 1, 2, 3 });
+            TestSupport.Sql(insert, "@n", good, "@logo", png);
+            // The program's user sees its own server connections; the count includes the one asking. The finalizer
+            // thread is held meanwhile: a connection left open would otherwise be closed by the GC at any time.
+            const string open = "select count(*) from information_schema.processlist where user = 'seltetix'";
+            Thread maker = new Thread(() => new FinalizerGate());
+            maker.Start();
+            maker.Join();
+            GC.Collect();
+            Assert.True(FinalizerGate.Entered.Wait(5000));
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("logo"))).FullName;
+            try
+            {
+                long before = Convert.ToInt64(TestSupport.Sql(open));
+                TestSupport.Login();
+                TestSupport.Login();
+                Assert.Equal(string.Empty, DataReader_SQL.Instance.GetLogo(broken, folder));
+                string logo = DataReader_SQL.Instance.GetLogo(good, folder);
+                Assert.Equal(Path.Combine(folder, "companylogo.jpg"), logo);
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(logo))
+                    Assert.Equal(4, image.Width);
+                Assert.Equal(before, Convert.ToInt64(TestSupport.Sql(open)));
+            }
+            finally
+            {
+                FinalizerGate.Release.Set();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Its finalizer holds the finalizer thread until released.</summary>
+        private sealed class FinalizerGate
+        {
+            public static readonly ManualResetEventSlim Entered = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+            ~FinalizerGate() { Entered.Set(); Release.Wait(); }
         }
     }
 }

@@ -37,21 +37,21 @@ namespace TestSelteTix
             int id = 0;
             try
             {
-                MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
-                MySqlCommand cmd = connection.CreateCommand();
-                cmd.CommandText = "SELECT id From tblDatacenters where datacenter = ?datacenter";
-                cmd.Parameters.Add("?datacenter", datacenter);
-                MySqlDataReader reader = cmd.ExecuteReader();
-                if (reader.HasRows)
+                using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                 {
-                    while (reader.Read())
+                    connection.Open();
+                    MySqlCommand cmd = connection.CreateCommand();
+                    cmd.CommandText = "SELECT id From tblDatacenters where datacenter = ?datacenter";
+                    cmd.Parameters.Add("?datacenter", datacenter);
+                    MySqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        id = Convert.ToInt16(reader["id"]);
+                        while (reader.Read())
+                        {
+                            id = Convert.ToInt16(reader["id"]);
+                        }
                     }
                 }
-                reader.Close();
-                connection.Close();
 
                 return id;
             }
@@ -67,20 +67,20 @@ namespace TestSelteTix
             int id = 0;
             try
             {
-                MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
-                MySqlCommand cmd = connection.CreateCommand();
-                cmd.CommandText = "SELECT count(*) as aantal from tblservers ";
-                MySqlDataReader reader = cmd.ExecuteReader();
-                if (reader.HasRows)
+                using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                 {
-                    while (reader.Read())
+                    connection.Open();
+                    MySqlCommand cmd = connection.CreateCommand();
+                    cmd.CommandText = "SELECT count(*) as aantal from tblservers ";
+                    MySqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        id = Convert.ToInt16(reader["aantal"]);
+                        while (reader.Read())
+                        {
+                            id = Convert.ToInt16(reader["aantal"]);
+                        }
                     }
                 }
-                reader.Close();
-                connection.Close();
             }
             catch (MySqlException)
             {
@@ -95,21 +95,21 @@ namespace TestSelteTix
             int id = 0;
             try
             {
-                MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
-                MySqlCommand cmd = connection.CreateCommand();
-                cmd.CommandText = "SELECT id From tblClients where clientname = ?client";
-                cmd.Parameters.Add("?client", client);
-                MySqlDataReader reader = cmd.ExecuteReader();
-                if (reader.HasRows)
+                using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                 {
-                    while (reader.Read())
+                    connection.Open();
+                    MySqlCommand cmd = connection.CreateCommand();
+                    cmd.CommandText = "SELECT id From tblClients where clientname = ?client";
+                    cmd.Parameters.Add("?client", client);
+                    MySqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        id = Convert.ToInt16(reader["id"]);
+                        while (reader.Read())
+                        {
+                            id = Convert.ToInt16(reader["id"]);
+                        }
                     }
                 }
-                reader.Close();
-                connection.Close();
 
                 return id;
             }
@@ -131,22 +131,22 @@ namespace TestSelteTix
                     string make = server[0];
                     string model = server[1];
 
-                    MySqlConnection connection = new MySqlConnection(ConnectionString);
-                    connection.Open();
-                    MySqlCommand cmd = connection.CreateCommand();
-                    cmd.CommandText = "SELECT id From tblservertypes where make = ?make and model = ?model";
-                    cmd.Parameters.Add("?make", make);
-                    cmd.Parameters.Add("?model", model);
-                    MySqlDataReader reader = cmd.ExecuteReader();
-                    if (reader.HasRows)
+                    using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                     {
-                        while (reader.Read())
+                        connection.Open();
+                        MySqlCommand cmd = connection.CreateCommand();
+                        cmd.CommandText = "SELECT id From tblservertypes where make = ?make and model = ?model";
+                        cmd.Parameters.Add("?make", make);
+                        cmd.Parameters.Add("?model", model);
+                        MySqlDataReader reader = cmd.ExecuteReader();
+                        if (reader.HasRows)
                         {
-                            id = Convert.ToInt16(reader["id"]);
+                            while (reader.Read())
+                            {
+                                id = Convert.ToInt16(reader["id"]);
+                            }
                         }
                     }
-                    reader.Close();
-                    connection.Close();
                 }
                 return id;
             }
@@ -165,16 +165,19 @@ namespace TestSelteTix
             {
                 string constr = string.Format("Server={0};Port={1};Database=ess_pue_basic;Uid=seltetix;Pwd=<db-password>;Pooling=false;", serverIP, port);
 
-                MySqlConnection connection = new MySqlConnection();
-                connection.ConnectionString = constr;
-                connection.Open();
+                // Pooling is off, so closing ends the server connection.
+                using (MySqlConnection connection = new MySqlConnection())
+                {
+                    connection.ConnectionString = constr;
+                    connection.Open();
 
-                MySqlDataAdapter adapt = new MySqlDataAdapter("SELECT distinct username from tblusers where username = ?username and  password = ?password", connection);
-                adapt.SelectCommand.Parameters.Add("?username", username);
-                adapt.SelectCommand.Parameters.Add("?password", password);
-                DataTable dr = new DataTable();
-                adapt.Fill(dr);
-                result = dr.Rows.Count > 0;
+                    MySqlDataAdapter adapt = new MySqlDataAdapter("SELECT distinct username from tblusers where username = ?username and  password = ?password", connection);
+                    adapt.SelectCommand.Parameters.Add("?username", username);
+                    adapt.SelectCommand.Parameters.Add("?password", password);
+                    DataTable dr = new DataTable();
+                    adapt.Fill(dr);
+                    result = dr.Rows.Count > 0;
+                }
 
                 ConnectionString = constr;
             }
@@ -192,20 +195,20 @@ namespace TestSelteTix
 
             try
             {
-                MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
-                MySqlCommand cmd = connection.CreateCommand();
-                cmd.CommandText = "SELECT ProcessName From tblAvailableProcesses order by ProcessName";
-                MySqlDataReader processReader = cmd.ExecuteReader();
-                if (processReader.HasRows)
+                using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                 {
-                    while (processReader.Read())
+                    connection.Open();
+                    MySqlCommand cmd = connection.CreateCommand();
+                    cmd.CommandText = "SELECT ProcessName From tblAvailableProcesses order by ProcessName";
+                    MySqlDataReader processReader = cmd.ExecuteReader();
+                    if (processReader.HasRows)
                     {
-                        list.Add(processReader["ProcessName"].ToString());
+                        while (processReader.Read())
+                        {
+                            list.Add(processReader["ProcessName"].ToString());
+                        }
                     }
                 }
-                processReader.Close();
-                connection.Close();
             }
             catch (MySqlException)
             {
@@ -231,33 +234,33 @@ namespace TestSelteTix
                     string _clientname;
                     string _virtualinfo;
 
-                    MySqlConnection connection = new MySqlConnection(ConnectionString);
-                    connection.Open();
-                    MySqlCommand cmd = connection.CreateCommand();
-                    cmd.CommandText = "SELECT svr.id, svr.servername, svr.serverip, svr.machineid, svr.virtualinfo, cl.datacenterid, svr.clientid, dc.datacenter, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and datacenter = ?datacenter and cl.clientname = ?clientname order by svr.servername";
-                    cmd.Parameters.Add("?datacenter", dataCenter);
-                    cmd.Parameters.Add("?clientname", _client);
-
-                    MySqlDataReader reader = cmd.ExecuteReader();
-                    if (reader.HasRows)
+                    using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                     {
-                        while (reader.Read())
-                        {
-                            _serverid = (int)reader["id"];
-                            _description = (string)reader["servername"];
-                            _serverip = (string)reader["serverip"];
-                            _machineId = (string)reader["machineid"];
-                            _datacenterid = (int)reader["datacenterid"];
-                            _clientid = (int)reader["clientid"];
-                            _dataCenter = (string)reader["datacenter"];
-                            _clientname = (string)reader["clientname"];
-                            _virtualinfo = (string)reader["VirtualInfo"];
+                        connection.Open();
+                        MySqlCommand cmd = connection.CreateCommand();
+                        cmd.CommandText = "SELECT svr.id, svr.servername, svr.serverip, svr.machineid, svr.virtualinfo, cl.datacenterid, svr.clientid, dc.datacenter, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and datacenter = ?datacenter and cl.clientname = ?clientname order by svr.servername";
+                        cmd.Parameters.Add("?datacenter", dataCenter);
+                        cmd.Parameters.Add("?clientname", _client);
 
-                            ServerList.Add(new Classes.Servers(_serverid, _serverip, _description, _machineId, _datacenterid, _clientid, _dataCenter, _clientname, _virtualinfo));
+                        MySqlDataReader reader = cmd.ExecuteReader();
+                        if (reader.HasRows)
+                        {
+                            while (reader.Read())
+                            {
+                                _serverid = (int)reader["id"];
+                                _description = (string)reader["servername"];
+                                _serverip = (string)reader["serverip"];
+                                _machineId = (string)reader["machineid"];
+                                _datacenterid = (int)reader["datacenterid"];
+                                _clientid = (int)reader["clientid"];
+                                _dataCenter = (string)reader["datacenter"];
+                                _clientname = (string)reader["clientname"];
+                                _virtualinfo = (string)reader["VirtualInfo"];
+
+                                ServerList.Add(new Classes.Servers(_serverid, _serverip, _description, _machineId, _datacenterid, _clientid, _dataCenter, _clientname, _virtualinfo));
+                            }
                         }
                     }
-                    reader.Close();
-                    connection.Close();
                 }
             }
             catch (MySqlException)
@@ -269,39 +272,39 @@ namespace TestSelteTix
         {
             string result = string.Empty;
 
-            MySqlConnection connection = new MySqlConnection(ConnectionString);
-            connection.Open();
-            MySqlCommand cmd = connection.CreateCommand();
-            cmd.CommandText = " select companylogo from tbldatacenters where datacenter = ?datacenter ";
-            cmd.Parameters.Add("?datacenter", datacenter);
-            MySqlDataReader dataReader = cmd.ExecuteReader();
-            if (dataReader.HasRows)
+            using (MySqlConnection connection = new MySqlConnection(ConnectionString))
             {
-                while (dataReader.Read())
+                connection.Open();
+                MySqlCommand cmd = connection.CreateCommand();
+                cmd.CommandText = " select companylogo from tbldatacenters where datacenter = ?datacenter ";
+                cmd.Parameters.Add("?datacenter", datacenter);
+                MySqlDataReader dataReader = cmd.ExecuteReader();
+                if (dataReader.HasRows)
                 {
-                    if (!DBNull.Value.Equals(dataReader["companylogo"]))
+                    while (dataReader.Read())
                     {
-                        try
+                        if (!DBNull.Value.Equals(dataReader["companylogo"]))
                         {
-                            Byte[] photo = (Byte[])dataReader["companylogo"];
-                            MemoryStream ms = new MemoryStream(photo, 0, photo.Length);
-                            using (ms)
+                            try
                             {
-                                ms.Write(photo, 0, photo.Length);
-                                Image image = Image.FromStream(ms, true);
-                                image.Save(Path.Combine(savePath, "companylogo.jpg"));
+                                Byte[] photo = (Byte[])dataReader["companylogo"];
+                                // The stream holds the logo and stands at its start, where decoding begins.
+                                MemoryStream ms = new MemoryStream(photo, 0, photo.Length);
+                                using (ms)
+                                {
+                                    Image image = Image.FromStream(ms, true);
+                                    image.Save(Path.Combine(savePath, "companylogo.jpg"));
+                                }
+                                result = Path.Combine(savePath, "companylogo.jpg");
                             }
-                            result = Path.Combine(savePath, "companylogo.jpg");
-                        }
-                        catch (Exception)
-                        {
-                            return string.Empty;
+                            catch (Exception)
+                            {
+                                return string.Empty;
+                            }
                         }
                     }
                 }
             }
-            dataReader.Close();
-            connection.Close();
 
             return result;
         }
@@ -371,30 +374,30 @@ namespace TestSelteTix
                 double _chassisUsage;
                 double _idleWatt;
 
-                MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
-                MySqlCommand cmd = connection.CreateCommand();
-                cmd.CommandText = "SELECT id, description, manufacturer, make, model, productionyear, cpu, chassisusage, idlewatt from tblservertypes order by id";
-
-                MySqlDataReader reader = cmd.ExecuteReader();
-                if (reader.HasRows)
+                using (MySqlConnection connection = new MySqlConnection(ConnectionString))
                 {
-                    while (reader.Read())
+                    connection.Open();
+                    MySqlCommand cmd = connection.CreateCommand();
+                    cmd.CommandText = "SELECT id, description, manufacturer, make, model, productionyear, cpu, chassisusage, idlewatt from tblservertypes order by id";
+
+                    MySqlDataReader reader = cmd.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        _id = (int)reader["id"];
-                        _description = (string)reader["description"];
-                        _manufacturer = (string)reader["manufacturer"];
-                        _make = (string)reader["make"];
-                        _model = (string)reader["model"];
-                        _productionYear = (int)reader["productionyear"];
-                        _cpu = (string)reader["cpu"];
-                        _chassisUsage = (double)reader["chassisusage"];
-                        _idleWatt = (double)reader["idlewatt"];
-                        ServerTypesList.Add(new Classes.ServerTypes(_id, _manufacturer, _make, _description, _model, _productionYear, _cpu, _chassisUsage, _idleWatt));
+                        while (reader.Read())
+                        {
+                            _id = (int)reader["id"];
+                            _description = (string)reader["description"];
+                            _manufacturer = (string)reader["manufacturer"];
+                            _make = (string)reader["make"];
+                            _model = (string)reader["model"];
+                            _productionYear = (int)reader["productionyear"];
+                            _cpu = (string)reader["cpu"];
+                            _chassisUsage = (double)reader["chassisusage"];
+                            _idleWatt = (double)reader["idlewatt"];
+                            ServerTypesList.Add(new Classes.ServerTypes(_id, _manufacturer, _make, _description, _model, _productionYear, _cpu, _chassisUsage, _idleWatt));
+                        }
                     }
                 }
-                reader.Close();
-                connection.Close();
             }
             catch (MySqlException)
             {

@@ -305,17 +305,50 @@ namespace Tests
                 datacenters.SelectedItem = data.Datacenter;
                 TestSupport.Field<ComboBox>(reporting, "_cbxClient").SelectedItem = data.Client;
                 Assert.Equal(2, TestSupport.Field<ComboBox>(reporting, "_cbxServer").Items.Count);
-                TestSupport.Field<ComboBox>(reporting, "_cbxServer").SelectedIndex = 0;
+                ComboBox servers = TestSupport.Field<ComboBox>(reporting, "_cbxServer");
+                servers.SelectedIndex = 0;
                 TestSupport.Click(reporting, "btnShowReport_Click");
                 FrmCrystalReport report = Application.OpenForms.OfType<FrmCrystalReport>().Last();
                 DataGridView grid = TestSupport.Field<DataGridView>(report, "dataGridReport");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Datacenter"].Value == data.Datacenter);
+                // The report covers the chosen server (A, the first by name) alone.
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new[] { data.Datacenter, data.Client, servers.Text }, new[] { "Datacenter", "Client", "Server" }.Select(c => (string)row.Cells[c].Value));
                 Assert.Equal(100.0, Convert.ToDouble(row.Cells["kWh"].Value));
+                report.Close();
+                // With no usage rows for server B, its report is empty.
+                servers.SelectedIndex = 1;
+                TestSupport.Click(reporting, "btnShowReport_Click");
+                report = Application.OpenForms.OfType<FrmCrystalReport>().Last();
+                Assert.Equal(0, TestSupport.Field<DataGridView>(report, "dataGridReport").RowCount);
                 report.Close();
                 reporting.Close();
                 form.Close();
             });
             Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void PueReportingShowsADatabaseErrorAndLeavesNoStaleList()
+        {
+            int[] counts = null;
+            var shown = TestSupport.Ui(() =>
+            {
+                FrmReportingMain reporting = new FrmReportingMain();
+                reporting.ConnectionString = DataReader_SQL.Instance.ConnectionString;
+                reporting.Show();
+                ComboBox datacenters = TestSupport.Field<ComboBox>(reporting, "_cbxDataCenter"), clients = TestSupport.Field<ComboBox>(reporting, "_cbxClient");
+                datacenters.SelectedItem = data.Datacenter;
+                Assert.Single(clients.Items);
+                // The database goes away: choosing the datacenter again, then loading the datacenters, each shows the error.
+                reporting.ConnectionString = "Server=127.0.0.1;Port=1;Database=ess_pue_basic;Uid=seltetix;Pooling=false;Connection Timeout=5";
+                TestSupport.Click(reporting, "cbxDataCenter_SelectedValueChanged");
+                TestSupport.Call(reporting, "LoadDatacenters");
+                counts = new[] { datacenters.Items.Count, clients.Items.Count };
+                reporting.Close();
+            });
+            Assert.Equal(2, shown.Count);
+            Assert.All(shown, s => Assert.StartsWith("PUE reporting: ", s));
+            Assert.Equal(new[] { 0, 0 }, counts);
         }
     }
 }

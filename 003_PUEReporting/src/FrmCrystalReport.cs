@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace PUEReporting
 {
     /// <summary>
-    /// The PUE report: the usage figures of tblusagespue summed per datacenter, client and server. The report
-    /// viewer it was made for can't be had here, so a plain grid shows the report.
+    /// The PUE report: the usage figures of tblusagespue summed for the chosen datacenter, client and server. The
+    /// report viewer it was made for can't be had here, so a plain grid shows the report.
     /// </summary>
     public class FrmCrystalReport : Form
     {
@@ -15,6 +15,11 @@ namespace PUEReporting
         /// Must be set before the form is shown; Load reads the report with it.
         /// </summary>
         public string DatabaseConnectionString;
+
+        /// <summary>
+        /// The names chosen in the reporting window; the report covers that server alone. Set them before the form is shown.
+        /// </summary>
+        public string DataCenter, Client, Server;
 
         private Label lblTitle;
         private DataGridView dataGridReport;
@@ -64,8 +69,12 @@ namespace PUEReporting
                                                "sum(us.kwh) as kWh, sum(us.kwh_cpu) as `CPU kWh`, sum(us.kwh_memory) as `Memory kWh`, sum(us.kwh_ip) as `IP kWh` " +
                                                "from tblusagespue us, tblservers svr, tblclients cl, tbldatacenters dc " +
                                                "where us.serverid = svr.id and svr.clientid = cl.id and cl.datacenterid = dc.id " +
+                                               "and dc.datacenter = @dataCenter and cl.clientname = @client and svr.servername = @server " +
                                                "group by dc.datacenter, cl.clientname, svr.servername " +
                                                "order by dc.datacenter, cl.clientname, svr.servername";
+                    sqlcmdReport.Parameters.AddWithValue("@dataCenter", DataCenter);
+                    sqlcmdReport.Parameters.AddWithValue("@client", Client);
+                    sqlcmdReport.Parameters.AddWithValue("@server", Server);
                     DataTable report = new DataTable("report");
                     report.Load(sqlcmdReport.ExecuteReader());
                     dataGridReport.DataSource = report;

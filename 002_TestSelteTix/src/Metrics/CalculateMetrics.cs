@@ -36,46 +36,44 @@ namespace TestSelteTix.Metrics
             pue.PUE = 0;
             pue.FLOPS = 0;
 
-            // Only the day of year is kept, so the year of either date plays no part in the query.
-            int _mindaynumber = startDate.DayOfYear;
-            int _maxdaynumber = endDate.DayOfYear;
+            // The whole days from startDate to endDate, by the full date: a day number carries no year.
+            DateTime _mindate = startDate.Date;
+            DateTime _maxdate = endDate.Date.AddDays(1);
             Double _watt = 0.0;
             int _tmonitor = 0;
 
             try
             {
                 if (drs == null) drs = DataReader_SQL.Instance;
-                MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
-                conn.Open();
-                MySqlCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "select (sum(monitortime)/1000) as monitortime, sum(cpuwatt+memorywatt + nicwatt+fanwatt) as wattusage from tblprocessusagespue where daynumber >= ?mindaynumber and daynumber <= ?maxdaynumber and serverid = ?serverid";
-
-                cmd.Parameters.Add("?mindaynumber", _mindaynumber);
-                cmd.Parameters.Add("?maxdaynumber", _maxdaynumber);
-                cmd.Parameters.Add("?serverid", serverID);
-
-
-                MySqlDataReader mdataReader = cmd.ExecuteReader();
-                // Always call Read before accessing data.
-
-                if (mdataReader.HasRows)
+                using (MySqlConnection conn = new MySqlConnection(drs.ConnectionString))
                 {
-                    // The aggregate query has no grouping, so it returns one row; SUM over no
-                    // matching rows gives NULL, read as 0.
-                    while (mdataReader.Read())
+                    conn.Open();
+                    MySqlCommand cmd = conn.CreateCommand();
+                    cmd.CommandText = "select (sum(monitortime)/1000) as monitortime, sum(cpuwatt+memorywatt + nicwatt+fanwatt) as wattusage from tblprocessusagespue where datum >= ?mindate and datum < ?maxdate and serverid = ?serverid";
+
+                    cmd.Parameters.Add("?mindate", _mindate);
+                    cmd.Parameters.Add("?maxdate", _maxdate);
+                    cmd.Parameters.Add("?serverid", serverID);
+
+
+                    MySqlDataReader mdataReader = cmd.ExecuteReader();
+                    // Always call Read before accessing data.
+
+                    if (mdataReader.HasRows)
                     {
-                        _watt = Convert.ToDouble(IsTextNULL(mdataReader["wattusage"]));
-                        _tmonitor = Convert.ToInt32(IsTextNULL(mdataReader["monitortime"]));
+                        // The aggregate query has no grouping, so it returns one row; SUM over no
+                        // matching rows gives NULL, read as 0.
+                        while (mdataReader.Read())
+                        {
+                            _watt = Convert.ToDouble(IsTextNULL(mdataReader["wattusage"]));
+                            _tmonitor = Convert.ToInt32(IsTextNULL(mdataReader["monitortime"]));
+                        }
                     }
                 }
-
-                mdataReader.Close();
 
                 /*
                  * get total usage in kWhs
                 */
-
-                conn.Close();
 
                 pue.FLOPS = 1.0;
                 // Only the month containing startDate is read; endDate does not affect the energy
@@ -87,12 +85,14 @@ namespace TestSelteTix.Metrics
                 pue.DCIE = _enUsage / _utilitiesUsage;
                 pue.PUE = _utilitiesUsage / _enUsage;
             }
-            catch (MySqlException)
+            catch (MySqlException ex)
             {
-                // do nothing
+                // A database error gives no figures (NaN, shown as such) and goes to the error log.
+                pue.DCIE = pue.PUE = pue.FLOPS = double.NaN;
+                new ErrorLogger.ErrorLogger().WriteToErrorLog(ex.Message, ex.StackTrace, "getPUE");
             }
 
-            // A MySqlException leaves all three fields at 0; other exceptions reach the caller.
+            // Exceptions other than MySqlException reach the caller.
             return pue;
         }
 
@@ -123,18 +123,19 @@ namespace TestSelteTix.Metrics
         // get accumulated kWh usage for a single server
         // datacenter level not applicable / not sensefull
         //
+        // A database error is not caught here: it reaches getPUE, which reports it, where a 0
+        // would pass for a month without rows.
         private double GetUsage(int serverid, int year, int daynumber)
         {
             double _txtvalue = 0;
-            try
-            {
-                if (drs == null) drs = DataReader_SQL.Instance;
+            if (drs == null) drs = DataReader_SQL.Instance;
 
-                // Day 41 of a non-leap year falls in February, so rows dated 1 February are
-                // summed.
-                int _month = new DateTime(year, 1, 1).AddDays(daynumber - 1).Month;
-                DateTime _date = new DateTime(year, _month, 1);
-                MySqlConnection conn = new MySqlConnection(drs.ConnectionString);
+            // Day 41 of a non-leap year falls in February, so rows dated 1 February are
+            // summed.
+            int _month = new DateTime(year, 1, 1).AddDays(daynumber - 1).Month;
+            DateTime _date = new DateTime(year, _month, 1);
+            using (MySqlConnection conn = new MySqlConnection(drs.ConnectionString))
+            {
                 conn.Open();
                 MySqlCommand cmd = conn.CreateCommand();
                 cmd.CommandText = "select sum(kwh + kwh_cpu + kwh_memory + kwh_ip) as kwh from tblusagespue where  serverid = ?serverid and datum = ?datum ";
@@ -151,18 +152,9 @@ namespace TestSelteTix.Metrics
                         _txtvalue = Convert.ToDouble(IsTextNULL(mdataReader["kwh"]));
                     }
                 }
-
-                mdataReader.Close();
-
-                conn.Close();
-
-                return _txtvalue;
             }
-            catch (MySqlException)
-            {
-                // A database error yields 0, the same as a month with no rows.
-                return 0;
-            }
+
+            return _txtvalue;
         }
         #endregion // MetricsCalculations_Server
     }

@@ -2,7 +2,9 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using ESSaverProcess;
+using TestSelteTix;
 using TestSelteTix.Worker;
 using Xunit;
 
@@ -26,11 +28,15 @@ namespace Tests
             return Process.Start(Path.Combine(folder, name), "60");
         }
 
-        [Fact]
-        public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
+        /// <summary>
+        /// Writes a table with a marked and an unmarked row into the database (by default essaver.sqlite in a new
+        /// folder), each naming a running process, and checks that the action on the database counts one entry and
+        /// ends only the marked row's process.
+        /// </summary>
+        private static void CheckMarkedRowOnly(string database, Func<string, double> action)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("kill"))).FullName;
-            string database = Path.Combine(folder, "essaver.sqlite");
+            database = database ?? Path.Combine(folder, "essaver.sqlite");
             string marked = TestSupport.Unique("km"), unmarked = TestSupport.Unique("ku");
             Process markedProcess = StartSleep(folder, marked), unmarkedProcess = StartSleep(folder, unmarked);
             try
@@ -44,9 +50,7 @@ namespace Tests
                     cmd.Parameters.AddWithValue("@unmarked", unmarked);
                     cmd.ExecuteNonQuery();
                 }
-                int count = 0;
-                WithDatabase(database, () => count = new KillProcess().Kill());
-                Assert.Equal(1, count);
+                Assert.Equal(1, action(database));
                 Assert.True(markedProcess.WaitForExit(5000));
                 Assert.False(unmarkedProcess.HasExited);
             }
@@ -55,7 +59,45 @@ namespace Tests
                 foreach (Process process in new[] { markedProcess, unmarkedProcess })
                     if (!process.HasExited) process.Kill();
                 Directory.Delete(folder, true);
+                File.Delete(database);
             }
+        }
+
+        [Fact]
+        public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
+        {
+            CheckMarkedRowOnly(null, database =>
+            {
+                int count = 0;
+                WithDatabase(database, () => count = new KillProcess().Kill());
+                return count;
+            });
+        }
+
+        [Fact]
+        public void ProcessSavingsCountAndEndTheMarkedRowsOnly()
+        {
+            CheckMarkedRowOnly(null, database =>
+            {
+                double savings = 0;
+                WithDatabase(database, () => savings = new KillProcess().CalculateProcessSavings(10));
+                return savings;
+            });
+        }
+
+        [Fact]
+        public void ProcessSavingsWithoutALocationReadTheDefaultDatabaseAsKillDoes()
+        {
+            // An empty setting means the file essaver.sqlite in the ApplicationData folder (the scratch HOME of the run).
+            string database = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "essaver.sqlite");
+            Assert.False(File.Exists(database), "a database is already at " + database);
+            Directory.CreateDirectory(Path.GetDirectoryName(database));
+            CheckMarkedRowOnly(database, _ =>
+            {
+                double savings = 0;
+                WithDatabase(string.Empty, () => savings = new KillProcess().CalculateProcessSavings(10));
+                return savings;
+            });
         }
 
         [Fact]
@@ -73,6 +115,62 @@ namespace Tests
         public void AnOperatingSystemWithoutANameGetsTheFallbackName()
         {
             Assert.StartsWith("Unbekannte Windows-Version, Revision ", new OSVersion().OSVersionString);
+        }
+
+        [Fact]
+        public void AMacintoshOfAnotherMinorVersionIsNamedMacintosh()
+        {
+            object name = TestSupport.Call(new OSVersion(), "GetVersionString", new OperatingSystem(PlatformID.MacOSX, new Version(10, 5, 0, 7)));
+            Assert.Equal("Macintosh, Revision 7", name);
+        }
+
+        [Fact]
+        public void LoginsAndLogoReadsLeaveNoServerConnectionOpen()
+        {
+            string broken = TestSupport.Unique("dc"), good = TestSupport.Unique("dc");
+            byte[] png;
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4, 3))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            const string insert = "insert into tbldatacenters (datacenter, companylogo) values (@n, @logo)";
+            TestSupport.Sql(insert, "@n", broken, "@logo", new byte[] { 1, 2, 3 });
+            TestSupport.Sql(insert, "@n", good, "@logo", png);
+            // The program's user sees its own server connections; the count includes the one asking. The finalizer
+            // thread is held meanwhile: a connection left open would otherwise be closed by the GC at any time.
+            const string open = "select count(*) from information_schema.processlist where user = 'seltetix'";
+            Thread maker = new Thread(() => new FinalizerGate());
+            maker.Start();
+            maker.Join();
+            GC.Collect();
+            Assert.True(FinalizerGate.Entered.Wait(5000));
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("logo"))).FullName;
+            try
+            {
+                long before = Convert.ToInt64(TestSupport.Sql(open));
+                TestSupport.Login();
+                TestSupport.Login();
+                Assert.Equal(string.Empty, DataReader_SQL.Instance.GetLogo(broken, folder));
+                string logo = DataReader_SQL.Instance.GetLogo(good, folder);
+                Assert.Equal(Path.Combine(folder, "companylogo.jpg"), logo);
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(logo))
+                    Assert.Equal(4, image.Width);
+                Assert.Equal(before, Convert.ToInt64(TestSupport.Sql(open)));
+            }
+            finally
+            {
+                FinalizerGate.Release.Set();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Its finalizer holds the finalizer thread until released.</summary>
+        private sealed class FinalizerGate
+        {
+            public static readonly ManualResetEventSlim Entered = new ManualResetEventSlim(), Release = new ManualResetEventSlim();
+            ~FinalizerGate() { Entered.Set(); Release.Wait(); }
         }
     }
 }

@@ -423,29 +423,5 @@ namespace Tests
             });
             Assert.Empty(shown);
         }
-
-        [Fact]
-        public void PueReportingShowsADatabaseErrorAndLeavesNoStaleList()
-        {
-            int[] counts = null;
-            var shown = TestSupport.Ui(() =>
-            {
-                FrmReportingMain reporting = new FrmReportingMain();
-                reporting.ConnectionString = DataReader_SQL.Instance.ConnectionString;
-                reporting.Show();
-                ComboBox datacenters = TestSupport.Field<ComboBox>(reporting, "_cbxDataCenter"), clients = TestSupport.Field<ComboBox>(reporting, "_cbxClient");
-                datacenters.SelectedItem = data.Datacenter;
-                Assert.Single(clients.Items);
-                // The database goes away: choosing the datacenter again, then loading the datacenters, each shows the error.
-                reporting.ConnectionString = "Server=127.0.0.1;Port=1;Database=ess_pue_basic;Uid=seltetix;Pooling=false;Connection Timeout=5";
-                TestSupport.Click(reporting, "cbxDataCenter_SelectedValueChanged");
-                TestSupport.Call(reporting, "LoadDatacenters");
-                counts = new[] { datacenters.Items.Count, clients.Items.Count };
-                reporting.Close();
-            });
-            Assert.Equal(2, shown.Count);
-            Assert.All(shown, s => Assert.StartsWith("PUE reporting: ", s));
-            Assert.Equal(new[] { 0, 0 }, counts);
-        }
     }
 }

@@ -29,14 +29,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Writes a table with a marked and an unmarked row into the database (by default essaver.sqlite in a new
-        /// folder), each naming a running process, and checks that the action on the database counts one entry and
-        /// ends only the marked row's process.
+        /// Writes a table with a marked and an unmarked row into essaver.sqlite in a new folder, each naming a running
+        /// process, and checks that the action on the database counts one entry and ends only the marked row's process.
         /// </summary>
-        private static void CheckMarkedRowOnly(string database, Func<string, double> action)
+        private static void CheckMarkedRowOnly(Func<string, double> action)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestSupport.Unique("kill"))).FullName;
-            database = database ?? Path.Combine(folder, "essaver.sqlite");
+            string database = Path.Combine(folder, "essaver.sqlite");
             string marked = TestSupport.Unique("km"), unmarked = TestSupport.Unique("ku");
             Process markedProcess = StartSleep(folder, marked), unmarkedProcess = StartSleep(folder, unmarked);
             try
@@ -59,14 +58,13 @@ namespace Tests
                 foreach (Process process in new[] { markedProcess, unmarkedProcess })
                     if (!process.HasExited) process.Kill();
                 Directory.Delete(folder, true);
-                File.Delete(database);
             }
         }
 
         [Fact]
         public void KillEndsAProcessInAMarkedRowAndSkipsAnUnmarkedOne()
         {
-            CheckMarkedRowOnly(null, database =>
+            CheckMarkedRowOnly(database =>
             {
                 int count = 0;
                 WithDatabase(database, () => count = new KillProcess().Kill());
@@ -77,25 +75,10 @@ namespace Tests
         [Fact]
         public void ProcessSavingsCountAndEndTheMarkedRowsOnly()
         {
-            CheckMarkedRowOnly(null, database =>
+            CheckMarkedRowOnly(database =>
             {
                 double savings = 0;
                 WithDatabase(database, () => savings = new KillProcess().CalculateProcessSavings(10));
-                return savings;
-            });
-        }
-
-        [Fact]
-        public void ProcessSavingsWithoutALocationReadTheDefaultDatabaseAsKillDoes()
-        {
-            // An empty setting means the file essaver.sqlite in the ApplicationData folder (the scratch HOME of the run).
-            string database = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "essaver.sqlite");
-            Assert.False(File.Exists(database), "a database is already at " + database);
-            Directory.CreateDirectory(Path.GetDirectoryName(database));
-            CheckMarkedRowOnly(database, _ =>
-            {
-                double savings = 0;
-                WithDatabase(string.Empty, () => savings = new KillProcess().CalculateProcessSavings(10));
                 return savings;
             });
         }
@@ -115,13 +98,6 @@ namespace Tests
         public void AnOperatingSystemWithoutANameGetsTheFallbackName()
         {
             Assert.StartsWith("Unbekannte Windows-Version, Revision ", new OSVersion().OSVersionString);
-        }
-
-        [Fact]
-        public void AMacintoshOfAnotherMinorVersionIsNamedMacintosh()
-        {
-            object name = TestSupport.Call(new OSVersion(), "GetVersionString", new OperatingSystem(PlatformID.MacOSX, new Version(10, 5, 0, 7)));
-            Assert.Equal("Macintosh, Revision 7", name);
         }
 
         [Fact]

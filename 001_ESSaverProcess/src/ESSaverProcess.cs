@@ -34,7 +34,15 @@ namespace ESSaverProcess
                 Thread.CurrentThread.CurrentCulture = new CultureInfo( strCulture );
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo( strCulture );
 
-                var database = DatabaseFile();
+                // An empty registry value falls back to the roaming ApplicationData folder. The
+                // value is stored back in the field, so later calls on this instance reuse it.
+                if( DatabaseLocation.Length == 0 )
+                    DatabaseLocation = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ), "ESSaver" );
+                    
+                // Path.GetDirectoryName drops the last segment, so the database file sits beside
+                // the configured location, not inside it. For the fallback path ending in
+                // "ESSaver", the file lands in the ApplicationData folder itself.
+                var database = Path.Combine( Path.GetDirectoryName( DatabaseLocation ) , "essaver.sqlite" );
 
                 // fill the SQL connection object
                 sConnection.ConnectionString = "Data Source=" + database + ";New=True;Compress=True;Synchronous=Off";
@@ -100,37 +108,17 @@ namespace ESSaverProcess
                     }
                     catch( Exception ex )
                     {
-                        LogKillError( ex );
+                        var errorLog = new ErrorLogger.ErrorLogger();
+                        errorLog.WriteToErrorLog( ex.Message, ex.StackTrace, ex.InnerException + "Kill process" );
                     }
                 }
             }
             catch( Exception ex )
             {
-                LogKillError( ex );
+                var errorLog = new ErrorLogger.ErrorLogger();
+                errorLog.WriteToErrorLog( ex.Message, ex.StackTrace, ex.InnerException + "Kill process" );
             }
             return false;
-        }
-
-        private static void LogKillError( Exception ex )
-        {
-            var errorLog = new ErrorLogger.ErrorLogger();
-            errorLog.WriteToErrorLog( ex.Message, ex.StackTrace, ex.InnerException + "Kill process" );
-        }
-
-        /// <summary>
-        /// The database file essaver.sqlite. An empty registry value falls back to the roaming
-        /// ApplicationData folder; the value is stored back in the field, so later calls on this
-        /// instance reuse it.
-        /// </summary>
-        private string DatabaseFile()
-        {
-            if( DatabaseLocation.Length == 0 )
-                DatabaseLocation = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ), "ESSaver" );
-
-            // Path.GetDirectoryName drops the last segment, so the database file sits beside
-            // the configured location, not inside it. For the fallback path ending in
-            // "ESSaver", the file lands in the ApplicationData folder itself.
-            return Path.Combine( Path.GetDirectoryName( DatabaseLocation ) , "essaver.sqlite" );
         }
 
         /// <param name="monitorTime">The idle timeout in (minutes)</param>
@@ -141,12 +129,16 @@ namespace ESSaverProcess
 
             try
             {
-                var database = DatabaseFile();
+                // An empty registry value falls back to the roaming ApplicationData folder, as in Kill.
+                if( DatabaseLocation.Length == 0 )
+                    DatabaseLocation = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ), "ESSaver" );
+
+                var database = Path.Combine( Path.GetDirectoryName( DatabaseLocation ), "essaver.sqlite" );
 
                 // fill the SQL connection object
                 sConnection.ConnectionString = "Data Source=" + database + ";New=True;Compress=True;Synchronous=Off";
 
-                // The rows whose ShutdownDatum is set ("<> null" is never true, so it matched no row).
+                // The rows whose ShutdownDatum is set.
                 var objAdapter1 = new SQLiteDataAdapter( "SELECT ProcessName, ShutdownDatum FROM tblProcessUsages where shutdowndatum is not null", sConnection );
 
                 var otable1 = new DataTable();
@@ -192,11 +184,12 @@ namespace ESSaverProcess
 
         public OSVersion()
         {
-            OSVersionString = GetVersionString( Environment.OSVersion );
+            OSVersionString = GetVersionString();
         }
 
-        private string GetVersionString( OperatingSystem os )
+        private string GetVersionString()
         {
+            OperatingSystem os = Environment.OSVersion;
             string osString = "";
 
             if (os.Platform == PlatformID.Win32Windows)
@@ -256,7 +249,10 @@ namespace ESSaverProcess
                     case 2:
                         osString = "OS X ";
                         break;
-                    // Any other minor version keeps the "Macintosh" value set above.
+                    // Any other minor version on MacOSX keeps the name "Macintosh".
+                    default:
+                        osString = "Macintosh";
+                        break;
                 }
             }
 

@@ -27,58 +27,112 @@ namespace PUEReporting
         }
         private void LoadDatacenters()
         {
-            LoadList(cbxDataCenter, "Datacenter", "SELECT Datacenter From tblDatacenters order by Datacenter");
-        }
-        private void LoadClients(string dataCenter)
-        {
-            // Clients are matched by datacenter name, not by id, so the text shown in the
-            // datacenter box is the lookup key.
-            LoadList(cbxClient, "clientname", "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber " +
-                                             "from tblclients cl, tbldatacenters dc " +
-                                             "where cl.datacenterid = dc.id " +
-                                             "and dc.datacenter = @dataCenter order by cl.clientname",
-                     "@dataCenter", dataCenter);
-        }
-        private void LoadServers(string dataCenter, string client)
-        {
-            // Filtering on both the datacenter name and the client name keeps apart clients
-            // that share a name in different datacenters.
-            LoadList(cbxServer, "servername", "SELECT svr.servername " +
-                                             "from tblservers svr, tblclients cl, tbldatacenters dc " +
-                                             "where cl.datacenterid = dc.id and cl.id = svr.clientid " +
-                                             "and datacenter = @dataCenter and cl.clientname = @client " +
-                                             "order by svr.servername",
-                     "@dataCenter", dataCenter, "@client", client);
-        }
-        /// <summary>
-        /// Fills the list with the column of every row of the query (@-named parameters given as name, value).
-        /// The list is emptied first, so a failing query leaves it empty rather than stale, and the
-        /// database error is shown.
-        /// </summary>
-        private void LoadList(ComboBox list, string column, string commandText, params string[] nameValuePairs)
-        {
-            list.Items.Clear();
+            MySql.Data.MySqlClient.MySqlCommand sqlcmdInitData;
+            MySql.Data.MySqlClient.MySqlConnection sqlconInitData = null;
+            // A MySqlException is shown, and the list, emptied first, stays empty.
             try
             {
-                using (MySql.Data.MySqlClient.MySqlConnection sqlconInitData = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString))
+                cbxDataCenter.Items.Clear();
+                sqlconInitData = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString);
+                sqlconInitData.Open();
+                sqlcmdInitData = sqlconInitData.CreateCommand();
+                sqlcmdInitData.CommandText = "SELECT Datacenter From tblDatacenters order by Datacenter";
+                MySql.Data.MySqlClient.MySqlDataReader sqlReaderInitData = sqlcmdInitData.ExecuteReader();
+                if (sqlReaderInitData.HasRows)
                 {
-                    sqlconInitData.Open();
-                    MySql.Data.MySqlClient.MySqlCommand sqlcmdInitData = sqlconInitData.CreateCommand();
-                    sqlcmdInitData.CommandText = commandText;
-                    for (int i = 0; i < nameValuePairs.Length; i += 2)
-                        sqlcmdInitData.Parameters.AddWithValue(nameValuePairs[i], nameValuePairs[i + 1]);
-                    using (MySql.Data.MySqlClient.MySqlDataReader sqlReaderInitData = sqlcmdInitData.ExecuteReader())
+                    while (sqlReaderInitData.Read())
                     {
-                        while (sqlReaderInitData.Read())
-                        {
-                            list.Items.Add(sqlReaderInitData[column].ToString());
-                        }
+                        cbxDataCenter.Items.Add(sqlReaderInitData["Datacenter"].ToString());
                     }
                 }
+                sqlReaderInitData.Close();
+                sqlconInitData.Close();
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)
             {
                 MessageBox.Show(ex.Message, "PUE reporting", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                if (sqlconInitData != null) sqlconInitData.Close();
+            }
+        }
+        private void LoadClients(string dataCenter)
+        {
+            MySql.Data.MySqlClient.MySqlCommand sqlcmdInitData;
+            MySql.Data.MySqlClient.MySqlConnection sqlconInitData = null;
+            try
+            {
+                cbxClient.Items.Clear();
+                sqlconInitData = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString);
+                sqlconInitData.Open();
+                sqlcmdInitData = sqlconInitData.CreateCommand();
+                sqlcmdInitData.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber " +
+                                             "from tblclients cl, tbldatacenters dc " +
+                                             "where cl.datacenterid = dc.id " +
+                                             "and dc.datacenter = @dataCenter order by cl.clientname";
+                // Clients are matched by datacenter name, not by id, so the text shown in the
+                // datacenter box is the lookup key.
+                sqlcmdInitData.Parameters.AddWithValue("@dataCenter", dataCenter);
+                 
+                MySql.Data.MySqlClient.MySqlDataReader sqlReaderInitData = sqlcmdInitData.ExecuteReader();
+                if (sqlReaderInitData.HasRows)
+                {
+                    while (sqlReaderInitData.Read())
+                    {
+                        cbxClient.Items.Add(sqlReaderInitData["clientname"].ToString());
+                    }
+                }
+                sqlReaderInitData.Close();
+                sqlconInitData.Close();
+            }
+            catch (MySql.Data.MySqlClient.MySqlException ex)
+            {
+                MessageBox.Show(ex.Message, "PUE reporting", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                if (sqlconInitData != null) sqlconInitData.Close();
+            }
+        }
+        private void LoadServers(string dataCenter, string client)
+        {
+            MySql.Data.MySqlClient.MySqlCommand sqlcmdInitData;
+            MySql.Data.MySqlClient.MySqlConnection sqlconInitData = null;
+            try
+            {
+                cbxServer.Items.Clear();
+                sqlconInitData = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString);
+                sqlconInitData.Open();
+                sqlcmdInitData = sqlconInitData.CreateCommand();
+                // Filtering on both the datacenter name and the client name keeps apart clients
+                // that share a name in different datacenters.
+                sqlcmdInitData.CommandText = "SELECT svr.servername " +
+                                             "from tblservers svr, tblclients cl, tbldatacenters dc " +
+                                             "where cl.datacenterid = dc.id and cl.id = svr.clientid " +
+                                             "and datacenter = @dataCenter and cl.clientname = @client " +
+                                             "order by svr.servername";
+                sqlcmdInitData.Parameters.AddWithValue("@dataCenter", dataCenter);
+                sqlcmdInitData.Parameters.AddWithValue("@client", client);
+
+                MySql.Data.MySqlClient.MySqlDataReader sqlReaderInitData = sqlcmdInitData.ExecuteReader();
+                if (sqlReaderInitData.HasRows)
+                {
+                    while (sqlReaderInitData.Read())
+                    {
+                        cbxServer.Items.Add(sqlReaderInitData["servername"].ToString());
+                    }
+                }
+                sqlReaderInitData.Close();
+                sqlconInitData.Close();
+            }
+            catch (MySql.Data.MySqlClient.MySqlException ex)
+            {
+                MessageBox.Show(ex.Message, "PUE reporting", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                if (sqlconInitData != null) sqlconInitData.Close();
             }
         }
         private void cbxClient_SelectedValueChanged(object sender, EventArgs e)

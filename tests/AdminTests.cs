@@ -22,8 +22,9 @@ namespace Tests
         // Clicks the grid row whose column holds value.
         private static void Pick(Form form, string column, string value)
         {
-            DataTable table = Field<DataTable>(form, "dataTable");
-            int row = table.Rows.IndexOf(table.Select(column + " = '" + value + "'")[0]);
+            // The row's place in the grid, which shows the table's default view (sorted as the user chose).
+            DataView view = Field<DataTable>(form, "dataTable").DefaultView;
+            int row = Enumerable.Range(0, view.Count).First(i => view[i][column].ToString() == value);
             object grid = Field<object>(form, "dataGrid");
             if (grid is DataGridView)
                 ((DataGridView)grid).CurrentCell = ((DataGridView)grid).Rows[row].Cells[0];
@@ -31,12 +32,18 @@ namespace Tests
                 ((DataGrid)grid).CurrentCell = new DataGridCell(row, 1);
         }
 
-        private static string ImageFile()
+        private static string ImageFile(int width = 40)
         {
             string file = Path.Combine(Path.GetTempPath(), Unique("img") + ".jpg");
-            using (Bitmap bitmap = new Bitmap(40, 20))
+            using (Bitmap bitmap = new Bitmap(width, 20))
                 bitmap.Save(file, ImageFormat.Jpeg);
             return file;
+        }
+
+        // The width of a shown or stored image (its bytes), 0 for none.
+        private static int Width(object image)
+        {
+            return image is byte[] ? Image.FromStream(new MemoryStream((byte[])image)).Width : image is Image ? ((Image)image).Width : 0;
         }
 
         private static object NewDatacenter(string name)
@@ -57,28 +64,38 @@ namespace Tests
         [Fact]
         public void ADatacenterSavedWithALogoFileShowsAgainWithItsLogo()
         {
-            string name = Unique("Dc");
+            string name = Unique("Dc"), kept = Unique("DcKept");
             string logo = ImageFile();
-            bool logoShown = false;
+            Sql("insert into tbldatacenters (datacenter, companylogo) values (@n, @l)", "@n", kept, "@l", File.ReadAllBytes(ImageFile(30)));
+            int[] logosShown = null;
             Login();
             var shown = Ui(() =>
             {
                 FrmDataCenters form = Open(new FrmDataCenters());
+                Pick(form, "Datacenter", kept);
                 Click(form, "btnInsert_Click");
+                // Leaving the edited field hands its text to the bindings.
                 Field<TextBox>(form, "txtDatacenter").Text = name;
+                form.ValidateChildren();
+                Assert.Contains(kept, Field<DataTable>(form, "dataTable").DefaultView.Cast<DataRowView>().Select(r => r["Datacenter"]));
                 // What picking the file in the open dialog does.
                 Field<OpenFileDialog>(form, "ofd").FileName = logo;
                 Field<PictureBox>(form, "pictureBoxDatacenter").Load(logo);
                 Click(form, "buttonSave_Click");
+                // With the picked file moved away, another datacenter is saved again with the logo it shows.
+                File.Delete(logo);
+                Pick(form, "Datacenter", kept);
+                Click(form, "buttonSave_Click");
                 form.Close();
+                // In a grid sorted by the user, each row shows its own logo.
                 form = Open(new FrmDataCenters());
-                Pick(form, "Datacenter", name);
-                logoShown = Field<PictureBox>(form, "pictureBoxDatacenter").Image != null;
+                Field<DataTable>(form, "dataTable").DefaultView.Sort = "Datacenter desc";
+                logosShown = new[] { name, kept }.Select(n => { Pick(form, "Datacenter", n); return Width(Field<PictureBox>(form, "pictureBoxDatacenter").Image); }).ToArray();
                 form.Close();
             });
             Assert.Empty(shown);
-            Assert.True(logoShown);
-            Assert.Equal(File.ReadAllBytes(logo), Sql("select companylogo from tbldatacenters where datacenter = @n", "@n", name));
+            Assert.Equal(new[] { 40, 30 }, logosShown);
+            Assert.Equal(new[] { 40, 30 }, new[] { name, kept }.Select(n => Width(Sql("select companylogo from tbldatacenters where datacenter = @n", "@n", n))));
         }
 
         [Fact]

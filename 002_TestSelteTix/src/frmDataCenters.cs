@@ -190,7 +190,7 @@ namespace TestSelteTix
         {
             btnInsert.Enabled = true;
             this.buttonDelete.Enabled = this.dataTable.Rows.Count > 0;
-            btnRefresh.Enabled = (lblID.Text != string.Empty | lblID.Text!="--");
+            btnRefresh.Enabled = (lblID.Text != string.Empty & lblID.Text!="--");
             buttonSave.Enabled = true; 
             buttonFirst.Enabled = this.dataTable.Rows.Count > 0;
             buttonLast.Enabled = this.dataTable.Rows.Count > 0;
@@ -279,7 +279,10 @@ namespace TestSelteTix
         {
 
 
+            // The fields move to a row of their own, so edits made before Save leave the chosen row as it is.
+            this.BindingContext[dataTable].AddNew();
             // "new" is the marker SaveChanges checks to choose INSERT instead of UPDATE.
+            ((DataRowView)this.BindingContext[dataTable].Current)["id"] = "new";
             this.lblID.Text = "new";
             txtDatacenter.Clear();
 
@@ -345,9 +348,7 @@ namespace TestSelteTix
                     comm.Parameters.Add("?maximumsavesetting", nudMaxSave.Text);
                     comm.Parameters.Add("?carbonperkwh", nudCarbon.Value);
                     comm.Parameters.Add("?europerkwh", nudEuroPerKWH.Value);
-                    // The logo bytes are read from a file, not taken from the shown Image. The
-                    // file is the last one picked in ofd, or temp.jpg in the temp directory when
-                    // none was picked.
+                    // The logo stored is the image shown.
                     byte[] bImage = ConvertImageToByteArray(this.pictureBoxDatacenter.Image, System.Drawing.Imaging.ImageFormat.Jpeg);
                     comm.Parameters.Add("?companylogo", bImage);
 
@@ -373,7 +374,7 @@ namespace TestSelteTix
 
 
         /// <summary>
-        /// Returns the bytes of that file. A read failure shows the message and returns null.
+        /// Returns the image's bytes in the given format. A failure is thrown on, so that nothing is saved.
         /// </summary>
         private byte[] ConvertImageToByteArray(Image imageToConvert, System.Drawing.Imaging.ImageFormat formatOfImage)
         {
@@ -381,25 +382,14 @@ namespace TestSelteTix
                  try
                  {
 
-                     string loadFileName;
-                     // ofd.FileName stays empty until a file has been chosen in the dialog.
-                     if (ofd.FileName.Trim().Length == 0)
-                     {
-                         loadFileName = Path.Combine(PUESingleton.Instance.TempDirectory, "temp.jpg");
-                     }
-                     else
-                     {
-                         loadFileName = ofd.FileName;
-                     }
-
-                     MemoryStream ms = new MemoryStream(File.ReadAllBytes(loadFileName)); 
+                     MemoryStream ms = new MemoryStream();
+                     imageToConvert.Save(ms, formatOfImage);
 
                      return ms.ToArray();
                  } // try
-                 catch (Exception ex)
+                 catch (Exception)
                  {
-                     MessageBox.Show(ex.Message);
-                     return null;
+                     throw;
                  } // try
 
         }
@@ -409,29 +399,27 @@ namespace TestSelteTix
         private void dataGrid_CurrentCellChanged(object sender, EventArgs e)
         {
 
-            // CurrentCell.RowNumber is used directly as an index into dataTable.Rows.
+            // CurrentCell.RowNumber indexes the rows as the grid shows them: the table's default view.
             dataGrid.Select(dataGrid.CurrentCell.RowNumber);
             // Clearing first means a row without a logo shows an empty box instead of the previous
             // row's image.
             pictureBoxDatacenter.Image = null;
-            if (!System.DBNull.Value.Equals(this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["CompanyLogo"]))
+            if (!System.DBNull.Value.Equals(this.dataTable.DefaultView[dataGrid.CurrentCell.RowNumber]["CompanyLogo"]))
             {
                 try
                 {
 
-                    object arrBytes = this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["CompanyLogo"];
+                    object arrBytes = this.dataTable.DefaultView[dataGrid.CurrentCell.RowNumber]["CompanyLogo"];
                     if (arrBytes != System.DBNull.Value)
                     {
-                        byte[] bImage = (byte[])this.dataTable.Rows[dataGrid.CurrentCell.RowNumber]["Companylogo"];
-                        using (MemoryStream memStream = new MemoryStream(bImage, 0, bImage.Length))
-                        {
-
-                            memStream.Write(bImage, 0, bImage.Length);
-                            // Passing true makes FromStream validate the data as an image. Bytes
-                            // that are not an image end in the catch below.
-                            Image image = Image.FromStream(memStream, true);
-                            pictureBoxDatacenter.Image = image;
-                        }
+                        byte[] bImage = (byte[])this.dataTable.DefaultView[dataGrid.CurrentCell.RowNumber]["Companylogo"];
+                        // The stream is read from its start and stays open, as the image needs it
+                        // for as long as it is used.
+                        MemoryStream memStream = new MemoryStream(bImage, 0, bImage.Length);
+                        // Passing true makes FromStream validate the data as an image. Bytes
+                        // that are not an image end in the catch below.
+                        Image image = Image.FromStream(memStream, true);
+                        pictureBoxDatacenter.Image = image;
                     }
  
 
@@ -449,8 +437,6 @@ namespace TestSelteTix
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                // The chosen path stays in ofd.FileName, and Save reads the logo bytes from it
-                // later, so the file must still exist at that time.
                 pictureBoxDatacenter.Load(ofd.FileName);
             }
         }
@@ -462,11 +448,6 @@ namespace TestSelteTix
                 object ob = Clipboard.GetDataObject().GetData("Bitmap");
                 if (ob != null)
                 {
-                    Image image = (Image)ob;
-                    // The clipboard image is written as temp.jpg because Save reads the logo bytes
-                    // from that file when no file was picked.
-                    image.Save(Path.Combine(PUESingleton.Instance.TempDirectory, "temp.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-
                     // Normal mode draws the image at its own size from the top-left corner,
                     // clipping anything larger than the box.
                     pictureBoxDatacenter.SizeMode = PictureBoxSizeMode.Normal;

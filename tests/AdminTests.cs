@@ -218,11 +218,11 @@ namespace Tests
         [Fact]
         public void AServerTypeIsSavedWithItsFiguresAndPictureAndDeleted()
         {
-            string maker = Unique("Maker");
+            string maker = Unique("Maker"), other = maker + "b";
             string picture = ImageFile();
-            bool pictureShown = false;
+            Sql("insert into tblservertypes (manufacturer, serverpicture) values (@n, @p)", "@n", other, "@p", File.ReadAllBytes(ImageFile(30)));
+            int[] picturesShown = null;
             string figures = null;
-            Login();
             Ui(() =>
             {
                 FrmServerTypes form = Open(new FrmServerTypes());
@@ -234,15 +234,21 @@ namespace Tests
                 Field<OpenFileDialog>(form, "ofd").FileName = picture;
                 Field<PictureBox>(form, "pictureBoxServer").Load(picture);
                 Click(form, "buttonSave_Click");
+                // Another type saved after a file was picked, or with no file picked, keeps the picture it shows,
+                // also in a grid sorted by the user.
+                Pick(form, "Manufacturer", other);
+                Click(form, "buttonSave_Click");
                 form.Close();
                 form = Open(new FrmServerTypes());
-                Pick(form, "Manufacturer", maker);
-                pictureShown = Field<PictureBox>(form, "pictureBoxServer").Image != null;
+                Field<DataTable>(form, "dataTable").DefaultView.Sort = "Manufacturer desc";
+                Pick(form, "Manufacturer", other);
+                Click(form, "buttonSave_Click");
+                picturesShown = new[] { other, maker }.Select(n => { Pick(form, "Manufacturer", n); return Width(Field<PictureBox>(form, "pictureBoxServer").Image); }).ToArray();
                 figures = string.Join(" ", new[] { "nudIdleWatt", "nudCPUCount", "nudNICCount" }.Select(n => Field<NumericUpDown>(form, n).Value));
                 Click(form, "buttonDelete_Click");
                 form.Close();
             }, DialogResult.Yes);
-            Assert.True(pictureShown);
+            Assert.Equal(new[] { 30, 40 }, picturesShown);
             Assert.Equal("200 4 2", figures);
             Assert.Equal(0L, Sql("select count(*) from tblservertypes where manufacturer = @n", "@n", maker));
         }

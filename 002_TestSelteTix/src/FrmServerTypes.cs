@@ -167,7 +167,7 @@ namespace TestSelteTix
             // Delete and the navigation buttons need at least one row, so they are disabled while
             // the table is empty.
             this.buttonDelete.Enabled = this.dataTable.Rows.Count > 0;
-            this.btnRefresh.Enabled = this.lblID.Text != string.Empty | this.lblID.Text != "--";
+            this.btnRefresh.Enabled = this.lblID.Text != string.Empty & this.lblID.Text != "--";
             this.buttonSave.Enabled = true;
             buttonFirst.Enabled = dataTable.Rows.Count > 0;
             buttonLast.Enabled = dataTable.Rows.Count > 0;
@@ -178,8 +178,7 @@ namespace TestSelteTix
         private void FrmServerTypes_Load(object sender, EventArgs e)
         {
             this.LoadServerTypes(-1);
-            // Clearing the file name makes ConvertImageToByteArray read temp.jpg until the user
-            // picks a file with the load button.
+            // The open dialog starts without a file name.
             ofd.FileName = string.Empty;
             
         }
@@ -305,28 +304,18 @@ namespace TestSelteTix
         {
             try
             {
-                string fileName = string.Empty;
-                if(this.ofd.FileName.Trim().Length == 0)
-                {
-                    var _pueSingleton = PUESingleton.Instance;
-                    fileName = Path.Combine(_pueSingleton.TempDirectory, "temp.jpg");
-                } else
-                {
-                    fileName = this.ofd.FileName;
-                }
-
-                // The stored bytes come from a file: the file picked in the dialog or, if none was
-                // picked, temp.jpg in the temp directory, which the clipboard paste writes.
-                MemoryStream ms = new MemoryStream(System.IO.File.ReadAllBytes(fileName));
+                // The stored bytes are those of the picture shown; no picture stores none.
+                if (imageToConvert == null) return null;
+                MemoryStream ms = new MemoryStream();
+                imageToConvert.Save(ms, formatOfImage);
                 
                 return ms.ToArray();
 
             }
-             catch (Exception ex)
+             catch (Exception)
              {
-                
-                 MessageBox.Show(ex.Message);
-                 return null;
+                 // SaveChanges shows the message and writes nothing.
+                 throw;
              }
         }
 
@@ -387,6 +376,9 @@ namespace TestSelteTix
         
         private void btnInsert_Click(object sender, EventArgs e)
         {
+            // The fields move to a row of their own, so edits made before Save leave the chosen row as it is.
+            this.BindingContext[dataTable].AddNew();
+            ((DataRowView)this.BindingContext[dataTable].Current)["id"] = "new";
             this.lblID.Text = "new";
             this.textBoxDescription.Clear();
             this.textBoxManufacturer.Clear();
@@ -414,12 +406,6 @@ namespace TestSelteTix
                 object clipboardObject = Clipboard.GetDataObject().GetData("Bitmap");
                 if (clipboardObject != null)
                 {
-                    Image image = (Image)clipboardObject;
-                    var _pueSingleton = PUESingleton.Instance;
-                    // Writing the pasted image to temp.jpg lets SaveChanges store it, because
-                    // ConvertImageToByteArray reads that file whenever no file name has been
-                    // picked.
-                    image.Save(Path.Combine(_pueSingleton.TempDirectory, "temp.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     this.pictureBoxServer.SizeMode = PictureBoxSizeMode.Normal;
                     this.pictureBoxServer.Image = (Image)clipboardObject;
                 }
@@ -449,6 +435,7 @@ namespace TestSelteTix
 
         private void dataGrid_CurrentCellChanged(object sender, EventArgs e)
         {
+            // The row number counts the rows as the grid shows them: the table's default view.
             this.dataGrid.Select(this.dataGrid.CurrentCell.RowNumber);
 
                // The picture is cleared first so that a row with no picture, or one that fails to
@@ -458,17 +445,15 @@ namespace TestSelteTix
             try
             {
                 // DBNull marks a row saved without a picture; casting it to byte[] would throw.
-                if (DBNull.Value.Equals(dataTable.Rows[dataGrid.CurrentCell.RowNumber]["serverpicture"]) == false)
+                if (DBNull.Value.Equals(dataTable.DefaultView[dataGrid.CurrentCell.RowNumber]["serverpicture"]) == false)
                 {
                     Byte[] img
-                        = (Byte[])(dataTable.Rows[dataGrid.CurrentCell.RowNumber]["ServerPicture"]);
+                        = (Byte[])(dataTable.DefaultView[dataGrid.CurrentCell.RowNumber]["ServerPicture"]);
 
                     Image image;
-                    using (MemoryStream ms = new MemoryStream(img, 0, img.Length))
-                    {
-                        ms.Write(img, 0, img.Length);
-                        image = Image.FromStream(ms, true);
-                    }
+                    // Read from its start; the stream stays open for as long as the image uses it.
+                    MemoryStream ms = new MemoryStream(img, 0, img.Length);
+                    image = Image.FromStream(ms, true);
                     this.pictureBoxServer.Image = image;
                 }
             }

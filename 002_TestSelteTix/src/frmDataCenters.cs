@@ -280,7 +280,11 @@ namespace TestSelteTix
 
 
             // The fields move to a row of their own, so edits made before Save leave the chosen row as it is.
+            // Mono's read-only DataGrid stops following the current row when a row is added to an empty
+            // table it shows, so the grid is unbound meanwhile.
+            dataGrid.DataSource = null;
             this.BindingContext[dataTable].AddNew();
+            dataGrid.DataSource = dataTable;
             // "new" is the marker SaveChanges checks to choose INSERT instead of UPDATE.
             ((DataRowView)this.BindingContext[dataTable].Current)["id"] = "new";
             this.lblID.Text = "new";

@@ -260,7 +260,7 @@ namespace Tests
             object clientId = NewClient(NewDatacenter(dc), client);
             object typeId = Sql("insert into tblservertypes (manufacturer, make, model, cpu, cpucount, fan, fancount, nic, niccount) values (@m, 'mk', 'md', 'Xeon', 8, 'fan', 3, '10GbE', 2); select last_insert_id()", "@m", maker);
             string cpu = null, listed = null, typeScreen = null;
-            bool memoryTypeFree = false;
+            bool memoryTypeFree = false, allListed = false;
             object saved = null;
             var shown = Ui(() =>
             {
@@ -291,6 +291,8 @@ namespace Tests
                 saved = Sql("select concat(servername, ' ', servertypeid) from tblservers where clientid = @c", "@c", clientId);
                 // Saved unchanged in a new screen, the server keeps the CPU count and memory type shown.
                 form = Open(new FrmServers());
+                // At first every datacenter and client is chosen: all servers are listed.
+                allListed = Field<DataTable>(form, "dataTable").Select("ServerName = '" + host + "'").Length == 1;
                 Choose(Field<ComboBox>(form, "cbxDatacenter"), dc);
                 Choose(Field<ComboBox>(form, "cbxClient"), client);
                 Pick(form, "ServerName", host);
@@ -303,7 +305,8 @@ namespace Tests
             Assert.Equal(host + "/, " + vm + "/" + host + ",,", listed);
             Assert.Equal(maker, typeScreen);
             Assert.Equal(host + " " + typeId, saved);
-            Assert.Equal("8 DDR4", Sql("select concat(cpucount, ' ', memorytype) from tblservers where clientid = @c", "@c", clientId));
+            Assert.True(allListed);
+            Assert.Equal("8 DDR4 2", Sql("select concat(cpucount, ' ', memorytype, ' ', niccount) from tblservers where clientid = @c", "@c", clientId));
             Assert.True(memoryTypeFree);
         }
 

@@ -237,7 +237,7 @@ namespace TestSelteTix
 					MySqlCommand cmd = con.CreateCommand();
 					string filterDatacenter = string.Empty;
 					// An empty name and the placeholder entry are both turned into the filter
-					// value "*".
+					// value "*", which the query takes as every datacenter or client.
 					if (dataCenter.Trim() == string.Empty || dataCenter.Trim() == ALLDATACENTERS)
 						filterDatacenter = "*";
 					else
@@ -250,7 +250,7 @@ namespace TestSelteTix
 						filterClient = client;
 					}
 				cmd.CommandText = "SELECT dc.datacenter, cl.clientname, (select Concat(svr2.servername, ',', svr2.serverip, ',', svr2.machineid) from tblservers svr2 where svr2.id = svr.hostserverid) as VirtualHost, svr.* " +
-				                  " from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and dc.datacenter = ?datacenter and cl.clientname = ?client order by svr.servername";
+				                  " from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and (?datacenter = '*' or dc.datacenter = ?datacenter) and (?client = '*' or cl.clientname = ?client) order by svr.servername";
 					cmd.Parameters.Add(new MySqlParameter("?client", filterClient));
 					cmd.Parameters.Add(new MySqlParameter("?datacenter", filterDatacenter));
 					MySqlDataReader reader3 = cmd.ExecuteReader();
@@ -359,7 +359,7 @@ namespace TestSelteTix
 		{
 			buttonCopy.Enabled = dataTable.Rows.Count > 0;
 			buttonDelete.Enabled = dataTable.Rows.Count > 0;
-			btnRefresh.Enabled = lblID.Text != string.Empty | lblID.Text != "--";
+			btnRefresh.Enabled = lblID.Text != string.Empty & lblID.Text != "--";
 			buttonFirst.Enabled = dataTable.Rows.Count > 0;
 			buttonLast.Enabled = dataTable.Rows.Count > 0;
 			buttonPrevious.Enabled = dataTable.Rows.Count > 0;
@@ -402,14 +402,14 @@ namespace TestSelteTix
 				// any other value is taken as an existing row id and updated.
 				if (lblID.Text == "new")
 				{
-					cmd.CommandText = "insert into tblservers(datacenterid, clientid, machineid, servername, regkey, regdate, additionalinfo, serverip, physicallocation, branddescription, cpucount, cputype, fan, fancount, nictype, memorytype, memoryamount, hostserverid, virtualinfo, virtualos, servertypeid) " +
-					                  " values(?datacenterid, ?clientid, ?machineid, ?servername, ?regkey, ?regdate,  ?additionalinfo,  ?serverip,  ?physicallocation,  ?branddescription, ?cpucount,  ?cputype,  ?fan,  ?fancount,  ?nictype, ?memorytype,  ?memoryamount, ?hostserverid,  ?virtualinfo, ?virtualos, ?servertypeid)";
+					cmd.CommandText = "insert into tblservers(datacenterid, clientid, machineid, servername, regkey, regdate, additionalinfo, serverip, physicallocation, branddescription, cpucount, cputype, fan, fancount, nictype, niccount, memorytype, memoryamount, hostserverid, virtualinfo, virtualos, servertypeid) " +
+					                  " values(?datacenterid, ?clientid, ?machineid, ?servername, ?regkey, ?regdate,  ?additionalinfo,  ?serverip,  ?physicallocation,  ?branddescription, ?cpucount,  ?cputype,  ?fan,  ?fancount,  ?nictype, ?niccount, ?memorytype,  ?memoryamount, ?hostserverid,  ?virtualinfo, ?virtualos, ?servertypeid)";
 				}
 				else
 				{
 					cmd.CommandText = "update tblservers set machineid = ?machineid, servername = ?servername,  regkey = ?regkey, regdate = ?regdate, additionalinfo = ?additionalinfo, " +
 					                  "serverip = ?serverip, physicallocation = ?physicallocation, branddescription = ?branddescription, cpucount = ?cpucount, " +
-					                  "cputype = ?cputype, fan = ?fan, fancount = ?fancount, nictype = ?nictype, memorytype = ?memorytype, memoryamount = ?memoryamount, " +
+					                  "cputype = ?cputype, fan = ?fan, fancount = ?fancount, nictype = ?nictype, niccount = ?niccount, memorytype = ?memorytype, memoryamount = ?memoryamount, " +
 					                  "hostserverid = ?hostserverid, virtualinfo = ?virtualinfo, virtualos = ?virtualos, servertypeid = ?servertypeid where id = ?id";
 				}
 
@@ -475,7 +475,14 @@ namespace TestSelteTix
 
 		private void btnInsert_Click(object sender, EventArgs e)
 		{
-			// Fields are set directly here; nothing reaches the database until Save.
+			// Fields are set directly here; nothing reaches the database until Save. They move to a
+			// row of their own, so edits made before Save leave the chosen row as it is.
+			// Mono's read-only DataGrid stops following the current row when a row is added to an empty
+			// table it shows, so the grid is unbound meanwhile.
+			dataGrid.DataSource = null;
+			this.BindingContext[dataTable].AddNew();
+			dataGrid.DataSource = dataTable;
+			((DataRowView)this.BindingContext[dataTable].Current)["id"] = "new";
 			lblID.Text = "new";
 			textBoxMachineID.Clear();
 			textBoxRegKey.Clear();

@@ -31,6 +31,8 @@ namespace Tests
             });
         }
 
+        // The memory and kWh charts share the model fed by the ticks; the CPU chart gets one reading of the
+        // CPU counter a tick.
         [Fact]
         public void EachTickAddsPointsToTheSharedModelAndWidensTheXRange()
         {
@@ -50,10 +52,18 @@ namespace Tests
                     TestSupport.Click(form, "timer2_Tick");
                 laterInterval = range.Interval;
             });
-            Assert.Equal(new[] { 20, 20, 20 }, new[] { memory, cpu, kwh });
+            Assert.Equal(new[] { 20, 2, 20 }, new[] { memory, cpu, kwh });
             Assert.Equal(20, max);
             Assert.Equal(3, interval);
             Assert.Equal(5, laterInterval);
+        }
+
+        [Fact]
+        public void TheCpuChartKeepsItsTitleAndThePieIsStyled()
+        {
+            string titles = null;
+            OnScreen(form => titles = TestSupport.Field<ChartControl>(form, "chartControlCPU").PrimaryYAxis.Title + ", " + TestSupport.Field<ChartControl>(form, "chartControlPie").PrimaryYAxis.Title);
+            Assert.Equal("CPU Usage (%), % power usage", titles);
         }
 
         [Fact]

@@ -109,8 +109,8 @@ namespace TestSelteTix
         private int yMax = 1000;
         private int yMin = 0;
         /// <summary>
-        /// One model backs the memory, CPU and KWH series, so every point added to it appears on
-        /// all three charts.
+        /// One model backs the memory and KWH series, so every point added to it appears on both
+        /// charts. The CPU series holds the CPU readings of the ticks.
         /// </summary>
         private TopArrayModel model = new TopArrayModel();
         private ArrayList ServerList = new ArrayList();
@@ -127,9 +127,7 @@ namespace TestSelteTix
             FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlKWH, "kwh");
             FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlNIC, "nic");
             FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlCPU, "cpu");
-            // The CPU chart is styled twice. The second call re-runs every common setting and then
-            // sets the Y title to "% power usage".
-            FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlCPU, "powerdistribution");
+            FrmRealtime.ChartAppearance.ApplyChartStyles(this.chartControlPie, "powerdistribution");
 
         }
 
@@ -155,7 +153,6 @@ namespace TestSelteTix
             chartControlCPU.Indexed = false;
             Syncfusion.Windows.Forms.Chart.ChartSeries ser1 = new Syncfusion.Windows.Forms.Chart.ChartSeries();
             ser1.Text = "CPU %";
-            ser1.SeriesModel = model;
             ser1.Type = Syncfusion.Windows.Forms.Chart.ChartSeriesType.Area;
             ser1.Style.DisplayShadow = false;
 
@@ -178,7 +175,7 @@ namespace TestSelteTix
 
             chartControlNIC.Indexed = false;
             Syncfusion.Windows.Forms.Chart.ChartSeries ser3 = new Syncfusion.Windows.Forms.Chart.ChartSeries();
-            // Unlike the three series above, this one is not bound to the shared model.
+            // Like the CPU series, this one is not bound to the shared model.
             ser3.Text = "NIC data troughput";
             ser3.Type = Syncfusion.Windows.Forms.Chart.ChartSeriesType.Area;
             ser3.Style.DisplayShadow = false;
@@ -342,39 +339,49 @@ namespace TestSelteTix
             if (drs == null)
                 drs = DataReader_SQL.Instance;
 
-            // MySqlException is not caught here, unlike the other loaders, so a failed connection
-            // escapes to the Load handler.
             MySqlConnection con = new MySqlConnection(drs.ConnectionString);
-            con.Open();
-            MySqlCommand cmd = con.CreateCommand();
-
-            cmd.CommandText = "SELECT Datacenter From tblDatacenters order by Datacenter";
-
-            MySqlDataReader dr = cmd.ExecuteReader();
-            // Cleared only after the query succeeds, so a failed query leaves the previous items.
-            cbxDataCenter.Items.Clear();
-
-            // loop for all rows
-            if (dr.HasRows)
+            try
             {
-                while (dr.Read())
-                {
-                    cbxDataCenter.Items.Add(dr["Datacenter"].ToString());
-                }
-            }
+                con.Open();
+                MySqlCommand cmd = con.CreateCommand();
 
-            dr.Close();
-            con.Close();
+                cmd.CommandText = "SELECT Datacenter From tblDatacenters order by Datacenter";
+
+                MySqlDataReader dr = cmd.ExecuteReader();
+                // Cleared only after the query succeeds, so a failed query leaves the previous items.
+                cbxDataCenter.Items.Clear();
+
+                // loop for all rows
+                if (dr.HasRows)
+                {
+                    while (dr.Read())
+                    {
+                        cbxDataCenter.Items.Add(dr["Datacenter"].ToString());
+                    }
+                }
+
+                dr.Close();
+            }
+            catch (MySqlException)
+            {
+                // do nothing, as the other loaders
+            }
+            finally
+            {
+                // Closing the connection also closes its reader.
+                con.Close();
+            }
         }
 
         private void LoadClients(string dataCenter)
         {
+            MySqlConnection con = null;
             try
             {
                 if (drs == null)
                     drs = DataReader_SQL.Instance;
 
-                MySqlConnection con = new MySqlConnection(drs.ConnectionString);
+                con = new MySqlConnection(drs.ConnectionString);
                 con.Open();
                 MySqlCommand cmd = con.CreateCommand();
                 cmd.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and dc.datacenter = @datacenter order by cl.clientname";
@@ -393,11 +400,15 @@ namespace TestSelteTix
                 }
 
                 dr.Close();
-                con.Close();
             }
             catch (MySqlException)
             {
                 // do nothing
+            }
+            finally
+            {
+                if (con != null)
+                    con.Close();
             }
         }
 

@@ -152,7 +152,7 @@ namespace TestSelteTix
                     sqlConnection.Open();
                     var sqlCommand = sqlConnection.CreateCommand();
                     sqlCommand.CommandText =
-                        "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and datacenter = @datacenter order by cl.clientname";
+                        "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and (datacenter = @datacenter or @datacenter = '*') order by cl.clientname";
                     sqlCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("@datacenter", dataCenter));
 
                     var sqlDataReader = sqlCommand.ExecuteReader();
@@ -179,31 +179,32 @@ namespace TestSelteTix
 
         private void LoadServers(string datacenter, string client)
         {
+            MySql.Data.MySqlClient.MySqlConnection sqlConnection = null;
             try
             {
                 string query;
 
-                // These parameters are overwritten from the combo texts. Any text containing "all"
-                // in any case maps to "*", including a real name that happens to contain it.
-                if (cbxDatacenter.Text.ToLower().IndexOf("all") > -1)
+                // These parameters are overwritten from the combo texts. The placeholders map to
+                // "*", which the query takes as every datacenter or client.
+                if (cbxDatacenter.Text == ALLDATACENTERS)
                     datacenter = "*";
                 else
                     datacenter = cbxDatacenter.Text;
 
-                if (cbxClient.Text.ToLower().IndexOf("all") > -1)
+                if (cbxClient.Text == ALLCLIENTS)
                     client = "*";
                 else
                     client = cbxClient.Text;
 
                 if (drs == null) drs = DataReader_SQL.Instance;
-                var sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(drs.ConnectionString);
+                sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(drs.ConnectionString);
                 sqlConnection.Open();
                 // IfNull gives VirtualInfo a value even for rows without one, so the string cast
                 // below gets text.
                 query =
                     "SELECT svr.id ,svr.servername, IfNull(svr.virtualinfo,  'physical') as VirtualInfo, svr.machineid, svr.serverip, dc.id as datacenterid, dc.datacenter, cl.id as clientid, cl.clientname " +
                     "from tblservers svr, tblclients cl, tbldatacenters dc " +
-                    "where cl.datacenterid = dc.id and cl.id = svr.clientid and dc.datacenter = @datacenter and cl.clientname = @clientname " + " order by dc.datacenter, cl.clientname, svr.servername";
+                    "where cl.datacenterid = dc.id and cl.id = svr.clientid and (dc.datacenter = @datacenter or @datacenter = '*') and (cl.clientname = @clientname or @clientname = '*') " + " order by dc.datacenter, cl.clientname, svr.servername";
                 var sqlDataAdapter = new MySql.Data.MySqlClient.MySqlDataAdapter(query, sqlConnection);
                 sqlDataAdapter.SelectCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("@datacenter", datacenter));
                 sqlDataAdapter.SelectCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("@clientname", client));
@@ -234,7 +235,6 @@ namespace TestSelteTix
                         drs.ServerList.Add(new Servers(v_id, v_ip, v_name, v_machineid, v_datacenterid, v_clientid, v_datacenter, v_client, v_virtualname));
                     }
                 }
-                sqlConnection.Close();
                 foreach (Servers serv in drs.ServerList)
                 {
                     // ServerID must stay the first comma-separated field, because
@@ -246,6 +246,10 @@ namespace TestSelteTix
             catch (MySql.Data.MySqlClient.MySqlException)
             {
 
+            }
+            finally
+            {
+                if (sqlConnection != null) sqlConnection.Close();
             }
         }
 
@@ -289,7 +293,8 @@ namespace TestSelteTix
             // Servers depend on the client, so they are cleared together with the clients.
             cbxClient.Items.Clear();
             cbxServer.Items.Clear();
-            LoadClients(cbxDatacenter.Text.Trim());
+            // "*" stands for the all-datacenters placeholder: the clients of every datacenter.
+            LoadClients(cbxDatacenter.Text == ALLDATACENTERS ? "*" : cbxDatacenter.Text.Trim());
             GetContactInfo(cbxDatacenter.Text.Trim(), cbxClient.Text.Trim());
         }
 
@@ -308,6 +313,7 @@ namespace TestSelteTix
         {
 
             Cursor = Cursors.WaitCursor;
+            MySql.Data.MySqlClient.MySqlConnection sqlConnection = null;
             try
             {
                 // Set on the UI thread and never restored, so later "d" formatting and
@@ -317,7 +323,7 @@ namespace TestSelteTix
 
 
                 if (drs == null) drs = DataReader_SQL.Instance;
-                var sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(drs.ConnectionString);
+                sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(drs.ConnectionString);
                 sqlConnection.Open();
                 var sqlCommand = sqlConnection.CreateCommand();
 
@@ -408,6 +414,8 @@ namespace TestSelteTix
             }
             finally
             {
+                // Closing the connection also closes its data reader.
+                if (sqlConnection != null) sqlConnection.Close();
                 Cursor = Cursors.Default;
             }
         }
@@ -440,7 +448,12 @@ namespace TestSelteTix
                 // compared so the earlier date is always shown first.
                 var begin = dataGridView.SelectedRows[0].Cells[3].Value.ToString();
                 var end = dataGridView.SelectedRows[dataGridView.SelectedRows.Count - 1].Cells[3].Value.ToString();
-                if (Convert.ToDateTime(begin) < Convert.ToDateTime(end))
+                // A day without data has an empty date cell.
+                if (begin.Length == 0 || end.Length == 0)
+                {
+                    contextMenuStripdatagrid.Items[0].Text = "A selected day without data has no date to set the period to.";
+                }
+                else if (Convert.ToDateTime(begin) < Convert.ToDateTime(end))
                 {
                     contextMenuStripdatagrid.Items[0].Text = string.Format("Set selected period to: {0} until: {1}", begin, end);
                 }

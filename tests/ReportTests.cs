@@ -16,11 +16,13 @@ namespace Tests
     /// <summary>
     /// The report screen and the data completeness screen, opened from the main window's menu with the period
     /// 1..5 March 2030 (day numbers 60..64), on one datacenter with clients A (server SA) and B (server SB).
+    /// Client A's name holds "all", which must not read as the all-clients placeholder.
     /// </summary>
     public class ReportTests : IDisposable
     {
         private static readonly string Dc = TestSupport.Unique("dc");
-        private static readonly string ClientA = TestSupport.Unique("clA");
+        private static readonly string ClientA = TestSupport.Unique("callA");
+        private static readonly string NoLogoDc = TestSupport.Unique("dcNoLogo");
         private static readonly string ClientB = TestSupport.Unique("clB");
         private static readonly int ServerB;
         private readonly DateTime oldBegin, oldEnd;
@@ -36,23 +38,28 @@ namespace Tests
                 logo = stream.ToArray();
             }
             object dc = TestSupport.Sql("insert into tbldatacenters (datacenter, companylogo) values (@dc, @logo); select last_insert_id()", "@dc", Dc, "@logo", logo);
+            TestSupport.Sql("insert into tbldatacenters (datacenter) values (@dc)", "@dc", NoLogoDc);
             int serverA = Server(dc, ClientA, "SA");
             ServerB = Server(dc, ClientB, "SB");
-            // SA: two processes on day 60, one row outside the period (day 70); SB: one row on day 60.
+            // SA: two processes on day 60, rows outside the period (day 70, day 60 of 2029, the last day of 2030);
+            // SB: one row on day 60.
             string usage = "insert into tblprocessusagespue (serverid, processname, datum, daynumber, kwhcurrent, memoryusage) values (@s, @p, @d, @n, @k, 10)";
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 3, 1, 10, 0, 0), "@n", 60, "@k", 1000);
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 3, 1, 10, 1, 0), "@n", 60, "@k", 1000);
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa2", "@d", new DateTime(2030, 3, 1, 10, 0, 0), "@n", 60, "@k", 500);
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 3, 11, 10, 0, 0), "@n", 70, "@k", 9000);
+            TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2029, 3, 1, 10, 0, 0), "@n", 60, "@k", 3000);
+            TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 12, 31, 10, 0, 0), "@n", 365, "@k", 4000);
             TestSupport.Sql(usage, "@s", ServerB, "@p", "pb1", "@d", new DateTime(2030, 3, 1, 10, 0, 0), "@n", 60, "@k", 7000);
             // SB's other days: 100, 499 and 500 rows on days 61, 62, 63; none on day 64.
             foreach (int[] day in new[] { new[] { 61, 100 }, new[] { 62, 499 }, new[] { 63, 500 } })
                 TestSupport.Sql("insert into tblprocessusagespue (serverid, processname, datum, daynumber) select @s, 'pb1', date_add(@d, interval seq minute), @n from seq_1_to_" + day[1],
                     "@s", ServerB, "@d", new DateTime(2030, 1, 1).AddDays(day[0] - 1), "@n", day[0]);
-            string perDay = "insert into tblserverusagespue (serverid, daynumber, cpu_kwh) values (@s, @n, @c)";
-            TestSupport.Sql(perDay, "@s", serverA, "@n", 60, "@c", 2.5);
-            TestSupport.Sql(perDay, "@s", serverA, "@n", 70, "@c", 100);
-            TestSupport.Sql(perDay, "@s", ServerB, "@n", 60, "@c", 7);
+            string perDay = "insert into tblserverusagespue (serverid, daynumber, datum, cpu_kwh) values (@s, dayofyear(@d), @d, @c)";
+            TestSupport.Sql(perDay, "@s", serverA, "@d", new DateTime(2030, 3, 1), "@c", 2.5);
+            TestSupport.Sql(perDay, "@s", serverA, "@d", new DateTime(2030, 3, 11), "@c", 100);
+            TestSupport.Sql(perDay, "@s", serverA, "@d", new DateTime(2029, 3, 1), "@c", 50);
+            TestSupport.Sql(perDay, "@s", ServerB, "@d", new DateTime(2030, 3, 1), "@c", 7);
             string monitored = "insert into tblprocessesmonitored (processname, server_id) values (@p, @s)";
             TestSupport.Sql(monitored, "@p", "pa1", "@s", serverA);
             TestSupport.Sql(monitored, "@p", "pb1", "@s", ServerB);
@@ -126,7 +133,43 @@ namespace Tests
         }
 
         [Fact]
-        public void TheExportWritesTheGridTitleAndImagesToAWorkbook()
+        public void APeriodAcrossAYearEndShowsTheRowsOfItsDays()
+        {
+            DataTable table = null;
+            TestSupport.Ui(() =>
+            {
+                FrmReport report = Open<FrmReport>("Usage report", ClientA, false);
+                TestSupport.Field<DateTimePicker>(report, "dateTimePickerFrom").Value = new DateTime(2030, 12, 30);
+                TestSupport.Field<DateTimePicker>(report, "dateTimePickerUntil").Value = new DateTime(2031, 1, 2);
+                TestSupport.Field<RadioButton>(report, "rbReportPerServer").Checked = true;
+                TestSupport.Click(report, "btnReload_Click");
+                table = (DataTable)TestSupport.Field<DataGrid>(report, "dataGrid").DataSource;
+            });
+            Assert.Equal("4", Convert.ToString(Assert.Single(table.Rows.Cast<DataRow>())["OverallKWH"], CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
+        public void TheAllPlaceholdersListTheClientsAndServersOfEveryDatacenter()
+        {
+            var lists = new System.Collections.Generic.List<string>();
+            TestSupport.Ui(() =>
+            {
+                foreach (Form screen in new Form[] { Open<FrmDataCompleteness>("Data completeness", ClientA, false), Open<FrmReport>("Usage report", ClientA, false) })
+                {
+                    TestSupport.Field<ComboBox>(screen, "cbxDatacenter").SelectedIndex = 0;
+                    TestSupport.Field<ComboBox>(screen, "cbxClient").SelectedIndex = 0;
+                    lists.Add(string.Join(";", TestSupport.Field<ComboBox>(screen, "cbxClient").Items.Cast<string>()) + " | " + string.Join(";", TestSupport.Field<ComboBox>(screen, "cbxServer").Items.Cast<string>()));
+                }
+            });
+            Assert.Equal(2, lists.Count);
+            Assert.All(lists, list => Assert.Matches(";" + ClientA + ";(.*;)?" + ClientB + "(;.*)? \\| .*, " + ClientA + ", SA, .*, " + ClientB + ", SB, ", list));
+        }
+
+        [Theory]
+        [InlineData(null, 2)]
+        [InlineData("<all datacenters>", 1)]
+        [InlineData("no logo", 1)]
+        public void TheExportWritesTheGridTitleAndImagesToAWorkbook(string datacenter, int pictures)
         {
             PUESingleton pue = PUESingleton.Instance;
             string oldTemp = pue.TempDirectory;
@@ -141,6 +184,9 @@ namespace Tests
                 var shown = TestSupport.Ui(() =>
                 {
                     FrmReport report = Reload("rbReportPerServer", false);
+                    // Without a logo (all datacenters, or a datacenter without one) only the program's image is placed.
+                    if (datacenter != null)
+                        TestSupport.Field<ComboBox>(report, "cbxDatacenter").SelectedItem = datacenter == "no logo" ? NoLogoDc : datacenter;
                     TestSupport.Field<SaveFileDialog>(report, "saveFileDialog").FileName = file;
                     TestSupport.Call(report, "ExportToExcel", "Report per server (Reported period: 1-5 March)");
                 });
@@ -153,7 +199,7 @@ namespace Tests
                     Assert.Equal("servername", sheet.GetRow(2).GetCell(3).StringCellValue);
                     Assert.Equal("SA", sheet.GetRow(3).GetCell(3).StringCellValue);
                     Assert.Equal("", Convert.ToString(sheet.GetRow(4)?.GetCell(3)));
-                    Assert.Equal(2, workbook.GetAllPictures().Count);
+                    Assert.Equal(pictures, workbook.GetAllPictures().Count);
                 }
             }
             finally
@@ -182,16 +228,39 @@ namespace Tests
         public void DataCompletenessShowsEveryDayWithItsCountAndQualityMark()
         {
             string[] days = null;
+            string menu = null;
+            int connections = 0;
             var shown = TestSupport.Ui(() =>
             {
                 FrmDataCompleteness screen = Open<FrmDataCompleteness>("Data completeness", ClientB, true);
-                TestSupport.Click(screen, "btnReload_Click");
+                // Connections left open elsewhere are closed first, when they are collected.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                connections = Connections();
+                for (int i = 0; i < 20; i++)
+                    TestSupport.Click(screen, "btnReload_Click");
+                connections = Connections() - connections;
                 DataGridView grid = TestSupport.Field<DataGridView>(screen, "dataGridView");
                 days = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + " " + r.Cells[5].Value + " " + Mark((Bitmap)r.Cells[6].Value)).ToArray();
                 Assert.Contains(ClientB, TestSupport.Field<Label>(screen, "labelContactInfo").Text);
+                // The context menu on the day without data.
+                grid.ClearSelection();
+                grid.Rows[4].Selected = true;
+                ContextMenuStrip strip = TestSupport.Field<ContextMenuStrip>(screen, "contextMenuStripdatagrid");
+                TestSupport.Call(screen, "contextMenuStripdatagrid_Opening", strip, new System.ComponentModel.CancelEventArgs());
+                menu = strip.Items[0].Text;
             });
             Assert.Empty(shown);
             Assert.Equal(new[] { "2030-03-01 1 error", "2030-03-02 100 warning", "2030-03-03 499 warning", "2030-03-04 500 ok", " 0 error" }, days);
+            Assert.Equal("A selected day without data has no date to set the period to.", menu);
+            // Each reload closes its connection (the count's own login connection may stay open: 1).
+            Assert.True(connections < 2, connections + " more connections");
+        }
+
+        /// <summary>The open connections of the program's database user.</summary>
+        private static int Connections()
+        {
+            return Convert.ToInt32(TestSupport.Sql("select count(*) from information_schema.processlist where user = substring_index(user(), '@', 1)"));
         }
 
         private static string Mark(Bitmap image)

@@ -71,8 +71,9 @@ namespace TestSelteTix
             if (cbxExportKind.Text.ToLower().IndexOf("excel") > -1)
             {
                 // The suggested name puts the file in pue.TempDirectory. The user can still change
-                // it in the dialog.
-                saveFileDialog.FileName = Path.Combine(pue.TempDirectory, string.Format("Report_{0}_{1}_{2}_{3}.xls", cbxDatacenter.Text, cbxClient.Text, BeginDayNumber.ToString(), EndDayNumber.ToString()));
+                // it in the dialog. Characters a file name cannot hold, such as the placeholders'
+                // angle brackets, become "_".
+                saveFileDialog.FileName = Path.Combine(pue.TempDirectory, string.Join("_", string.Format("Report_{0}_{1}_{2}_{3}.xls", cbxDatacenter.Text, cbxClient.Text, BeginDayNumber.ToString(), EndDayNumber.ToString()).Split(Path.GetInvalidFileNameChars())));
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     reportKind = string.Empty;
@@ -176,8 +177,11 @@ namespace TestSelteTix
             worksheet.Range["A4"].FreezePanes();
             //Images
             worksheet.Pictures.AddPicture(2,1, SelteTixReports.Properties.Resources.ESS_256, 48, 48);
-            // GetDatacenterLogo returns the path of a temp image file, not the image itself.
-            worksheet.Pictures.AddPicture(2,2, GetDatacenterLogo(cbxDatacenter.Text), 48, 100);
+            // GetDatacenterLogo returns the path of a temp image file, not the image itself, or an
+            // empty string when there is no logo (all datacenters, or none stored).
+            string logo = GetDatacenterLogo(cbxDatacenter.Text);
+            if (logo.Length > 0)
+                worksheet.Pictures.AddPicture(2,2, logo, 48, 100);
             //Title
             worksheet.Range["c2"].Text = reportTitle;
             // The merge ends at K to match the header styling width.
@@ -215,7 +219,7 @@ namespace TestSelteTix
 
         /// <summary>
         /// Returns the path of the saved logo from the last matching row. It returns an empty
-        /// string when there is no row or a MySqlException occurs.
+        /// string when there is no row with a logo or a MySqlException occurs.
         /// </summary>
         private string GetDatacenterLogo(string datacenter)
         {
@@ -226,7 +230,7 @@ namespace TestSelteTix
                 MySqlConnection dbConn = new MySqlConnection(drs.ConnectionString);
                 dbConn.Open();
                 MySqlCommand retrieveImages = dbConn.CreateCommand();
-                retrieveImages.CommandText = "SELECT CompanyLogo from tblDatacenters where datacenter = @datacenter";
+                retrieveImages.CommandText = "SELECT CompanyLogo from tblDatacenters where datacenter = @datacenter and CompanyLogo is not null";
                 retrieveImages.Parameters.Add(new MySqlParameter("@datacenter", datacenter));
 
                 MySqlDataReader results = retrieveImages.ExecuteReader();
@@ -239,6 +243,8 @@ namespace TestSelteTix
                     using (MemoryStream inetstream = new MemoryStream(streamBlob, 0, streamBlob.Length))
                     {
                         inetstream.Write(streamBlob, 0, streamBlob.Length);
+                        // The write leaves the position at the end; the image is read from the start.
+                        inetstream.Position = 0;
                         Image image = Image.FromStream(inetstream, true);
                         // Each logo is written as a new file under pue.TempDirectory.
                         newimage = Path.Combine(pue.TempDirectory, string.Format("{0}_temp.jpg", new Guid().ToString()));
@@ -336,7 +342,7 @@ namespace TestSelteTix
                 MySqlConnection dbConn = new MySqlConnection(drs.ConnectionString);
                 dbConn.Open();
                 MySqlCommand selSql = dbConn.CreateCommand();
-                selSql.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and datacenter = @datacenter order by cl.clientname";
+                selSql.CommandText = "SELECT cl.clientname, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber from tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and (datacenter = @datacenter or @datacenter = '*') order by cl.clientname";
                 selSql.Parameters.Add(new MySqlParameter("@datacenter", dataCenter));
 
                 MySqlDataReader result = selSql.ExecuteReader();
@@ -366,11 +372,12 @@ namespace TestSelteTix
         {
             try
             {
-                if (cbxDatacenter.Text.ToLower().IndexOf("all") > -1)
+                // The placeholders map to "*", which the query takes as every datacenter or client.
+                if (cbxDatacenter.Text == ALLDATACENTERS)
                     datacenter = "*";
                 else
                     datacenter = cbxDatacenter.Text;
-                if (cbxClient.Text.ToLower().IndexOf("all") > -1)
+                if (cbxClient.Text == ALLCLIENTS)
                     client = "*";
                 else
                     client = cbxClient.Text;
@@ -378,8 +385,8 @@ namespace TestSelteTix
                     drs = DataReader_SQL.Instance;
                 MySqlConnection dbConn = new MySqlConnection(drs.ConnectionString);
                 dbConn.Open();
-                MySqlDataAdapter selSql = new MySqlDataAdapter("SELECT svr.id ,svr.servername, svr.machineid, svr.serverip, ifnull(svr.virtualinfo, ' ') as VirtualInfo, dc.id as datacenterid, dc.datacenter, cl.id as clientid, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and dc.datacenter = @datacenter"
-                    + " and cl.clientname = @clientname"
+                MySqlDataAdapter selSql = new MySqlDataAdapter("SELECT svr.id ,svr.servername, svr.machineid, svr.serverip, ifnull(svr.virtualinfo, ' ') as VirtualInfo, dc.id as datacenterid, dc.datacenter, cl.id as clientid, cl.clientname from tblservers svr, tblclients cl, tbldatacenters dc where cl.datacenterid = dc.id and cl.id = svr.clientid and (dc.datacenter = @datacenter or @datacenter = '*')"
+                    + " and (cl.clientname = @clientname or @clientname = '*')"
                     + "  order by dc.datacenter, cl.clientname, svr.servername", dbConn);
                 selSql.SelectCommand.Parameters.Add(new MySqlParameter("@datacenter", datacenter));
                 selSql.SelectCommand.Parameters.Add(new MySqlParameter("@clientname", client));
@@ -456,7 +463,8 @@ namespace TestSelteTix
 
         private void cbxDatacenter_SelectedValueChanged(object sender, EventArgs e)
         {
-            LoadClients(cbxDatacenter.Text.Trim());
+            // "*" stands for the all-datacenters placeholder: the clients of every datacenter.
+            LoadClients(cbxDatacenter.Text == ALLDATACENTERS ? "*" : cbxDatacenter.Text.Trim());
             // LoadClients has just reset the client text, so the contact is looked up with that
             // reset text.
             GetContactInfo(cbxDatacenter.Text.Trim(), cbxClient.Text.Trim());
@@ -488,14 +496,13 @@ namespace TestSelteTix
             try
             {
                 string selDatacenter = string.Empty;
-                // Any selection whose text contains "all" in any case leaves out the datacenter
-                // filter. The placeholder text passes this test.
-                if (cbxDatacenter.Text.ToLower().IndexOf("all") == -1)
+                // The placeholder leaves out the datacenter filter.
+                if (cbxDatacenter.Text != ALLDATACENTERS)
                 {
                     selDatacenter = " and dc.datacenter = @datacenter";
                 }
                 string selClient = string.Empty;
-                if (cbxClient.Text.ToLower().IndexOf("all") == -1)
+                if (cbxClient.Text != ALLCLIENTS)
                 {
                     selClient = " and cl.clientname = @clientname";
                 }
@@ -529,11 +536,11 @@ namespace TestSelteTix
                     // sum of 2500 shows as 2.5.
                     SQLstatement = "SELECT dc.datacenter, cl.clientname, server.id, server.servername, cl.firstname, cl.middlename, cl.lastname, cl.phonenumber, sum(kwhcurrent)/1000 as OverallKWH, sum(memoryusage)/1000 as MemoryKWH, sum(cpuwatt)/1000 as CPUKWH ";
                     SQLstatement += " from tblclients cl, tbldatacenters dc, tblservers server, tblprocessusagespue svr ";
-                    SQLstatement += string.Format(" where cl.datacenterid = dc.id and cl.id = server.clientid and server.id = svr.serverid and svr.daynumber >= {0} and svr.daynumber <= {1} {2} {3} {4}  group by svr.serverid order by dc.datacenter, cl.clientname, server.servername", dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
+                    SQLstatement += string.Format(" where cl.datacenterid = dc.id and cl.id = server.clientid and server.id = svr.serverid and date(svr.datum) >= @datefrom and date(svr.datum) <= @dateuntil {0} {1} {2}  group by svr.serverid order by dc.datacenter, cl.clientname, server.servername", selDatacenter, selClient, selServer);
                 }
                 else if (rbCPUMemFan.Checked)
                 {
-                    SQLstatement = string.Format("select dc.Datacenter, cl.Clientname as Client, svr.processname as ProcessName, sum(svr.memoryUsage) as Memory_kWh, sum(svr.cpuusage) as CPU_KWH, sum(svr.nicusage) as NIC_kWh, sum(diskiowatt) as HDD_kWh, sum(fanusage) as FAN_kWh, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro, svr.DayNumber, count(*) as NumberOfMinutes from tblprocessusagespue svr, tbldatacenters dc, tblclients cl, tblservers server where cl.datacenterid = dc.id and cl.id = server.clientid and server.id = svr.serverid and svr.daynumber >= {0} and svr.daynumber <= {1} {2} {3} {4} group by svr.processname order by svr.processname, svr.daynumber", dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
+                    SQLstatement = string.Format("select dc.Datacenter, cl.Clientname as Client, svr.processname as ProcessName, sum(svr.memoryUsage) as Memory_kWh, sum(svr.cpuusage) as CPU_KWH, sum(svr.nicusage) as NIC_kWh, sum(diskiowatt) as HDD_kWh, sum(fanusage) as FAN_kWh, sum(svr.carboncurrent) As Carbon, sum(svr.eurocurrent) as Euro, svr.DayNumber, count(*) as NumberOfMinutes from tblprocessusagespue svr, tbldatacenters dc, tblclients cl, tblservers server where cl.datacenterid = dc.id and cl.id = server.clientid and server.id = svr.serverid and date(svr.datum) >= @datefrom and date(svr.datum) <= @dateuntil {0} {1} {2} group by svr.processname order by svr.processname, svr.daynumber", selDatacenter, selClient, selServer);
                     dataGridTableStyle.MappingName = "tblprocessusagespue";
                     {
                         DataGridTextBoxColumn Column = new DataGridTextBoxColumn();
@@ -579,8 +586,8 @@ namespace TestSelteTix
                 else if (rbTask.Checked)
                 {
                     SQLstatement = " Select svr.servername, sup.Daynumber, sum(sup.cpu_kwh) as CPU, sum(sup.memory_KWH) as Memory, sum(sup.nic_kwh) as NIC, sum(sup.hd_kwh) as HD, sum(sup.chassiskwh) as Chassis, Sum(sup.computertotalcarbon) as Carbon, sum(sup.computertotaleuro) as Euro, sum(sup.softwaretotal) as Software, sum(sup.computertotal) as ComputerTotal  ";
-                    SQLstatement += " from tblserverusagespue sup, tblservers svr, tbldatacenters dc, tblclients cl where svr.id = sup.serverid and dc.id = cl.datacenterid and cl.id = svr.clientid and daynumber >= {0} and daynumber <= {1} {2} {3} {4}  group by sup.serverid   order by svr.servername";
-                    SQLstatement = string.Format(SQLstatement, dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
+                    SQLstatement += " from tblserverusagespue sup, tblservers svr, tbldatacenters dc, tblclients cl where svr.id = sup.serverid and dc.id = cl.datacenterid and cl.id = svr.clientid and date(sup.datum) >= @datefrom and date(sup.datum) <= @dateuntil {0} {1} {2}  group by sup.serverid   order by svr.servername";
+                    SQLstatement = string.Format(SQLstatement, selDatacenter, selClient, selServer);
                 }
                 else if (rbPUE.Checked)
                 {
@@ -601,8 +608,8 @@ namespace TestSelteTix
                     SQLstatement = "select svr.id, svr.servername, pue.processname, pue.datum, sum(ifnull(pue.totalprocessortime,0)) as AVGCPU, sum(ifnull(pue.cpuUsage,0)) as cpuUsage, ";
                     SQLstatement += " sum(ifnull(pue.cpuwatt,0)) as CPUWatt, sum(ifnull(pue.kwhcurrent,0)) as KWHcurrent, sum(ifnull(pue.nicusage,0)) as NICUsage, sum(ifnull(pue.NICWatt, 0)) as NICWatt, sum(ifnull(pue.nicusage,0)) as NICUsage, sum(ifnull(pue.fanusage,0)) as FanUsage,  sum(ifnull(pue.fanwatt, 0)) as FanWatt, sum(ifnull(pue.diskiowatt, 0)) as DiskIOWatt ";
                     // Grouping by pue.datum gives one row per monitoring timestamp.
-                    SQLstatement += " from tblprocessusagespue pue, tblservers svr, tbldatacenters dc, tblclients cl where dc.id = cl.datacenterid and cl.id = svr.clientid and svr.id = pue.serverid and pue.daynumber >= {0} and pue.daynumber <= {1} {2} {3} {4} group by pue.datum";
-                    SQLstatement = string.Format(SQLstatement, dateTimePickerFrom.Value.DayOfYear, dateTimePickerUntil.Value.DayOfYear, selDatacenter, selClient, selServer);
+                    SQLstatement += " from tblprocessusagespue pue, tblservers svr, tbldatacenters dc, tblclients cl where dc.id = cl.datacenterid and cl.id = svr.clientid and svr.id = pue.serverid and date(pue.datum) >= @datefrom and date(pue.datum) <= @dateuntil {0} {1} {2} group by pue.datum";
+                    SQLstatement = string.Format(SQLstatement, selDatacenter, selClient, selServer);
                 }
 
                 if (drs == null)
@@ -617,6 +624,9 @@ namespace TestSelteTix
                     SelCommand.Parameters.Add(new MySqlParameter("@datacenter", cbxDatacenter.Text.Trim()));
                 if (selClient.Length > 0)
                     SelCommand.Parameters.Add(new MySqlParameter("@clientname", cbxClient.Text.Trim()));
+                // The period's days with their years, so a period across a year end finds its rows.
+                SelCommand.Parameters.Add(new MySqlParameter("@datefrom", dateTimePickerFrom.Value.Date));
+                SelCommand.Parameters.Add(new MySqlParameter("@dateuntil", dateTimePickerUntil.Value.Date));
                 // Lets long aggregation queries run without hitting the command timeout.
                 SelCommand.CommandTimeout = int.MaxValue;
                 SelCommand.Connection = datatask;

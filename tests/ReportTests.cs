@@ -42,7 +42,7 @@ namespace Tests
             int serverA = Server(dc, ClientA, "SA");
             ServerB = Server(dc, ClientB, "SB");
             // SA: two processes on day 60, rows outside the period (day 70, day 60 of 2029, the last day of 2030);
-            // SB: one row on day 60.
+            // SB: one row on day 60, one on day 60 of 2029 and one on the last day of 2030.
             string usage = "insert into tblprocessusagespue (serverid, processname, datum, daynumber, kwhcurrent, memoryusage) values (@s, @p, @d, @n, @k, 10)";
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 3, 1, 10, 0, 0), "@n", 60, "@k", 1000);
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 3, 1, 10, 1, 0), "@n", 60, "@k", 1000);
@@ -51,6 +51,8 @@ namespace Tests
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2029, 3, 1, 10, 0, 0), "@n", 60, "@k", 3000);
             TestSupport.Sql(usage, "@s", serverA, "@p", "pa1", "@d", new DateTime(2030, 12, 31, 10, 0, 0), "@n", 365, "@k", 4000);
             TestSupport.Sql(usage, "@s", ServerB, "@p", "pb1", "@d", new DateTime(2030, 3, 1, 10, 0, 0), "@n", 60, "@k", 7000);
+            TestSupport.Sql(usage, "@s", ServerB, "@p", "pb1", "@d", new DateTime(2029, 3, 1, 10, 0, 0), "@n", 60, "@k", 7000);
+            TestSupport.Sql(usage, "@s", ServerB, "@p", "pb1", "@d", new DateTime(2030, 12, 31, 10, 0, 0), "@n", 365, "@k", 7000);
             // SB's other days: 100, 499 and 500 rows on days 61, 62, 63; none on day 64.
             foreach (int[] day in new[] { new[] { 61, 100 }, new[] { 62, 499 }, new[] { 63, 500 } })
                 TestSupport.Sql("insert into tblprocessusagespue (serverid, processname, datum, daynumber) select @s, 'pb1', date_add(@d, interval seq minute), @n from seq_1_to_" + day[1],
@@ -261,6 +263,21 @@ namespace Tests
         private static int Connections()
         {
             return Convert.ToInt32(TestSupport.Sql("select count(*) from information_schema.processlist where user = substring_index(user(), '@', 1)"));
+        }
+
+        [Fact]
+        public void DataCompletenessShowsTheDaysOfAPeriodAcrossAYearEnd()
+        {
+            string[] days = null;
+            TestSupport.Ui(() =>
+            {
+                FrmDataCompleteness screen = Open<FrmDataCompleteness>("Data completeness", ClientB, true);
+                screen.DateFrom = new DateTime(2030, 12, 30);
+                screen.DateUntil = new DateTime(2031, 1, 2);
+                TestSupport.Click(screen, "btnReload_Click");
+                days = TestSupport.Field<DataGridView>(screen, "dataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + " " + r.Cells[4].Value + " " + r.Cells[5].Value).ToArray();
+            });
+            Assert.Equal(new[] { " 364 0", "2030-12-31 365 1", " 1 0", " 2 0" }, days);
         }
 
         private static string Mark(Bitmap image)

@@ -306,8 +306,8 @@ namespace TestSelteTix
         }
 
         /// <summary>
-        /// Shows one grid row per day number from begindaynumber to enddaynumber inclusive, for the
-        /// server whose id leads servername.
+        /// Shows one grid row per day from DateFrom to DateUntil inclusive, also across a year end,
+        /// for the server whose id leads servername. begindaynumber is DateFrom's day number.
         /// </summary>
         private void LoadDataCompletness(int begindaynumber, int enddaynumber, string servername)
         {
@@ -328,17 +328,17 @@ namespace TestSelteTix
                 var sqlCommand = sqlConnection.CreateCommand();
 
                 sqlCommand.CommandText =
-                    "select dat.Datacenter, pue.ServerID, clt.clientname, YEAR(pue.Datum) as YearOfMeasurement,  pue.DayNumber, count(*) NumberRecords from tblProcessUsagesPUE pue, tblServers ser, tblClients clt, tblDatacenters dat where pue.daynumber >= ?begindaynumber and pue.daynumber <= ?enddaynumber and pue.serverid = ?serverid and clt.datacenterid = dat.id and ser.clientid = clt.id and ser.id = pue.serverid  group by pue.daynumber";
-                sqlCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("?begindaynumber", begindaynumber));
-                sqlCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("?enddaynumber", enddaynumber));
+                    "select dat.Datacenter, pue.ServerID, clt.clientname, YEAR(pue.Datum) as YearOfMeasurement,  pue.DayNumber, count(*) NumberRecords from tblProcessUsagesPUE pue, tblServers ser, tblClients clt, tblDatacenters dat where date(pue.datum) >= ?begindate and date(pue.datum) <= ?enddate and pue.serverid = ?serverid and clt.datacenterid = dat.id and ser.clientid = clt.id and ser.id = pue.serverid  group by pue.daynumber";
+                sqlCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("?begindate", DateFrom.Date));
+                sqlCommand.Parameters.Add(new MySql.Data.MySqlClient.MySqlParameter("?enddate", DateUntil.Date));
                 // dataArray[0] is the server id from the combo item built in LoadServers.
                 var dataArray = servername.Split(',');
                 //Initialize gridview
                 dataGridView.RowCount = 0;
                 // Every day in the range gets a row up front with count 0 and the error icon. Days
                 // the query returns nothing for still appear and read as poor. For example, days
-                // 10 to 16 give seven rows.
-                for (int i = 0, j = begindaynumber; j <= enddaynumber; i++, j++)
+                // 10 to 16 give seven rows, and 30 December to 2 January days 364, 365, 1 and 2.
+                for (int i = 0, j = begindaynumber; i <= (DateUntil.Date - DateFrom.Date).Days; i++, j = DateFrom.Date.AddDays(i).DayOfYear)
                 {
                     dataGridView.RowCount += 1;
                     dataGridView[0, i].Value = "";

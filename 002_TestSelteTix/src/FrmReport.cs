@@ -101,7 +101,9 @@ namespace TestSelteTix
                     // with the period alone.
                     ExportToExcel(reportKind + " (Reported period: " + dateTimePickerFrom.Text + "/" + dateTimePickerUntil.Text + ")");
 
-                    MessageBox.Show("Excel report successfully created!", "Report created", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // Without a table ExportToExcel has said so and created nothing.
+                    if (dataGrid.DataSource != null)
+                        MessageBox.Show("Excel report successfully created!", "Report created", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else

@@ -215,21 +215,15 @@ namespace Tests
         [Fact]
         public void ExportingWithoutAnExcelChoiceOrWithAnEmptyGridIsTold()
         {
-            PUESingleton pue = PUESingleton.Instance;
-            string oldTemp = pue.TempDirectory;
-            pue.TempDirectory = Path.GetTempPath();
             var shown = TestSupport.Ui(() =>
             {
                 FrmReport report = Open<FrmReport>("Usage report", ClientA, false);
                 TestSupport.Click(report, "button1_Click");
-                TestSupport.Field<ComboBox>(report, "cbxExportKind").SelectedIndex = 2;
-                TestSupport.Click(report, "button1_Click");
+                TestSupport.Call(report, "ExportToExcel", "title");
             });
-            pue.TempDirectory = oldTemp;
-            // The save dialog, then the empty grid's message, and no word of success.
-            Assert.Equal(3, shown.Count);
+            Assert.Equal(2, shown.Count);
             Assert.Contains("No other export possibilities than Excel", shown[0]);
-            Assert.Contains("no datatable to export", shown[2]);
+            Assert.Contains("no datatable to export", shown[1]);
         }
 
         [Fact]

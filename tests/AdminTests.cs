@@ -316,10 +316,18 @@ namespace Tests
             FrmMain main = new FrmMain();
             main.Show();
             T screen = null;
-            main.BeginInvoke(new MethodInvoker(() => work(screen = Application.OpenForms.OfType<T>().Last())));
+            Exception error = null;
+            main.BeginInvoke(new MethodInvoker(() =>
+            {
+                try { work(screen = Application.OpenForms.OfType<T>().Last()); }
+                // A failing step closes the screen, so that the test fails instead of waiting on a dialog.
+                catch (Exception ex) { error = ex; Application.OpenForms.OfType<T>().LastOrDefault()?.Close(); }
+            }));
             Field<ToolStripMenuItem>(main, "managementMenu").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick();
             Application.DoEvents();
             main.Close();
+            if (error != null)
+                throw new Exception("The work on the screen failed", error);
             return screen;
         }
 

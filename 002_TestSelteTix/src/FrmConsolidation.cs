@@ -347,7 +347,7 @@ namespace TestSelteTix
 
               // The query turns a NULL hostserverid into -1, so servers without a host get icon 4.
               // Servers with a host get an icon chosen from VirtualInfo, compared in lower case.
-              if (Convert.ToInt16(dr["HostServerID"]) == -1)
+              if (Convert.ToInt32(dr["HostServerID"]) == -1)
               {
                 nodeimageindex = 4;
               }

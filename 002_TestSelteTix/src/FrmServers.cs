@@ -288,7 +288,7 @@ namespace TestSelteTix
 
 						// Each loaded row is also appended to the shared DataReader_SQL instance's
 						// ServerList; this method never clears that list.
-						drs.ServerList.Add(new Servers(Convert.ToInt16(reader3["id"]), reader3["ServerIP"].ToString(), reader3["ServerName"].ToString(), string.Empty, 0, 0, string.Empty, string.Empty, string.Empty));
+						drs.ServerList.Add(new Servers(Convert.ToInt32(reader3["id"]), reader3["ServerIP"].ToString(), reader3["ServerName"].ToString(), string.Empty, 0, 0, string.Empty, string.Empty, string.Empty));
 
 					}
 					dataGrid.DataSource = dataTable;

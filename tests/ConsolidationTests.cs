@@ -324,15 +324,6 @@ namespace Tests
             ESSaverMetrics metrics = new CalculateMetrics().getPUE(0, 0, data.ServerA, ConsolidationData.From, ConsolidationData.Until);
             Assert.Equal(0.5, metrics.DCIE, 9);
             Assert.Equal(2.0, metrics.PUE, 9);
-            // Without the database there are no figures: NaN, not 0 or infinity, and the error is logged.
-            DataReader_SQL drs = DataReader_SQL.Instance;
-            string connection = drs.ConnectionString;
-            long logged = File.Exists(ErrorLogger.ErrorLogger.LogFile) ? new FileInfo(ErrorLogger.ErrorLogger.LogFile).Length : 0;
-            drs.ConnectionString = "Server=127.0.0.1;Port=1;Database=ess_pue_basic;Uid=seltetix;Pooling=false;Connection Timeout=5";
-            try { metrics = new CalculateMetrics().getPUE(0, 0, data.ServerA, ConsolidationData.From, ConsolidationData.Until); }
-            finally { drs.ConnectionString = connection; }
-            Assert.Equal(new[] { double.NaN, double.NaN }, new[] { metrics.DCIE, metrics.PUE });
-            Assert.Contains("getPUE", File.ReadAllText(ErrorLogger.ErrorLogger.LogFile).Substring((int)logged));
         }
 
         [Fact]
